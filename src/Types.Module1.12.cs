@@ -1,0 +1,76 @@
+// Type layouts read by Module1.12. Sizes are bytes of the native x64 layout.
+using System.Runtime.InteropServices;
+
+internal partial struct ByteBuffer { }
+internal partial struct CBitmap { }
+internal partial struct CDataExchange { }
+internal partial struct CDialog { }
+internal partial struct CDlgTemplateBuilder { }
+internal partial struct CToolBar { }
+namespace ClipperLib
+{
+    internal partial struct IntRect { }
+    internal partial struct PolyFillType { }
+}
+namespace Gdiplus
+{
+    internal partial struct Color { }
+    internal partial struct GpGraphics { }
+    internal partial struct Graphics { }
+    internal partial struct Pen { }
+}
+internal partial struct IFileDialog { }
+internal partial struct IShellItem { }
+internal partial struct ItemLimits { }
+internal partial struct OptionSet { }
+internal partial struct RFC_GDIAssist { }
+internal partial struct RFC_GDISymbol { }
+internal partial struct RFC_GDISymbolHitTest { }
+internal partial struct RFC_GDISymbolSettings { }
+internal partial struct RFC_GDISymbol_DynamicLoad { }
+internal partial struct RFC_GDISymbol_Load { }
+internal partial struct RFC_GDISymbol_Pin { }
+internal partial struct RFC_OptionContext { }
+internal partial struct RFC_Options { }
+internal partial struct RFC_Units { }
+namespace std
+{
+    internal partial struct DoublePointVector { }
+    internal partial struct IntersectNodeAllocatorBase { }
+    internal partial struct PointerVectorBase { }
+    internal partial struct PolyNodeVector { }
+    internal partial struct PolygonIteratorCopy { }
+    internal partial struct Record24Slot047 { }
+    internal partial struct Record24Slot049 { }
+    internal partial struct Record24Slot077 { }
+    internal partial struct Record8Slot102 { }
+    internal partial struct StdBuffer { }
+    internal partial struct az
+    {
+        internal partial struct Slots
+        {
+            internal partial struct WordToken { }
+        }
+    }
+    internal partial struct bf
+    {
+        internal partial struct Slots
+        {
+            internal partial struct WordTicket { }
+        }
+    }
+    internal partial struct bg
+    {
+        internal partial struct Slots
+        {
+            internal partial struct WordBadge { }
+        }
+    }
+    internal partial struct bk
+    {
+        internal partial struct Slots
+        {
+            internal partial struct WordStub { }
+        }
+    }
+}
