@@ -230,7 +230,7 @@ internal unsafe partial class Module1
         uint r = ((uint)((byte)((uint)(from) >> 16)));
         double steps = num_contours;
         double step = i;
-        return ((uint)(byte)(((uint)(((int)((byte)((ushort)(to) >> 8)) - (int)g) / steps * step) & 0xFFu) + g) << 8) | ((uint)(byte)(((uint)(((int)((byte)((uint)(to) >> 16)) - (int)r) / steps * step) & 0xFFu) + r) << 0x10) | (uint)(byte)(((uint)(((int)((byte)to) - (int)b) / steps * step) & 0xFFu) + b);
+        return ((uint)(byte)(((uint)(int)(((int)((byte)((ushort)(to) >> 8)) - (int)g) / steps * step) & 0xFFu) + g) << 8) | ((uint)(byte)(((uint)(int)(((int)((byte)((uint)(to) >> 16)) - (int)r) / steps * step) & 0xFFu) + r) << 0x10) | (uint)(byte)(((uint)(int)(((int)((byte)to) - (int)b) / steps * step) & 0xFFu) + b);
     }
     
     internal static uint InterpolateColorLinear(uint from, uint to, int i, int num_contours)

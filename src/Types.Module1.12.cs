@@ -10,10 +10,11 @@ internal partial struct CToolBar { }
 namespace ClipperLib
 {
     internal partial struct IntRect { }
-    internal partial struct PolyFillType { }
+    internal enum PolyFillType { pftEvenOdd, pftNonZero, pftPositive, pftNegative }
 }
 namespace Gdiplus
 {
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
     internal partial struct Color { }
     internal partial struct GpGraphics { }
     internal partial struct Graphics { }
@@ -32,18 +33,25 @@ internal partial struct RFC_GDISymbol_Load { }
 internal partial struct RFC_GDISymbol_Pin { }
 internal partial struct RFC_OptionContext { }
 internal partial struct RFC_Options { }
-internal partial struct RFC_Units { }
+internal partial struct RFC_Units
+{
+    internal int unit_system;
+}
 namespace std
 {
+    [StructLayout(LayoutKind.Sequential, Size = 24)]
     internal partial struct DoublePointVector { }
     internal partial struct IntersectNodeAllocatorBase { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)]
     internal partial struct PointerVectorBase { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)]
     internal partial struct PolyNodeVector { }
     internal partial struct PolygonIteratorCopy { }
     internal partial struct Record24Slot047 { }
     internal partial struct Record24Slot049 { }
     internal partial struct Record24Slot077 { }
     internal partial struct Record8Slot102 { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)]
     internal partial struct StdBuffer { }
     internal partial struct az
     {

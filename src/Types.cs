@@ -77,7 +77,9 @@ internal partial struct CORR_STATS_VAR { }
 internal partial struct CPen { }
 internal partial struct CPoint { }
 internal partial struct CREGDatabase { }
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal partial struct CRect { }
+[StructLayout(LayoutKind.Sequential, Size = 48)]
 internal partial struct CRuntimeClass { }
 internal partial struct CStatistics { }
 internal partial struct CStringArray { }
@@ -85,17 +87,21 @@ internal partial struct CTransform { }
 internal partial struct CWnd { }
 namespace ClipperLib
 {
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
     internal partial struct DoublePoint { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
     internal partial struct IntPoint { }
     internal partial struct IntersectNode { }
     internal partial struct Join { }
     internal partial struct LocMinSorter { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)]
     internal partial struct LocalMinimum { }
     internal partial struct OutRec { }
     internal partial struct PolyNode { }
     internal partial struct TEdge { }
 }
 internal partial struct DEdge2D { }
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal partial struct DPoint { }
 internal partial struct Edge { }
 internal partial struct MultiDocManager { }
@@ -132,7 +138,9 @@ namespace std
     internal partial struct DoublePointAllocator2 { }
     internal partial struct EdgeAllocator { }
     internal partial struct ElementComparer { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)]
     internal partial struct IntPointAllocator { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)]
     internal partial struct IntPointVectorBase2 { }
     internal partial struct IntTupleHolder { }
     internal partial struct IntersectNodeVector { }
@@ -187,5 +195,6 @@ namespace std
     internal partial struct _Unused_parameter { }
     internal partial struct random_access_iterator_tag { }
 }
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal partial struct tagRECT { }
 internal partial struct tagVARIANT { }
