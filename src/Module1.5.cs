@@ -919,9 +919,9 @@ internal unsafe partial class Module1
 
     internal static std.NodeBdr* AllocateBdrDefault(std.ListBai* _This)
     {
-        // Both zero arguments are passed through to anhk, so the default node comes from that
+        // Both null arguments are passed through to anhk, so the default node comes from that
         // call.
-        return anhk(_This, 0, 0);
+        return anhk(_This, null, null);
     }
 
     internal static void InitializeAwrEmpty(std.ViewAwr* _This, std._Not_a_node_tag _Tag)
@@ -937,12 +937,12 @@ internal unsafe partial class Module1
 
     internal static std.NodeBej* AllocateBejDefault(std.ListBbc* _This)
     {
-        return anhr(_This, 0, 0);
+        return anhr(_This, null, null);
     }
 
     internal static std.NodeBeo* AllocateBeoDefault(std.ListBbe* _This)
     {
-        return anht(_This, 0, 0);
+        return anht(_This, null, null);
     }
 
     internal static std.ListBet* IdentityBetPointer(std.ListBet* _This)

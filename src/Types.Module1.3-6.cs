@@ -24,8 +24,8 @@ internal partial struct DataAut { }
 internal partial struct DataAvg { }
 internal partial struct DataAvv { }
 internal partial struct FieldPoint { }
-internal partial struct JOINTGROUP { }
-internal partial struct JOINTNODE { }
+[StructLayout(LayoutKind.Sequential, Size = 24)] internal partial struct JOINTGROUP { }
+[StructLayout(LayoutKind.Sequential, Size = 32)] internal partial struct JOINTNODE { }
 internal partial struct MeshNodeData { }
 internal partial struct PairDouble { }
 internal partial struct PairIntHasher { }
@@ -35,12 +35,12 @@ internal partial struct Record24Slot005 { }
 internal partial struct Record24Slot019 { }
 internal partial struct Record24Slot024 { }
 internal partial struct Record24Slot035 { }
-internal partial struct SpatialIndex
+[StructLayout(LayoutKind.Sequential, Size = 24)] internal partial struct SpatialIndex
 {
-    internal partial struct Node { }
-    internal partial struct Rect { }
+    [StructLayout(LayoutKind.Sequential, Size = 328)] internal partial struct Node { }
+    [StructLayout(LayoutKind.Sequential, Size = 32)] internal partial struct Rect { }
 }
-internal partial struct TPoint { }
+[StructLayout(LayoutKind.Sequential, Size = 792)] internal partial struct TPoint { }
 internal partial struct UvData { }
 internal partial struct UvHandle { }
 internal partial struct WjHandle { }
@@ -48,7 +48,7 @@ internal partial struct ac
 {
     internal partial struct __l2
     {
-        internal partial struct tied_bc_helper { }
+        [StructLayout(LayoutKind.Sequential, Size = 16)] internal partial struct tied_bc_helper { }
     }
 }
 internal partial struct dcelT { }
@@ -184,10 +184,10 @@ namespace std
     internal partial struct ViewAtv { }
     internal partial struct ViewAtx { }
     internal partial struct ViewAty { }
-    internal partial struct ViewAuf { }
-    internal partial struct ViewAug { }
-    internal partial struct ViewAui { }
-    internal partial struct ViewAuj { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct ViewAuf { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct ViewAug { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct ViewAui { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct ViewAuj { }
     internal partial struct ViewAup { }
     internal partial struct ViewAuq { }
     internal partial struct ViewAux { }
@@ -321,7 +321,7 @@ namespace std
     internal partial struct awu { }
     internal partial struct aww { }
     internal partial struct axl { }
-    internal partial struct axq { }
+    [StructLayout(LayoutKind.Sequential, Size = 192)] internal partial struct axq { }
     internal partial struct axv { }
     internal partial struct axy { }
     internal partial struct ayt { }

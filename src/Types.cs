@@ -158,7 +158,7 @@ namespace std
     internal partial struct Record24Slot080 { }
     internal partial struct Record24Slot081 { }
     internal partial struct Record24Slot095 { }
-    internal partial struct Record8Slot113 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct Record8Slot113 { }
     internal partial struct Record8Slot119 { }
     internal partial struct Record8Slot122 { }
     internal partial struct Record8Slot123 { }
