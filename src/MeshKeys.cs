@@ -55,7 +55,7 @@ internal unsafe partial class Module1
         memmove(_Ptr, source, 56);
     }
 
-    /// <summary>SL_SEARCHFOCUS destructor: it owns nothing the moves above do not hand on.</summary>
+    /// <summary>SL_SEARCHFOCUS destructor: the record is moved bitwise, so nothing is released here.</summary>
     internal static void aedu(SL_SEARCHFOCUS* _Ptr)
     {
     }
