@@ -771,12 +771,12 @@ internal unsafe static partial class Module1
 	}
 
 	/// <summary>
-	/// Resets through the ViewBgn overload, which relies on IteratorAtq having the same one-word
-	/// layout as ViewBgn.
+	/// Resets through ZeroBgn, which relies on IteratorAtq having the same one-word
+	/// layout as bgn.
 	/// </summary>
 	internal unsafe static std.IteratorAtq* Reset(std.IteratorAtq* self)
 	{
-		Reset((std.ViewBgn*)self);
+		ZeroBgn((std.bgn*)self);
 		return self;
 	}
 
@@ -802,11 +802,11 @@ internal unsafe static partial class Module1
 	}
 
 	/// <summary>
-	/// Resets through the ViewBgo overload, which relies on the same one-word layout.
+	/// Resets through ZeroBgo, which relies on the same one-word layout.
 	/// </summary>
 	internal unsafe static std.IteratorAtu* Reset(std.IteratorAtu* self)
 	{
-		Reset((std.ViewBgo*)self);
+		ZeroBgo((std.bgo*)self);
 		return self;
 	}
 

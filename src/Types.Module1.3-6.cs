@@ -25,7 +25,7 @@ internal partial struct DataAvg { }
 internal partial struct DataAvv { }
 internal partial struct FieldPoint { }
 internal partial struct JOINTGROUP { }
-internal partial struct JOINTNODE { }
+[StructLayout(LayoutKind.Sequential, Size = 32)] internal partial struct JOINTNODE { }
 internal partial struct MeshNodeData { }
 internal partial struct PairDouble { }
 internal partial struct PairIntHasher { }
@@ -40,7 +40,7 @@ internal partial struct SpatialIndex
     internal partial struct Node { }
     internal partial struct Rect { }
 }
-internal partial struct TPoint { }
+[StructLayout(LayoutKind.Sequential, Size = 792)] internal partial struct TPoint { }
 internal partial struct UvData { }
 internal partial struct UvHandle { }
 internal partial struct WjHandle { }
@@ -52,7 +52,14 @@ internal partial struct ac
     }
 }
 internal partial struct dcelT { }
-internal partial struct eBCMESH_GWBC { }
+internal enum eBCMESH_GWBC : int
+{
+    GWBC_DISCHARGE = 8,
+    GWBC_SEEP = 9,
+    GWBC_INFLOW = 10,
+    GWBC_DISCHARGE_2D = 13,
+    GWBC_PER_AREA_2D = 14,
+}
 internal partial struct fastelement { }
 namespace std
 {

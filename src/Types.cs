@@ -96,7 +96,7 @@ namespace ClipperLib
     internal partial struct TEdge { }
 }
 internal partial struct DEdge2D { }
-internal partial struct DPoint { }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal partial struct DPoint { }
 internal partial struct Edge { }
 internal partial struct MultiDocManager { }
 internal partial struct Node { }
