@@ -88,4 +88,14 @@ public unsafe class MeshContainerTests
         Module1.ClearWj((WjHandle*)target);
         Assert.True(target[0] == null);
     }
+
+    [Fact]
+    public void MovingJointNodesCopiesWholeThirtyTwoByteRecords()
+    {
+        long* source = stackalloc long[8] { 1, 2, 3, 4, 5, 6, 7, 8 };
+        long* dest = stackalloc long[9];
+        dest[8] = -1;
+        Module1.MoveRange((std.BufferAvj*)null, (JOINTNODE*)source, (JOINTNODE*)source + 2, (JOINTNODE*)dest, default);
+        Assert.Equal(new long[] { 1, 2, 3, 4, 5, 6, 7, 8, -1 }, new System.Span<long>(dest, 9).ToArray());
+    }
 }
