@@ -52,7 +52,14 @@ internal partial struct ac
     }
 }
 internal partial struct dcelT { }
-internal partial struct eBCMESH_GWBC { }
+internal enum eBCMESH_GWBC : int
+{
+    GWBC_DISCHARGE = 8,
+    GWBC_SEEP = 9,
+    GWBC_INFLOW = 10,
+    GWBC_DISCHARGE_2D = 13,
+    GWBC_PER_AREA_2D = 14,
+}
 internal partial struct fastelement { }
 namespace std
 {

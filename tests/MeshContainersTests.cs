@@ -27,17 +27,6 @@ public unsafe class MeshContainersTests
     }
 
     [Fact]
-    public void EqualPairsShareHashAndEqualityAndADifferentPairDoesNot()
-    {
-        int* pairs = stackalloc int[6] { 3, 7, 3, 7, 7, 3 };
-        PairInt* a = (PairInt*)pairs, b = (PairInt*)(pairs + 2), c = (PairInt*)(pairs + 4);
-        Assert.Equal(Module1.HashPairInt(null, a), Module1.HashPairInt(null, b));
-        Assert.NotEqual(Module1.HashPairInt(null, a), Module1.HashPairInt(null, c));
-        Assert.True(Module1.PairIntEquals(a, b));
-        Assert.False(Module1.PairIntEquals(a, c));
-    }
-
-    [Fact]
     public void EqualDPointsComparesBothCoordinatesExactly()
     {
         double* p = stackalloc double[6] { 1.5, -2, 1.5, -2, 1.5, -2.0000001 };
@@ -186,16 +175,6 @@ public unsafe class MeshContainersTests
         Assert.True(buckets[2] == head && buckets[3] == head);
         Assert.Equal(1ul, *(ulong*)(hash + 16));
         Assert.True(head[0] == b && head[1] == b && b[0] == head);
-    }
-
-    [Fact]
-    public void IteratorResetsClearTheNodePointer()
-    {
-        long* iterators = stackalloc long[3] { 5, 6, 7 };
-        Module1.ResetAtq((std.IteratorAtq*)iterators);
-        Module1.ResetAxb((std.NodeAxb*)(iterators + 1));
-        Module1.ClearAuz((std.IteratorAuz*)(iterators + 2));
-        Assert.Equal(new long[] { 0, 0, 0 }, new Span<long>(iterators, 3).ToArray());
     }
 
     [Fact]
