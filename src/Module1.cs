@@ -656,7 +656,7 @@ internal partial class Module1
         bool flag = ReadArchiveBytes(a, lpBuf, nCount) != nCount;
         if (flag)
         {
-            AfxThrowArchiveException(3, 0L);
+            AfxThrowArchiveException(3, null);
         }
     }
 
@@ -1018,7 +1018,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool StringEquals(ElementBase* str1, ElementBase* str2)
     {
-        return CompareNarrowStrings(str1, GetBufferPointer((StringView*)str2)) == 0;
+        return CompareNarrowStrings(str1, (sbyte*)GetBufferPointer((ATL.CharBufferHolder*)str2)) == 0;
     }
 
     /// <summary>

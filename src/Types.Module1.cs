@@ -9,15 +9,15 @@ namespace ATL
     }
     internal partial struct CAtlReleaseManagedClassFactories { }
     internal partial struct CAtlStringMgr { }
-    internal partial struct CComCriticalSection { }
-    internal partial struct CComVariant { }
-    internal partial struct CFileTimeSpan { }
-    internal partial struct CHandle { }
+    [StructLayout(LayoutKind.Sequential, Size = 40)] internal partial struct CComCriticalSection { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal partial struct CComVariant { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct CFileTimeSpan { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct CHandle { }
     internal partial struct CImage
     {
         internal partial struct CInitGDIPlus { }
     }
-    internal partial struct CNilStringData { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct CNilStringData { }
     internal partial struct CharBufferHolder { }
     internal partial struct IAtlStringMgr { }
     internal partial struct SimpleStringHolder { }
@@ -54,7 +54,7 @@ internal partial struct ArcPointHandle { }
 internal partial struct BCSlideFile { }
 internal partial struct BlockSearchSetting { }
 internal partial struct CArchive { }
-internal partial struct CCopyStringArray { }
+[StructLayout(LayoutKind.Sequential, Size = 40)] internal partial struct CCopyStringArray { }
 internal partial struct CDesignStandard { }
 internal partial struct CDumpContext { }
 internal partial struct CGWMSearch { }
@@ -62,19 +62,19 @@ internal partial struct CObject { }
 internal partial struct CSlideModelerZip { }
 internal partial struct CSlide_FileDischargeSectionWriter { }
 internal partial struct CWaterModeParameters { }
-internal partial struct ComBstr { }
+[StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct ComBstr { }
 internal partial struct DoubleCopier { }
-internal partial struct ElementList { }
-internal partial struct ElementListHandle { }
-internal partial struct ElementListOwner { }
-internal partial struct FactorRange { }
+[StructLayout(LayoutKind.Sequential, Size = 24)] internal partial struct ElementList { }
+[StructLayout(LayoutKind.Sequential, Size = 24)] internal partial struct ElementListHandle { }
+[StructLayout(LayoutKind.Sequential, Size = 24)] internal partial struct ElementListOwner { }
+[StructLayout(LayoutKind.Sequential, Size = 24)] internal partial struct FactorRange { }
 namespace Gdiplus
 {
-    internal partial struct ImageCodecInfo { }
-    internal partial struct Status { }
+    [StructLayout(LayoutKind.Sequential, Size = 104)] internal partial struct ImageCodecInfo { }
+    internal enum Status { Ok, GenericError, InvalidParameter }
 }
 internal partial struct ItemView { }
-internal partial struct JointRange { }
+[StructLayout(LayoutKind.Sequential, Size = 24)] internal partial struct JointRange { }
 internal partial struct LOADING_SETTINGS { }
 internal partial struct MultiDocModel { }
 internal partial struct MultiDocScenario { }
@@ -146,10 +146,10 @@ internal partial struct PSOSetting { }
 internal partial struct PassXr { }
 internal partial struct PathSearchSetting { }
 internal partial struct RFC_FileSectionData { }
-internal partial struct Record24Slot069 { }
-internal partial struct Record24Slot071 { }
-internal partial struct Record24Slot072 { }
-internal partial struct Record24Slot074 { }
+[StructLayout(LayoutKind.Sequential, Size = 24)] internal partial struct Record24Slot069 { }
+[StructLayout(LayoutKind.Sequential, Size = 24)] internal partial struct Record24Slot071 { }
+[StructLayout(LayoutKind.Sequential, Size = 24)] internal partial struct Record24Slot072 { }
+[StructLayout(LayoutKind.Sequential, Size = 24)] internal partial struct Record24Slot074 { }
 internal partial struct RecordAData { }
 internal partial struct RecordAHandle { }
 internal partial struct RecordBData { }
@@ -160,38 +160,38 @@ internal partial struct RecordDData { }
 internal partial struct RecordDHandle { }
 internal partial struct RecordEData { }
 internal partial struct RecordEHandle { }
-internal partial struct SL_ANCHORMAT { }
+[StructLayout(LayoutKind.Sequential, Size = 936)] internal partial struct SL_ANCHORMAT { }
 internal partial struct SL_DISCRETE_FN { }
 internal partial struct SL_DrainedUndrainedModel { }
 internal partial struct SL_GHBModel { }
 internal partial struct SL_LIMITS { }
-internal partial struct SL_MATPROP { }
+[StructLayout(LayoutKind.Sequential, Size = 1216)] internal partial struct SL_MATPROP { }
 internal partial struct SL_TENSIONCRACK { }
 internal partial struct SimulatedAnnealingSetting { }
 internal partial struct SlideMultiDocModel { }
 internal partial struct SlopeSearchSetting { }
-internal partial struct StrengthRange { }
+[StructLayout(LayoutKind.Sequential, Size = 24)] internal partial struct StrengthRange { }
 internal partial struct SurfaceFilterSetting { }
 internal partial struct UtHandle { }
 internal partial struct UuHandle { }
 internal partial struct ZwHandle { }
 internal partial struct ZwHandleOwner { }
-internal partial struct _GUID { }
-internal partial struct _RTL_CRITICAL_SECTION { }
-internal partial struct eDesignStandardType { }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal partial struct _GUID { }
+[StructLayout(LayoutKind.Sequential, Size = 40)] internal partial struct _RTL_CRITICAL_SECTION { }
+internal enum eDesignStandardType { eDesignStandard_CustomUser, eDesignStandard_CustomCompany }
 namespace std
 {
     internal partial struct AnchorMatAllocator { }
     internal partial struct AnchorMatPair { }
     internal partial struct AnchorMatVal { }
-    internal partial struct AnchorMatVector { }
-    internal partial struct AnisoJointVector { }
-    internal partial struct AnisoStrengthVector { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal partial struct AnchorMatVector { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal partial struct AnisoJointVector { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal partial struct AnisoStrengthVector { }
     internal partial struct DoublePair { }
     internal partial struct DoubleVal { }
-    internal partial struct DoubleVectorList { }
-    internal partial struct EdgeSet { }
-    internal partial struct EdgeSetPosition { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal partial struct DoubleVectorList { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal partial struct EdgeSet { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal partial struct EdgeSetPosition { }
     internal partial struct ElementAllocator { }
     internal partial struct ElementVectorPair { }
     internal partial struct EmptyTag { }
@@ -211,36 +211,36 @@ namespace std
     internal partial struct MatPropAllocator { }
     internal partial struct MatPropPair { }
     internal partial struct MatPropVal { }
-    internal partial struct MatPropVector { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal partial struct MatPropVector { }
     internal partial struct ModelAllocator { }
     internal partial struct ModelPtrPair { }
     internal partial struct ModelPtrVal { }
-    internal partial struct ModelVector { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal partial struct ModelVector { }
     internal partial struct ModelVectorData { }
     internal partial struct ModelVectorPair { }
     internal partial struct PassThroughValue { }
     internal partial struct PointPair { }
     internal partial struct PointVal { }
-    internal partial struct Record24Slot044 { }
-    internal partial struct Record24Slot062 { }
-    internal partial struct Record24Slot063 { }
-    internal partial struct Record8Slot106 { }
-    internal partial struct Record8Slot107 { }
-    internal partial struct ReleasableMap { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal partial struct Record24Slot044 { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal partial struct Record24Slot062 { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal partial struct Record24Slot063 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct Record8Slot106 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct Record8Slot107 { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal partial struct ReleasableMap { }
     internal partial struct ScenarioAllocator { }
     internal partial struct ScenarioPtrPair { }
     internal partial struct ScenarioPtrVal { }
-    internal partial struct ScenarioVector { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal partial struct ScenarioVector { }
     internal partial struct ScenarioVectorData { }
     internal partial struct ScenarioVectorPair { }
-    internal partial struct SearchFocusVector { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal partial struct SearchFocusVector { }
     internal partial struct SecondaryIterator { }
-    internal partial struct ShansepFactorVector { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal partial struct ShansepFactorVector { }
     internal partial struct SourceCursor { }
     internal partial struct StringHolder { }
     internal partial struct TargetCursor { }
-    internal partial struct TripleWordCell { }
-    internal partial struct TripleWordOwner { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal partial struct TripleWordCell { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal partial struct TripleWordOwner { }
     internal partial struct TrivialHolder { }
     internal partial struct at
     {
@@ -277,5 +277,5 @@ namespace std
             internal partial struct WordLink { }
         }
     }
-    internal partial struct exception_ptr { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal partial struct exception_ptr { }
 }

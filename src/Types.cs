@@ -109,7 +109,7 @@ internal partial struct RFC_Variant { }
 internal partial struct Record24Slot070 { }
 internal partial struct SL_GenAnisoJoint { }
 internal partial struct SL_GenAnisoStrength { }
-internal partial struct SL_SEARCHFOCUS { }
+[StructLayout(LayoutKind.Sequential, Size = 56)] internal partial struct SL_SEARCHFOCUS { }
 internal partial struct SL_SHANSEPfactors { }
 internal partial struct SlideMultiDocManager { }
 internal partial struct SlideMultiDocScenario { }
