@@ -2,7 +2,6 @@
 // thread's last error, RaiseException, critical sections and IsEqualGUID.
 using System;
 using System.Runtime.InteropServices;
-using System.Threading;
 
 /// <summary>A structured exception raised by RaiseException, carrying its code, flags and arguments.</summary>
 internal sealed class RaisedException : Exception
@@ -40,12 +39,12 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// InitializeCriticalSectionEx: the section's first word holds a handle to a .NET lock, which
+    /// InitializeCriticalSectionEx: the section's first word holds a handle to a .NET lock object, which
     /// DeleteCriticalSection frees. Returns nonzero on success.
     /// </summary>
     internal static int InitCriticalSectionSpin(_RTL_CRITICAL_SECTION* section, uint spinCount, uint flags)
     {
-        *(IntPtr*)section = GCHandle.ToIntPtr(GCHandle.Alloc(new Lock()));
+        *(IntPtr*)section = GCHandle.ToIntPtr(GCHandle.Alloc(new object()));
         return 1;
     }
 
