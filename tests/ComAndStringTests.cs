@@ -126,6 +126,9 @@ public unsafe class ComAndStringTests
         Module1.InitStringMgrOnce();
         Assert.True(Module1.GetStringManager() != null);
         Assert.True(Module1.GetStringManager() == Module1.GetStringManager());
+        void* held = Narrow("held");
+        Module1.ReleaseSimpleString((ATL.SimpleStringHolder*)held);
+        Assert.True(*(void**)held == null);
 
         byte* src = stackalloc byte[40];
         byte* dest = stackalloc byte[40];
