@@ -84,10 +84,12 @@ internal unsafe partial class Module1
         return errnoSlot;
     }
 
-    /// <summary>The runtime's handler for a bad argument to a checked function: it raises.</summary>
+    /// <summary>
+    /// The runtime's handler for a bad argument to a checked function. The program runs with a
+    /// handler that returns, so the function goes on to report its error code.
+    /// </summary>
     internal static void _invalid_parameter_noinfo()
     {
-        throw new ArgumentException("invalid parameter passed to a C runtime function");
     }
 
     /// <summary>
