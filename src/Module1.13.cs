@@ -902,7 +902,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static int unzGetCurrentFileInfo(unz_s* @file, unz_file_info_s* pfile_info, sbyte* szFileName, uint fileNameBufferSize, void* extraField, uint extraFieldBufferSize, sbyte* szComment, uint commentBufferSize)
 	{
-		return unzlocal_GetCurrentFileInfoInternal(@file, pfile_info, 0L, szFileName, fileNameBufferSize, extraField, extraFieldBufferSize, szComment, commentBufferSize);
+		return unzlocal_GetCurrentFileInfoInternal(@file, pfile_info, null, szFileName, fileNameBufferSize, extraField, extraFieldBufferSize, szComment, commentBufferSize);
 	}
 
 	/// <summary>

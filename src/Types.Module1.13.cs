@@ -1,7 +1,7 @@
 // Type layouts read by Module1.13. Sizes are bytes of the native x64 layout.
 using System.Runtime.InteropServices;
 
-internal partial struct CAutoSelectionScope { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal partial struct CAutoSelectionScope { }
 internal partial struct CCrossingBox { }
 internal partial struct CLinePointDistance { }
 internal partial struct CREGDatabase
@@ -13,13 +13,13 @@ internal partial struct CREGPolyLineStats { }
 internal partial struct CREGRectangle { }
 internal partial struct CREGSelectionContextSet { }
 internal partial struct CREGSnapContext { }
-internal partial struct HZIP__ { }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal partial struct HZIP__ { }
 internal partial struct RFC_CObject { }
 internal partial struct TState { }
-internal partial struct TUnzip { }
-internal partial struct TZip { }
+[StructLayout(LayoutKind.Sequential, Size = 600)] internal partial struct TUnzip { }
+[StructLayout(LayoutKind.Sequential, Size = 16592)] internal partial struct TZip { }
 internal partial struct WideTextBuffer { }
-internal partial struct eRFC_Variant_Type { }
+internal enum eRFC_Variant_Type { }
 namespace std
 {
     internal partial struct DoublePointSequenceBase { }
@@ -33,13 +33,13 @@ namespace std
     internal partial struct OutRecAllocator { }
     internal partial struct OutRecSequenceBase { }
     internal partial struct PolyNodeAllocator { }
-    internal partial struct Record24Slot004 { }
-    internal partial struct Record24Slot048 { }
-    internal partial struct Record24Slot051 { }
-    internal partial struct Record24Slot052 { }
-    internal partial struct Record24Slot054 { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal partial struct Record24Slot004 { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal partial struct Record24Slot048 { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal partial struct Record24Slot051 { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal partial struct Record24Slot052 { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal partial struct Record24Slot054 { }
     internal partial struct TEdgeAllocator { }
     internal partial struct TEdgeSequenceBase { }
 }
-internal partial struct unz_file_info_s { }
+[StructLayout(LayoutKind.Sequential, Size = 80)] internal partial struct unz_file_info_s { }
 internal partial struct unz_s { }

@@ -85,18 +85,18 @@ internal partial struct CTransform { }
 internal partial struct CWnd { }
 namespace ClipperLib
 {
-    internal partial struct DoublePoint { }
-    internal partial struct IntPoint { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal partial struct DoublePoint { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal partial struct IntPoint { }
     internal partial struct IntersectNode { }
     internal partial struct Join { }
     internal partial struct LocMinSorter { }
-    internal partial struct LocalMinimum { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal partial struct LocalMinimum { }
     internal partial struct OutRec { }
     internal partial struct PolyNode { }
     internal partial struct TEdge { }
 }
 internal partial struct DEdge2D { }
-internal partial struct DPoint { }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal partial struct DPoint { }
 internal partial struct Edge { }
 internal partial struct MultiDocManager { }
 internal partial struct Node { }

@@ -1,0 +1,49 @@
+// Stand-in for the C++ standard library's uninitialized-move helpers and the vector move
+// constructor that the Clipper vectors of Module1.13 call. The elements are moved bitwise.
+internal unsafe partial class Module1
+{
+    /// <summary>Moves [first, last) to destination and returns the end of the moved range.</summary>
+    internal static LocalMinimum* MoveLocalMinimumRange(LocalMinimum* first, LocalMinimum* last, LocalMinimum* destination, std.LocalMinimumVectorAllocator* allocator)
+    {
+        memmove(destination, first, (ulong)((byte*)last - (byte*)first));
+        return destination + (last - first);
+    }
+
+    internal static IntersectNode** MoveIntersectNodeRange(IntersectNode** first, IntersectNode** last, IntersectNode** destination, std.IntersectNodeAllocator* allocator)
+    {
+        memmove(destination, first, (ulong)((byte*)last - (byte*)first));
+        return destination + (last - first);
+    }
+
+    internal static Join** MoveJoinRange(Join** first, Join** last, Join** destination, std.JoinAllocator* allocator)
+    {
+        memmove(destination, first, (ulong)((byte*)last - (byte*)first));
+        return destination + (last - first);
+    }
+
+    internal static TEdge** MoveTEdgeRange(TEdge** first, TEdge** last, TEdge** destination, std.TEdgeAllocator* allocator)
+    {
+        memmove(destination, first, (ulong)((byte*)last - (byte*)first));
+        return destination + (last - first);
+    }
+
+    internal static OutRec** MoveOutRecRange(OutRec** first, OutRec** last, OutRec** destination, std.OutRecAllocator* allocator)
+    {
+        memmove(destination, first, (ulong)((byte*)last - (byte*)first));
+        return destination + (last - first);
+    }
+
+    /// <summary>
+    /// Move-constructs a Path (a 24-byte vector of IntPoint) at target: the three pointers are
+    /// taken over and the source is left empty.
+    /// </summary>
+    internal static void MoveConstructIntPointAllocator(std.IntPointAllocator* target, std.IntPointAllocator* source)
+    {
+        void** to = (void**)target;
+        void** from = (void**)source;
+        to[0] = from[0];
+        to[1] = from[1];
+        to[2] = from[2];
+        from[0] = from[1] = from[2] = null;
+    }
+}
