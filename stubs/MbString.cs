@@ -7,12 +7,23 @@ internal unsafe partial class Module1
         return c >= (byte)'A' && c <= (byte)'Z' ? c + 32 : c;
     }
 
+    /// <summary>The runtime's argument check: a null string sets errno and calls the invalid-parameter handler.</summary>
+    private static bool MbsArgumentMissing(void* first, void* second)
+    {
+        if (first != null && second != null)
+        {
+            return false;
+        }
+        *_errno() = InvalidArgumentError;
+        _invalid_parameter_noinfo();
+        return true;
+    }
+
     /// <summary>Case-insensitive compare: negative, 0 or positive as string1 sorts before, with or after string2.</summary>
     internal static int _mbsicmp(byte* string1, byte* string2)
     {
-        if (string1 == null || string2 == null)
+        if (MbsArgumentMissing(string1, string2))
         {
-            *_errno() = InvalidArgumentError;
             return int.MaxValue;
         }
         while (true)
@@ -29,6 +40,10 @@ internal unsafe partial class Module1
     /// <summary>The first occurrence of pattern in text, or null; an empty pattern finds text itself.</summary>
     internal static byte* _mbsstr(byte* text, byte* pattern)
     {
+        if (MbsArgumentMissing(text, pattern))
+        {
+            return null;
+        }
         if (*pattern == 0)
         {
             return text;
@@ -56,6 +71,10 @@ internal unsafe partial class Module1
     /// </summary>
     internal static byte* _mbsnbcpy(byte* destination, byte* source, ulong count)
     {
+        if (count != 0 && MbsArgumentMissing(destination, source))
+        {
+            return null;
+        }
         ulong i = 0;
         for (; i < count && source[i] != 0; i++)
         {

@@ -5,32 +5,34 @@ internal unsafe partial class Module1
     /// <summary>Moves [first, last) to destination and returns the end of the moved range.</summary>
     internal static LocalMinimum* MoveLocalMinimumRange(LocalMinimum* first, LocalMinimum* last, LocalMinimum* destination, std.LocalMinimumVectorAllocator* allocator)
     {
-        memmove(destination, first, (ulong)((byte*)last - (byte*)first));
-        return destination + (last - first);
+        return (LocalMinimum*)MoveRangeBytes(first, last, destination);
     }
 
     internal static IntersectNode** MoveIntersectNodeRange(IntersectNode** first, IntersectNode** last, IntersectNode** destination, std.IntersectNodeAllocator* allocator)
     {
-        memmove(destination, first, (ulong)((byte*)last - (byte*)first));
-        return destination + (last - first);
+        return (IntersectNode**)MoveRangeBytes(first, last, destination);
     }
 
     internal static Join** MoveJoinRange(Join** first, Join** last, Join** destination, std.JoinAllocator* allocator)
     {
-        memmove(destination, first, (ulong)((byte*)last - (byte*)first));
-        return destination + (last - first);
+        return (Join**)MoveRangeBytes(first, last, destination);
     }
 
     internal static TEdge** MoveTEdgeRange(TEdge** first, TEdge** last, TEdge** destination, std.TEdgeAllocator* allocator)
     {
-        memmove(destination, first, (ulong)((byte*)last - (byte*)first));
-        return destination + (last - first);
+        return (TEdge**)MoveRangeBytes(first, last, destination);
     }
 
     internal static OutRec** MoveOutRecRange(OutRec** first, OutRec** last, OutRec** destination, std.OutRecAllocator* allocator)
     {
-        memmove(destination, first, (ulong)((byte*)last - (byte*)first));
-        return destination + (last - first);
+        return (OutRec**)MoveRangeBytes(first, last, destination);
+    }
+
+    private static void* MoveRangeBytes(void* first, void* last, void* destination)
+    {
+        ulong count = (ulong)((byte*)last - (byte*)first);
+        memmove(destination, first, count);
+        return (byte*)destination + count;
     }
 
     /// <summary>

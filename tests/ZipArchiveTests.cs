@@ -124,7 +124,6 @@ public unsafe class ZipArchiveTests
         Assert.True(fields[6] < 1000u && fields[6] > 0u);
         Assert.Equal(15u, fields[8]);
         Assert.Equal(8u, fields[3]);
-        Assert.Equal((uint)DateTime.Now.Year, fields[19]);
         CloseU(unzip);
         File.Delete(path);
 
@@ -154,6 +153,42 @@ public unsafe class ZipArchiveTests
             Assert.Equal("first", Encoding.ASCII.GetString((byte*)comment, 5));
             Assert.Equal((sbyte)'#', comment[5]);
             Assert.Equal(-102, Module1.unzGetCurrentFileInfo(null, null, null, 0u, null, 0u, null, 0u));
+            CloseU(unzip);
+        }
+    }
+
+    [Fact]
+    public void GetCurrentFileInfoCopiesTheExtraFieldAndSplitsTheDosDate()
+    {
+        // One stored, empty entry "a.txt" with a 4-byte extra field, dated 1980-01-01 00:00:02.
+        MemoryStream memory = new MemoryStream();
+        BinaryWriter writer = new BinaryWriter(memory);
+        byte[] name = Encoding.ASCII.GetBytes("a.txt");
+        byte[] extra = { 0xFE, 0xCA, 0, 0 };
+        writer.Write(0x04034B50u);
+        writer.Write((ushort)20); writer.Write((ushort)0); writer.Write((ushort)0);
+        writer.Write((ushort)1); writer.Write((ushort)0x21); writer.Write(0u); writer.Write(0u); writer.Write(0u);
+        writer.Write((ushort)5); writer.Write((ushort)4); writer.Write(name); writer.Write(extra);
+        long central = memory.Position;
+        writer.Write(0x02014B50u);
+        writer.Write((ushort)20); writer.Write((ushort)20); writer.Write((ushort)0); writer.Write((ushort)0);
+        writer.Write((ushort)1); writer.Write((ushort)0x21); writer.Write(0u); writer.Write(0u); writer.Write(0u);
+        writer.Write((ushort)5); writer.Write((ushort)4); writer.Write((ushort)0); writer.Write((ushort)0);
+        writer.Write((ushort)0); writer.Write(0u); writer.Write(0u); writer.Write(name); writer.Write(extra);
+        long end = memory.Position;
+        writer.Write(0x06054B50u);
+        writer.Write((ushort)0); writer.Write((ushort)0); writer.Write((ushort)1); writer.Write((ushort)1);
+        writer.Write((uint)(end - central)); writer.Write((uint)central); writer.Write((ushort)0);
+        byte[] data = memory.ToArray();
+        fixed (byte* bytes = data)
+        {
+            HZIP__* unzip = Module1.OpenZip(bytes, (uint)data.Length, null);
+            uint* info = stackalloc uint[20];
+            byte* field = stackalloc byte[4] { 9, 9, 9, 9 };
+            Assert.Equal(0, Module1.unzGetCurrentFileInfo(UnzOf(unzip), (unz_file_info_s*)info, null, 0u, field, 2u, null, 0u));
+            Assert.Equal(new byte[] { 0xFE, 0xCA, 9, 9 }, new Span<byte>(field, 4).ToArray());
+            Assert.Equal(4u, info[9]);
+            Assert.Equal(new uint[] { 2, 0, 0, 1, 0, 1980 }, new Span<uint>(info + 14, 6).ToArray());
             CloseU(unzip);
         }
     }
