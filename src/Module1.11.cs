@@ -61,9 +61,8 @@ internal partial class Module1
             double z = y * y;
             // 2.356194491 is 3*pi/4, the phase shift of J1 for large arguments.
             double zz = bx - 2.356194491;
-            // This uses the absolute value bx throughout, so the sign of a negative x is not
-            // applied in this branch.
-            gz = (Math.Cos(zz) * ((((2.457520174e-06 - z * 2.40337019e-07) * z - 3.516396496e-05) * z + 0.00183105) * z + 1.0) - Math.Sin(zz) * y * ((((z * 1.05787412e-07 - 8.8228987e-07) * z + 8.449199096e-06) * z - 0.0002002690873) * z + 0.04687499995)) * Math.Sqrt(0.636619772 / bx);
+            // J1 is odd, so the sign of x is applied to the result computed from bx.
+            gz = Math.Sign(x) * (Math.Cos(zz) * ((((2.457520174e-06 - z * 2.40337019e-07) * z - 3.516396496e-05) * z + 0.00183105) * z + 1.0) - Math.Sin(zz) * y * ((((z * 1.05787412e-07 - 8.8228987e-07) * z + 8.449199096e-06) * z - 0.0002002690873) * z + 0.04687499995)) * Math.Sqrt(0.636619772 / bx);
         }
 
         return gz;
@@ -78,11 +77,11 @@ internal partial class Module1
 
         if (0 < x)
         {
-            double term = Math.Pow(mean, x) * Math.Exp(-mean);
+            double term = Math.Exp(-mean);
 
             do
             {
-                retval = term / Factorial(statistics, s) + retval;
+                retval = term * Math.Pow(mean, s) / Factorial(statistics, s) + retval;
                 s = s + 1;
             }
             while (s < x);
@@ -1300,7 +1299,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsAltDown()
     {
-        return ((ushort)GetKeyState(4) >> 15) != 0;
+        return ((ushort)GetKeyState(18) >> 15) != 0;
     }
 
     /// <summary>

@@ -22,7 +22,7 @@ internal partial struct CRandomNumber { }
 internal partial struct CView { }
 internal partial struct DPoint3D { }
 internal partial struct DPolyline3D { }
-internal partial struct DRect { }
+[StructLayout(LayoutKind.Sequential, Size = 32)] internal partial struct DRect { }
 internal partial struct EntryTable { }
 internal partial struct HPEN__ { }
 internal partial struct HWND__ { }
@@ -37,7 +37,7 @@ internal partial struct Point3DVectorTraits { }
 internal partial struct PointList { }
 internal partial struct PointListHolder { }
 internal partial struct PointerWrapper { }
-internal partial struct QuadNode { }
+[StructLayout(LayoutKind.Sequential, Size = 144)] internal partial struct QuadNode { }
 internal partial struct QuadTree { }
 internal partial struct RFC_FileExtractString { }
 internal partial struct RFC_FileReader { }
@@ -67,7 +67,7 @@ namespace std
     internal partial struct Record24Slot022 { }
     internal partial struct Record24Slot084 { }
     internal partial struct Record24Slot092 { }
-    internal partial struct Record8Slot112 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct Record8Slot112 { }
     internal partial struct Record8Slot115 { }
     internal partial struct SegmentAllocator { }
     internal partial struct SegmentBufferView { }

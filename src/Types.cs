@@ -75,7 +75,7 @@ internal partial struct CFont { }
 internal partial struct CGdiObject { }
 internal partial struct CORR_STATS_VAR { }
 internal partial struct CPen { }
-internal partial struct CPoint { }
+[StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct CPoint { }
 internal partial struct CREGDatabase { }
 internal partial struct CRect { }
 internal partial struct CRuntimeClass { }
@@ -96,7 +96,7 @@ namespace ClipperLib
     internal partial struct TEdge { }
 }
 internal partial struct DEdge2D { }
-internal partial struct DPoint { }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal partial struct DPoint { }
 internal partial struct Edge { }
 internal partial struct MultiDocManager { }
 internal partial struct Node { }
@@ -165,7 +165,7 @@ namespace std
     internal partial struct Record8Slot124 { }
     internal partial struct Record8Slot125 { }
     internal partial struct Record8Slot132 { }
-    internal partial struct Record8Slot134 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct Record8Slot134 { }
     internal partial struct StatsAllocator { }
     internal partial struct StatsVector { }
     internal partial struct TEdgeVector { }

@@ -1,0 +1,87 @@
+// Entities, polylines, points, colours and the scenario lookup called by Module1.7 and Module1.11.
+using System.Runtime.InteropServices;
+
+internal unsafe partial class Module1
+{
+    /// <summary>The application and sub-application the entities are set up for.</summary>
+    internal static int m_nCurrentAppIndex;
+    internal static int m_nCurrentSubAppIndex;
+
+    /// <summary>An entity (vtable at 0) keeps its layer at offset 8 and its z-order at 12.</summary>
+    internal static int GetEntityLayer(CEntity* entity)
+    {
+        return *(int*)((byte*)entity + 8);
+    }
+
+    internal static int GetEntityZOrder(CEntity* entity)
+    {
+        return *(int*)((byte*)entity + 12);
+    }
+
+    /// <summary>A polyline (vtable at 0) keeps its property flags as bits of the 64-bit word at offset 8.</summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool HasPolyLineFlag(CPolyLine* polyLine, int id)
+    {
+        return ((*(ulong*)((byte*)polyLine + 8) >> id) & 1ul) != 0;
+    }
+
+    /// <summary>Exact equality of x and y.</summary>
+    internal static bool IsDPointEqual(DPoint* a, DPoint* b)
+    {
+        return ((double*)a)[0] == ((double*)b)[0] && ((double*)a)[1] == ((double*)b)[1];
+    }
+
+    /// <summary>Moves each channel of the COLORREF that fraction of the way to white (truncated).</summary>
+    internal static uint FadeColorValue(uint color, double fraction)
+    {
+        uint result = 0;
+        for (int shift = 0; shift < 24; shift += 8)
+        {
+            int channel = (byte)(color >> shift);
+            result |= (uint)(byte)(channel + (255 - channel) * fraction) << shift;
+        }
+        return result;
+    }
+
+    /// <summary>
+    /// The scenario whose GUI id equals gui_id, or null. The manager holds a vector of model
+    /// pointers at 0, each model a vector of scenario pointers at 0, each scenario its GUI id
+    /// (a CString) at 0.
+    /// </summary>
+    internal static MultiDocScenario* FindMultiDocScenario(MultiDocManager* manager, ElementBase* gui_id)
+    {
+        byte** models = (byte**)manager;
+        for (MultiDocModel** model = (MultiDocModel**)models[0]; model < (MultiDocModel**)models[1]; model++)
+        {
+            byte** scenarios = (byte**)*model;
+            for (MultiDocScenario** scenario = (MultiDocScenario**)scenarios[0]; scenario < (MultiDocScenario**)scenarios[1]; scenario++)
+            {
+                if (NarrowTextEquals(*(sbyte**)*scenario, *(sbyte**)gui_id))
+                {
+                    return *scenario;
+                }
+            }
+        }
+        return null;
+    }
+
+    private static bool NarrowTextEquals(sbyte* a, sbyte* b)
+    {
+        if (a == null || b == null)
+        {
+            return a == b;
+        }
+        while (*a != 0 && *a == *b)
+        {
+            a++;
+            b++;
+        }
+        return *a == *b;
+    }
+
+    /// <summary>RFC_Variant (224 bytes, type at 0): back to the empty variant.</summary>
+    internal static void ReleaseVariantData(RFC_Variant* variant)
+    {
+        memset(variant, 0, 224);
+    }
+}
