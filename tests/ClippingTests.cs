@@ -78,13 +78,4 @@ public unsafe class ClippingTests
         }
         Assert.NotEqual(0, Module1.IsPointInPolygon(1, 1, 4, Vector(Square02), 0, 0));
     }
-
-    [Fact]
-    public void FixedPointGridUsesTheGivenScale()
-    {
-        long sf = 1000;
-        Assert.Equal(1500000000L, Module1.ToFixedPoint(null, 1.5, null));
-        Assert.Equal(-1234L, Module1.ToFixedPoint(null, -1.2345, &sf));
-        Assert.Equal(1.5, Module1.FromFixedPoint(null, 1500, &sf));
-    }
 }

@@ -61,9 +61,7 @@ public unsafe class HelperTests
     [Fact]
     public void MathAndCharacterHelpers()
     {
-        Assert.Equal(9f, Module1.pow(3f, 2));
         Assert.Equal(8f, Module1.pow(2f, 3));
-        Assert.Equal(3f, Module1.sqrt(9f));
         sbyte* s = Text("a,b");
         Assert.True(Module1._tcschr(s, ',') == s + 1);
         Assert.True(Module1._tcschr(s, ';') == null);

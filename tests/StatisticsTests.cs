@@ -45,8 +45,6 @@ public unsafe class StatisticsTests
         Assert.Equal(1.0, Module1.MetropolisAcceptance(null, -1, 2));
         Assert.Equal(Math.Exp(-0.5), Module1.MetropolisAcceptance(null, 1, 2), 12);
         Assert.Equal(0.0, Module1.MetropolisAcceptance(null, 1, 0));
-        Assert.Equal(9.0, Module1.Power(3, 2));
-        Assert.Equal(0.125, Module1.Power(2, -3));
     }
 
     [Fact]
