@@ -42,14 +42,8 @@ internal unsafe partial class Module1
 
     internal static int GdipDeleteGraphics(long graphics) => ReleaseGdiHandle(graphics) ? 0 : 2;
 
-    /// <summary>MFC's CGdiObject::Attach: keeps the handle; false for a null one.</summary>
     internal static int AttachGdiObject(CGdiObject* a, void* hObject)
     {
-        if (hObject == null)
-        {
-            return 0;
-        }
-        a->m_hObject = hObject;
-        return 1;
+        return AttachGdiHandle(a, hObject);
     }
 }
