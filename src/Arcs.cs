@@ -71,7 +71,7 @@ internal unsafe partial class Module1
         NormalizeAngle(1, &toEnd);
         // Counterclockwise when the middle point comes before the end that way, else clockwise.
         double sweep = toMid <= toEnd ? toEnd : toEnd - 2.0 * Math.PI;
-        AddArcPoints(arArcPoints, p[0] + ux, p[1] + uy, Math.Sqrt(ux * ux + uy * uy), a0, sweep, n, m_ArcPts, m_ArcPts + 2);
+        AddArcPoints(arArcPoints, p[0] + ux, p[1] + uy, Math.Sqrt(ux * ux + uy * uy), a0, sweep, n, m_ArcPts, (DPoint*)(p + 4));
     }
 
     /// <summary>The arc about the centre counterclockwise from start_angle to end_angle (radians).</summary>
