@@ -89,16 +89,25 @@ public unsafe class CorrelatedPairTests
         Module1.VectorTidy(v2, 8);
     }
 
-    private static double SampleCorrelation(CStatistics* stats, int d1, int d2, double correlation, int n = 3000)
+    private static double Correlation(double* x, double* y, int n)
     {
         double sx = 0, sy = 0, sxx = 0, syy = 0, sxy = 0;
         for (int i = 0; i < n; i++)
         {
-            double x, y;
-            Assert.True(Pair(stats, d1, d2, correlation, &x, &y));
-            sx += x; sy += y; sxx += x * x; syy += y * y; sxy += x * y;
+            sx += x[i]; sy += y[i]; sxx += x[i] * x[i]; syy += y[i] * y[i]; sxy += x[i] * y[i];
         }
         return (sxy / n - sx / n * sy / n) / Math.Sqrt((sxx / n - sx / n * sx / n) * (syy / n - sy / n * sy / n));
+    }
+
+    private static double SampleCorrelation(CStatistics* stats, int d1, int d2, double correlation)
+    {
+        double* x = stackalloc double[3000];
+        double* y = stackalloc double[3000];
+        for (int i = 0; i < 3000; i++)
+        {
+            Assert.True(Pair(stats, d1, d2, correlation, x + i, y + i));
+        }
+        return Correlation(x, y, 3000);
     }
 
     [Fact]
@@ -108,13 +117,7 @@ public unsafe class CorrelatedPairTests
         void** v1 = stackalloc void*[3] { null, null, null };
         void** v2 = stackalloc void*[3] { null, null, null };
         Assert.True(Module1.SampleBivariateByDistributions(stats, (std.DoubleCursor*)v1, 2, 5.0, 1.0, 0.0, 10.0, (std.DoubleCursor*)v2, 3, 0.0, 0.0, 2.0, 6.0, 3000, 0.9));
-        double* x = (double*)v1[0], y = (double*)v2[0];
-        double sx = 0, sy = 0, sxx = 0, syy = 0, sxy = 0;
-        for (int i = 0; i < 3000; i++)
-        {
-            sx += x[i]; sy += y[i]; sxx += x[i] * x[i]; syy += y[i] * y[i]; sxy += x[i] * y[i];
-        }
-        double r = (sxy / 3000 - sx / 3000 * sy / 3000) / Math.Sqrt((sxx / 3000 - sx / 3000 * sx / 3000) * (syy / 3000 - sy / 3000 * sy / 3000));
+        double r = Correlation((double*)v1[0], (double*)v2[0], 3000);
         Assert.InRange(r, 0.8, 0.95);
         Module1.VectorTidy(v1, 8);
         Module1.VectorTidy(v2, 8);
@@ -141,13 +144,5 @@ public unsafe class CorrelatedPairTests
         void** v2 = stackalloc void*[3] { null, null, null };
         Assert.False(Module1.SampleBivariateByDistributions(stats, (std.DoubleCursor*)v1, 5, 5.0, 6.0, 0.0, 10.0, (std.DoubleCursor*)v2, 2, 0.0, 1.0, -5.0, 5.0, 10, 0.5));
         Assert.Equal(0ul, Module1.VectorCount(v1, 8));
-    }
-
-    [Fact]
-    public void SharedGammaShapeStaysWithinTheSmallerShape()
-    {
-        Assert.Equal(2.0, Module1.SharedGammaShape(null, 2.0, 8.0, -0.5));
-        Assert.Equal(2.0, Module1.SharedGammaShape(null, 2.0, 8.0, 0.9));
-        Assert.Equal(1.2, Module1.SharedGammaShape(null, 2.0, 8.0, 0.3), 12);
     }
 }

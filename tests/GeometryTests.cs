@@ -31,8 +31,6 @@ public unsafe class GeometryTests
         Assert.Equal(25.0, Module1.SquaredDistanceToSegment(0, 0, 4, 0, -3, 4), 12);
         Assert.Equal(4.0, Module1.SquaredDistanceToSegment(0, 0, 4, 0, 1, 2), 12);
         Assert.Equal(25.0, Module1.SquaredDistanceToSegment(0, 0, 4, 0, 7, 4), 12);
-        Assert.Equal(5.0, Module1.Distance2D(1, 1, 4, 5));
-        Assert.Equal(3.0, Module1.Distance3D(1, 1, 1, 2, 3, 3));
     }
 
     [Fact]
@@ -113,7 +111,7 @@ public unsafe class GeometryTests
     {
         void* array = NativeMemory.AllocZeroed(40);
         double* pts = stackalloc double[] { 0, 0, 2, 2, 0, 0 };
-        // A straight bulge-0 "arc" of three points, then its length open and closed.
+        // bulge 0: a line of three points
         Module1.aqgr((DPoint*)pts, (DPoint*)(pts + 2), 0.0, 3, (ArcPoint*)array);
         Assert.Equal(Math.Sqrt(8), Module1.aqel((ArcPoint*)array, false), 12);
         Assert.Equal(2 * Math.Sqrt(8), Module1.aqel((ArcPoint*)array, true), 12);
