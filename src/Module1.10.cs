@@ -560,7 +560,7 @@ internal partial class Module1
                         //    corresponding m of normal target from conversion to internal parameters
                         m2 = Math.Log(mean2) - l * .5 * l;
                         //    correlation of the underlying normals
-                        n = Math.Log(i * correlation_coeff * k + 1) / (Math.Sqrt(Math.Log(k * k + 1) * Math.Log(i * i + 1)) * correlation_coeff) * correlation_coeff;
+                        n = Math.Log(i * correlation_coeff * k + 1) / Math.Sqrt(Math.Log(k * k + 1) * Math.Log(i * i + 1));
                         // The correlation of the underlying normals must be at most 1 so that
                         // sqrt(1 - n*n) stays real.
                         if (n <= 1)

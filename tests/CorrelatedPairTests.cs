@@ -126,7 +126,7 @@ public unsafe class CorrelatedPairTests
         Assert.InRange(SampleCorrelation(stats, 8, 8, -0.8), -1.0, -0.5);
         Assert.InRange(SampleCorrelation(stats, 6, 6, 0.7), 0.55, 0.85);
         Assert.InRange(SampleCorrelation(stats, 4, 5, -0.7), -0.8, -0.55);
-        Assert.InRange(SampleCorrelation(stats, 2, 8, 0.0), -0.06, 0.06);
+        Assert.InRange(SampleCorrelation(stats, 7, 7, 0.0), -0.06, 0.06);
     }
 
     [Fact]
