@@ -9,45 +9,45 @@ namespace ATL
     }
 }
 internal partial struct CMFCRestoredTabInfo { }
-internal partial struct CORRELATION_ENTRY { }
-internal partial struct CorrelationMatrix { }
+[StructLayout(LayoutKind.Sequential, Size = 24)] internal partial struct CORRELATION_ENTRY { }
+[StructLayout(LayoutKind.Sequential, Size = 80)] internal partial struct CorrelationMatrix { }
 namespace Gdiplus
 {
     internal partial struct GpPath { }
     internal partial struct GraphicsPath { }
 }
 internal partial struct OptimizationSettings { }
-internal partial struct _variant_t { }
+[StructLayout(LayoutKind.Sequential, Size = 24)] internal partial struct _variant_t { }
 namespace std
 {
     internal partial struct EntryAllocator { }
-    internal partial struct EntryVector { }
-    internal partial struct InsertResult { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal partial struct EntryVector { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal partial struct InsertResult { }
     internal partial struct IteratorBase { }
-    internal partial struct MaterialSet { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal partial struct MaterialSet { }
     internal partial struct NodeAllocator { }
     internal partial struct NodeBase { }
     internal partial struct NodeContainer { }
-    internal partial struct NodeHandle { }
-    internal partial struct NodeIterator { }
-    internal partial struct NodeIteratorBase { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct NodeHandle { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct NodeIterator { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct NodeIteratorBase { }
     internal partial struct NodeList { }
     internal partial struct NodeTreeBase { }
     internal partial struct NodeTreeContainer { }
-    internal partial struct Record24Slot002 { }
-    internal partial struct Record24Slot045 { }
-    internal partial struct Record24Slot046 { }
-    internal partial struct Record8Slot099 { }
-    internal partial struct Record8Slot121 { }
-    internal partial struct RoPointer { }
-    internal partial struct RrPointer { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal partial struct Record24Slot002 { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal partial struct Record24Slot045 { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal partial struct Record24Slot046 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct Record8Slot099 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct Record8Slot121 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct RoPointer { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct RrPointer { }
     internal partial struct StatsBase { }
-    internal partial struct TreeBase
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal partial struct TreeBase
     {
         internal partial struct _Copy_tag { }
     }
-    internal partial struct TreeNode { }
+    [StructLayout(LayoutKind.Sequential, Size = 40)] internal partial struct TreeNode { }
     internal partial struct ValueNode { }
     internal partial struct forward_iterator_tag { }
 }
-internal partial struct tagPOINT { }
+[StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct tagPOINT { }

@@ -73,7 +73,7 @@ internal partial struct ArcPoint { }
 internal partial struct CEntity { }
 internal partial struct CFont { }
 internal partial struct CGdiObject { }
-internal partial struct CORR_STATS_VAR { }
+[StructLayout(LayoutKind.Sequential, Size = 72)] internal partial struct CORR_STATS_VAR { }
 internal partial struct CPen { }
 internal partial struct CPoint { }
 internal partial struct CREGDatabase { }
@@ -159,7 +159,7 @@ namespace std
     internal partial struct Record24Slot081 { }
     internal partial struct Record24Slot095 { }
     internal partial struct Record8Slot113 { }
-    internal partial struct Record8Slot119 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct Record8Slot119 { }
     internal partial struct Record8Slot122 { }
     internal partial struct Record8Slot123 { }
     internal partial struct Record8Slot124 { }
@@ -167,7 +167,7 @@ namespace std
     internal partial struct Record8Slot132 { }
     internal partial struct Record8Slot134 { }
     internal partial struct StatsAllocator { }
-    internal partial struct StatsVector { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal partial struct StatsVector { }
     internal partial struct TEdgeVector { }
     internal partial struct TriangleAllocator { }
     internal partial struct TripleWordBlock { }
