@@ -8,17 +8,18 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// A BSTR of len bytes copied from psz (left zeroed when psz is null): the byte count sits in
-    /// the 4 bytes before the returned pointer and two zero bytes follow the data.
+    /// the 4 bytes before the returned pointer and two zero bytes follow the data. As on 64-bit
+    /// systems the block starts 8 bytes before the text, so the runtime's BSTR functions free it.
     /// </summary>
     internal static char* SysAllocStringByteLen(sbyte* psz, uint len)
     {
-        byte* block = (byte*)NativeMemory.AllocZeroed((nuint)len + 6);
-        *(uint*)block = len;
+        byte* block = (byte*)NativeMemory.AllocZeroed((nuint)len + 10);
+        *(uint*)(block + 4) = len;
         if (psz != null)
         {
-            memmove(block + 4, psz, len);
+            memmove(block + 8, psz, len);
         }
-        return (char*)(block + 4);
+        return (char*)(block + 8);
     }
 
     internal static uint SysStringByteLen(char* bstr)
@@ -41,7 +42,7 @@ internal unsafe partial class Module1
         byte* dest = (byte*)pvargDest;
         if (*(ushort*)dest == VT_BSTR && *(char**)(dest + 8) != null)
         {
-            NativeMemory.Free((byte*)*(char**)(dest + 8) - 4);
+            NativeMemory.Free((byte*)*(char**)(dest + 8) - 8);
         }
         memmove(dest, pvargSrc, 24);
         char* source = *(char**)(dest + 8);
