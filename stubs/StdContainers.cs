@@ -46,17 +46,6 @@ internal unsafe partial class Module1
         return node;
     }
 
-    /// <summary>Bitwise copy of [first, last) to dest; returns the end of the written range.</summary>
-    private static byte* CopyElements(void* first, void* last, void* dest)
-    {
-        ulong bytes = (ulong)((byte*)last - (byte*)first);
-        if (bytes != 0)
-        {
-            memmove(dest, first, bytes);
-        }
-        return (byte*)dest + bytes;
-    }
-
     /// <summary>Vector copy constructor: new storage of exactly the source's size.</summary>
     private static void CopyVector(void* vector, void* source)
     {
@@ -69,17 +58,6 @@ internal unsafe partial class Module1
             memmove(v[0], s[0], bytes);
         }
         v[1] = v[2] = v[0] + bytes;
-    }
-
-    /// <summary>Vector move constructor: takes the storage and leaves the source empty.</summary>
-    private static void MoveVector(void* vector, void* source)
-    {
-        void** v = (void**)vector;
-        void** s = (void**)source;
-        v[0] = s[0];
-        v[1] = s[1];
-        v[2] = s[2];
-        s[0] = s[1] = s[2] = null;
     }
 
     /// <summary>
@@ -176,29 +154,29 @@ internal unsafe partial class Module1
     }
 
     // Uninitialized copies and moves of trivially relocatable elements.
-    internal static QEdge** anxj(QEdge** _First, QEdge** _Last, QEdge** _Dest, std.TreeNodeAzl* _Al) => (QEdge**)CopyElements(_First, _Last, _Dest);
+    internal static QEdge** anxj(QEdge** _First, QEdge** _Last, QEdge** _Dest, std.TreeNodeAzl* _Al) => (QEdge**)CopyRange(_First, _Last, _Dest);
 
-    internal static std.NodeApv* aohr(std.NodeApv* _First, std.NodeApv* _Last, std.NodeApv* _Dest, std.BufferAxo* _Al) => (std.NodeApv*)CopyElements(_First, _Last, _Dest);
+    internal static std.NodeApv* aohr(std.NodeApv* _First, std.NodeApv* _Last, std.NodeApv* _Dest, std.BufferAxo* _Al) => (std.NodeApv*)CopyRange(_First, _Last, _Dest);
 
-    internal static JOINTNODE* MoveJointNodeRange(JOINTNODE* _First, JOINTNODE* _Last, JOINTNODE* _Dest, std.ListBah* _Al) => (JOINTNODE*)CopyElements(_First, _Last, _Dest);
+    internal static JOINTNODE* MoveJointNodeRange(JOINTNODE* _First, JOINTNODE* _Last, JOINTNODE* _Dest, std.ListBah* _Al) => (JOINTNODE*)CopyRange(_First, _Last, _Dest);
 
-    internal static std.NodeAub* UninitializedMoveAub(std.NodeAub* _First, std.NodeAub* _Last, std.NodeAub* _Dest, std.ViewAzz* _Al) => (std.NodeAub*)CopyElements(_First, _Last, _Dest);
+    internal static std.NodeAub* UninitializedMoveAub(std.NodeAub* _First, std.NodeAub* _Last, std.NodeAub* _Dest, std.ViewAzz* _Al) => (std.NodeAub*)CopyRange(_First, _Last, _Dest);
 
-    internal static TEdge** UninitializedCopyEdgePointers(TEdge** _First, TEdge** _Last, TEdge** _Dest, std.ListBav* _Al) => (TEdge**)CopyElements(_First, _Last, _Dest);
+    internal static TEdge** UninitializedCopyEdgePointers(TEdge** _First, TEdge** _Last, TEdge** _Dest, std.ListBav* _Al) => (TEdge**)CopyRange(_First, _Last, _Dest);
 
-    internal static dcelT** UninitializedCopyDcelPointers(dcelT** _First, dcelT** _Last, dcelT** _Dest, std.ListBat* _Al) => (dcelT**)CopyElements(_First, _Last, _Dest);
+    internal static dcelT** UninitializedCopyDcelPointers(dcelT** _First, dcelT** _Last, dcelT** _Dest, std.ListBat* _Al) => (dcelT**)CopyRange(_First, _Last, _Dest);
 
-    internal static std.NodeAuc* UninitializedCopyPointers(std.NodeAuc* _First, std.NodeAuc* _Last, std.NodeAuc* _Dest, std.ListBei* _Al) => (std.NodeAuc*)CopyElements(_First, _Last, _Dest);
+    internal static std.NodeAuc* UninitializedCopyPointers(std.NodeAuc* _First, std.NodeAuc* _Last, std.NodeAuc* _Dest, std.ListBei* _Al) => (std.NodeAuc*)CopyRange(_First, _Last, _Dest);
 
-    internal static std.NodeAud* UninitializedCopyPointersAud(std.NodeAud* _First, std.NodeAud* _Last, std.NodeAud* _Dest, std.ListBen* _Al) => (std.NodeAud*)CopyElements(_First, _Last, _Dest);
+    internal static std.NodeAud* UninitializedCopyPointersAud(std.NodeAud* _First, std.NodeAud* _Last, std.NodeAud* _Dest, std.ListBen* _Al) => (std.NodeAud*)CopyRange(_First, _Last, _Dest);
 
-    internal static std.IteratorAtw* UninitializedCopyPointersAtw(std.IteratorAtw* _First, std.IteratorAtw* _Last, std.IteratorAtw* _Dest, std.ViewBdq* _Al) => (std.IteratorAtw*)CopyElements(_First, _Last, _Dest);
+    internal static std.IteratorAtw* UninitializedCopyPointersAtw(std.IteratorAtw* _First, std.IteratorAtw* _Last, std.IteratorAtw* _Dest, std.ViewBdq* _Al) => (std.IteratorAtw*)CopyRange(_First, _Last, _Dest);
 
-    internal static SL_SHANSEPfactors* ahcq(SL_SHANSEPfactors* _First, SL_SHANSEPfactors* _Last, SL_SHANSEPfactors* _Dest, std.wt* _Al, std._General_ptr_iterator_tag _Tag, std._Unused_parameter _Unused) => (SL_SHANSEPfactors*)CopyElements(_First, _Last, _Dest);
+    internal static SL_SHANSEPfactors* ahcq(SL_SHANSEPfactors* _First, SL_SHANSEPfactors* _Last, SL_SHANSEPfactors* _Dest, std.wt* _Al, std._General_ptr_iterator_tag _Tag, std._Unused_parameter _Unused) => (SL_SHANSEPfactors*)CopyRange(_First, _Last, _Dest);
 
-    internal static ClipperLib.IntPoint* ahgw(ClipperLib.IntPoint* _First, ClipperLib.IntPoint* _Last, ClipperLib.IntPoint* _Dest, std.PolyNodeVectorMeta2* _Al, std._General_ptr_iterator_tag _Tag, std._Unused_parameter _Unused) => (ClipperLib.IntPoint*)CopyElements(_First, _Last, _Dest);
+    internal static ClipperLib.IntPoint* ahgw(ClipperLib.IntPoint* _First, ClipperLib.IntPoint* _Last, ClipperLib.IntPoint* _Dest, std.PolyNodeVectorMeta2* _Al, std._General_ptr_iterator_tag _Tag, std._Unused_parameter _Unused) => (ClipperLib.IntPoint*)CopyRange(_First, _Last, _Dest);
 
-    internal static ac.__l2.tied_bc_helper* anov(ac.__l2.tied_bc_helper* _First, ac.__l2.tied_bc_helper* _Last, ac.__l2.tied_bc_helper* _Dest, std.ViewAzo* _Al, std._General_ptr_iterator_tag _Tag, std._Unused_parameter _Unused) => (ac.__l2.tied_bc_helper*)CopyElements(_First, _Last, _Dest);
+    internal static ac.__l2.tied_bc_helper* anov(ac.__l2.tied_bc_helper* _First, ac.__l2.tied_bc_helper* _Last, ac.__l2.tied_bc_helper* _Dest, std.ViewAzo* _Al, std._General_ptr_iterator_tag _Tag, std._Unused_parameter _Unused) => (ac.__l2.tied_bc_helper*)CopyRange(_First, _Last, _Dest);
 
     /// <summary>Copies TPoints one by one through their copy constructor.</summary>
     internal static TPoint* UninitializedCopyPoints(TPoint* _First, TPoint* _Last, TPoint* _Dest, std.BufferBax* _Al)
@@ -246,9 +224,9 @@ internal unsafe partial class Module1
 
     internal static void aiwi(std.BufferAxm* vector, std.BufferAxm* source) => CopyVector(vector, source);
 
-    internal static void ayvl(std.PointerTarget* vector, std.PointerTarget* source) => MoveVector(vector, source);
+    internal static void ayvl(std.PointerTarget* vector, std.PointerTarget* source) => VectorMove(vector, source);
 
-    internal static void ayyn(std.DoubleCursor* vector, std.DoubleCursor* source) => MoveVector(vector, source);
+    internal static void ayyn(std.DoubleCursor* vector, std.DoubleCursor* source) => VectorMove(vector, source);
 
     // Iterator default constructors: a null node pointer.
     internal static std.bgn* aobj(std.bgn* iterator) => ZeroBgn(iterator);

@@ -5,34 +5,27 @@ internal unsafe partial class Module1
     /// <summary>Moves [first, last) to destination and returns the end of the moved range.</summary>
     internal static LocalMinimum* MoveLocalMinimumRange(LocalMinimum* first, LocalMinimum* last, LocalMinimum* destination, std.LocalMinimumVectorAllocator* allocator)
     {
-        return (LocalMinimum*)MoveRangeBytes(first, last, destination);
+        return (LocalMinimum*)CopyRange(first, last, destination);
     }
 
     internal static IntersectNode** MoveIntersectNodeRange(IntersectNode** first, IntersectNode** last, IntersectNode** destination, std.IntersectNodeAllocator* allocator)
     {
-        return (IntersectNode**)MoveRangeBytes(first, last, destination);
+        return (IntersectNode**)CopyRange(first, last, destination);
     }
 
     internal static Join** MoveJoinRange(Join** first, Join** last, Join** destination, std.JoinAllocator* allocator)
     {
-        return (Join**)MoveRangeBytes(first, last, destination);
+        return (Join**)CopyRange(first, last, destination);
     }
 
     internal static TEdge** MoveTEdgeRange(TEdge** first, TEdge** last, TEdge** destination, std.TEdgeAllocator* allocator)
     {
-        return (TEdge**)MoveRangeBytes(first, last, destination);
+        return (TEdge**)CopyRange(first, last, destination);
     }
 
     internal static OutRec** MoveOutRecRange(OutRec** first, OutRec** last, OutRec** destination, std.OutRecAllocator* allocator)
     {
-        return (OutRec**)MoveRangeBytes(first, last, destination);
-    }
-
-    private static void* MoveRangeBytes(void* first, void* last, void* destination)
-    {
-        ulong count = (ulong)((byte*)last - (byte*)first);
-        memmove(destination, first, count);
-        return (byte*)destination + count;
+        return (OutRec**)CopyRange(first, last, destination);
     }
 
     /// <summary>
@@ -41,11 +34,6 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void MoveConstructIntPointAllocator(std.IntPointAllocator* target, std.IntPointAllocator* source)
     {
-        void** to = (void**)target;
-        void** from = (void**)source;
-        to[0] = from[0];
-        to[1] = from[1];
-        to[2] = from[2];
-        from[0] = from[1] = from[2] = null;
+        VectorMove(target, source);
     }
 }

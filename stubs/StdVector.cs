@@ -95,4 +95,26 @@ internal unsafe partial class Module1
         }
         v[1] = v[0] + count * elementSize;
     }
+
+    /// <summary>The vector move constructor: takes the storage and leaves the source empty.</summary>
+    internal static void VectorMove(void* vector, void* source)
+    {
+        void** v = (void**)vector;
+        void** s = (void**)source;
+        v[0] = s[0];
+        v[1] = s[1];
+        v[2] = s[2];
+        s[0] = s[1] = s[2] = null;
+    }
+
+    /// <summary>Bitwise copy or move of [first, last) to dest; returns the end of the written range.</summary>
+    internal static byte* CopyRange(void* first, void* last, void* dest)
+    {
+        ulong bytes = (ulong)((byte*)last - (byte*)first);
+        if (bytes != 0)
+        {
+            memmove(dest, first, bytes);
+        }
+        return (byte*)dest + bytes;
+    }
 }

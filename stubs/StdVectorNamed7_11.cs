@@ -45,20 +45,12 @@ internal unsafe partial class Module1
 
     internal static segment* CopySegmentsWithTag(segment* first, segment* last, segment* dest, std.SegmentAllocator* al, std._General_ptr_iterator_tag tag, std._Unused_parameter unused)
     {
-        return (segment*)CopyBytesForward(first, last, dest);
+        return (segment*)CopyRange(first, last, dest);
     }
 
     internal static DPoint3D* UninitCopyPoint3DImpl(DPoint3D* first, DPoint3D* last, DPoint3D* dest, Point3DAllocatorTraits* al, std._General_ptr_iterator_tag tag, std._Unused_parameter unused)
     {
-        return (DPoint3D*)CopyBytesForward(first, last, dest);
-    }
-
-    /// <summary>Copies the bytes of [first, last) to dest and returns the end of the copy.</summary>
-    private static byte* CopyBytesForward(void* first, void* last, void* dest)
-    {
-        ulong bytes = (ulong)((byte*)last - (byte*)first);
-        if (bytes != 0) memmove(dest, first, bytes);
-        return (byte*)dest + bytes;
+        return (DPoint3D*)CopyRange(first, last, dest);
     }
 
     /// <summary>vector&lt;double&gt;::emplace(where, value): *result is the inserted element.</summary>
