@@ -20,24 +20,22 @@ internal unsafe partial class Module1
 
     internal static void MoveAnchorMatElements(SL_ANCHORMAT* first, SL_ANCHORMAT* last, SL_ANCHORMAT* dest, std.AnchorMatAllocator* al)
     {
-        memmove(dest, first, (ulong)((byte*)last - (byte*)first));
+        CopyRange(first, last, dest);
     }
 
     internal static void MoveMatPropElements(SL_MATPROP* first, SL_MATPROP* last, SL_MATPROP* dest, std.MatPropAllocator* al)
     {
-        memmove(dest, first, (ulong)((byte*)last - (byte*)first));
+        CopyRange(first, last, dest);
     }
 
     internal static MultiDocModel** MoveModelsUnchecked(MultiDocModel** first, MultiDocModel** last, MultiDocModel** dest, std.ModelAllocator* al)
     {
-        memmove(dest, first, (ulong)((byte*)last - (byte*)first));
-        return (MultiDocModel**)((byte*)dest + ((byte*)last - (byte*)first));
+        return (MultiDocModel**)CopyRange(first, last, dest);
     }
 
     internal static MultiDocScenario** MoveScenariosUnchecked(MultiDocScenario** first, MultiDocScenario** last, MultiDocScenario** dest, std.ScenarioAllocator* al)
     {
-        memmove(dest, first, (ulong)((byte*)last - (byte*)first));
-        return (MultiDocScenario**)((byte*)dest + ((byte*)last - (byte*)first));
+        return (MultiDocScenario**)CopyRange(first, last, dest);
     }
 
     // Strings (8 bytes each) are copied, as CString has no move: the source range stays valid.

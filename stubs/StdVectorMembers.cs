@@ -42,9 +42,7 @@ internal unsafe partial class Module1
 
     internal static CORRELATION_ENTRY* UninitializedMoveEntries(CORRELATION_ENTRY* _First, CORRELATION_ENTRY* _Last, CORRELATION_ENTRY* _Dest, std.EntryAllocator* _Al)
     {
-        ulong bytes = (ulong)((byte*)_Last - (byte*)_First);
-        memmove(_Dest, _First, bytes);
-        return (CORRELATION_ENTRY*)((byte*)_Dest + bytes);
+        return (CORRELATION_ENTRY*)CopyRange(_First, _Last, _Dest);
     }
 
     internal static CORRELATION_ENTRY* UninitializedCopyEntries(CORRELATION_ENTRY* _First, CORRELATION_ENTRY* _Last, CORRELATION_ENTRY* _Dest, std.EntryAllocator* _Al)
@@ -54,9 +52,7 @@ internal unsafe partial class Module1
 
     internal static CORR_STATS_VAR* UninitializedMoveStats(CORR_STATS_VAR* _First, CORR_STATS_VAR* _Last, CORR_STATS_VAR* _Dest, std.StatsAllocator* _Al)
     {
-        ulong bytes = (ulong)((byte*)_Last - (byte*)_First);
-        memmove(_Dest, _First, bytes);
-        return (CORR_STATS_VAR*)((byte*)_Dest + bytes);
+        return (CORR_STATS_VAR*)CopyRange(_First, _Last, _Dest);
     }
 
     /// <summary>
