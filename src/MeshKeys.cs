@@ -60,18 +60,12 @@ internal unsafe partial class Module1
     {
     }
 
-    /// <summary>
-    /// The mesh class's static runtime-class record (MFC layout: class name 0, object size 8,
-    /// schema 12, creator 16, base-class getter 24, next class 32, class init 40).
-    /// </summary>
+    /// <summary>The mesh class's static runtime-class record.</summary>
     internal static CRuntimeClass* aqwr()
     {
         if (meshRuntimeClass == null)
         {
-            byte* record = (byte*)NativeMemory.AllocZeroed(48);
-            *(nint*)record = Marshal.StringToHGlobalAnsi("BCMesh");
-            *(uint*)(record + 12) = 0xFFFF;
-            meshRuntimeClass = (CRuntimeClass*)record;
+            meshRuntimeClass = NewRuntimeClass("BCMesh", 0, 0xFFFFu);
         }
         return meshRuntimeClass;
     }

@@ -9,9 +9,7 @@ internal unsafe partial class Module1
     {
         if (symbolRuntimeClass == null)
         {
-            CRuntimeClass* record = (CRuntimeClass*)calloc(1, 48);
-            *(sbyte**)record = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi("RFC_GDISymbol");
-            symbolRuntimeClass = record;
+            symbolRuntimeClass = NewRuntimeClass("RFC_GDISymbol", 0, 0);
         }
         return symbolRuntimeClass;
     }

@@ -32,9 +32,11 @@ internal unsafe partial class Module1
     {
         VectorClear(path);
         VectorReserve(path, (ulong)points.Count, 16);
+        long* xy = stackalloc long[2];
         foreach (Point64 point in points)
         {
-            long* xy = stackalloc long[2] { point.X, point.Y };
+            xy[0] = point.X;
+            xy[1] = point.Y;
             VectorPushBack(path, xy, 16);
         }
     }

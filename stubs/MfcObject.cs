@@ -7,27 +7,28 @@ internal unsafe partial class Module1
     private static CRuntimeClass* objectRuntimeClass;
 
     /// <summary>
-    /// CObject::GetRuntimeClass: the one CRuntimeClass of CObject (x64 layout: class name at 0,
-    /// object size at 8, schema at 12, create function 16, base class 24, next class 32, class
-    /// init 40). CObject has no base class and cannot be created dynamically.
+    /// A static CRuntimeClass record (x64 layout: class name at 0, object size at 8, schema at 12,
+    /// create function 16, base class 24, next class 32, class init 40), left without creator or
+    /// base class.
+    /// </summary>
+    internal static CRuntimeClass* NewRuntimeClass(string className, int objectSize, uint schema)
+    {
+        byte* record = (byte*)NativeMemory.AllocZeroed(48);
+        *(nint*)record = Marshal.StringToHGlobalAnsi(className);
+        *(int*)(record + 8) = objectSize;
+        *(uint*)(record + 12) = schema;
+        return (CRuntimeClass*)record;
+    }
+
+    /// <summary>
+    /// CObject::GetRuntimeClass: the one CRuntimeClass of CObject. CObject has no base class and
+    /// cannot be created dynamically.
     /// </summary>
     internal static CRuntimeClass* GetBaseRuntimeClass()
     {
         if (objectRuntimeClass == null)
         {
-            byte* block = (byte*)NativeMemory.AllocZeroed(48 + 8);
-            byte* name = block + 48;
-            name[0] = (byte)'C';
-            name[1] = (byte)'O';
-            name[2] = (byte)'b';
-            name[3] = (byte)'j';
-            name[4] = (byte)'e';
-            name[5] = (byte)'c';
-            name[6] = (byte)'t';
-            *(byte**)block = name;
-            *(int*)(block + 8) = 8;
-            *(uint*)(block + 12) = 0xFFFFu;
-            objectRuntimeClass = (CRuntimeClass*)block;
+            objectRuntimeClass = NewRuntimeClass("CObject", 8, 0xFFFFu);
         }
         return objectRuntimeClass;
     }

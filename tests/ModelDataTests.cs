@@ -83,10 +83,12 @@ public unsafe class ModelDataTests
         var ints = (std.PointerTarget*)NewVector();
         var doubles = (std.DoubleCursor*)NewVector();
         var points = (std.ContainerBase*)NewVector();
+        double* p = stackalloc double[2];
         for (int i = 0; i < 1500; i++)
         {
             double d = i * 0.5;
-            double* p = stackalloc double[2] { i, -i };
+            p[0] = i;
+            p[1] = -i;
             if (i % 2 == 0) Module1.PushBackInt(ints, &i); else Module1.PushBackIntAlt(ints, &i);
             Module1.PushBackDouble(doubles, &d);
             if (i % 2 == 0) Module1.PointPushBack(points, (DPoint*)p); else Module1.PointPushBackMove(points, (DPoint*)p);

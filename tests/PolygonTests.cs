@@ -73,9 +73,10 @@ public unsafe class PolygonTests
     public void ClipperVectorsKeepTheirElements()
     {
         std.LocalMinimumVector* minima = (std.LocalMinimumVector*)NativeMemory.AllocZeroed(24);
+        long* minimum = stackalloc long[3];
         for (long y = 0; y < 300; y++)
         {
-            long* minimum = stackalloc long[3] { y, 0, 0 };
+            minimum[0] = y;
             Module1.AssignLocalMinimum(minima, (ClipperLib.LocalMinimum*)minimum);
         }
         std.Record8Slot124 iterator;
