@@ -1,10 +1,11 @@
 // Stand-in for user32: the rectangle functions do their arithmetic for real; the keyboard,
-// mouse and system metrics are a device's, answered as by a machine with no key or button down.
+// mouse and system metrics are a device's: the stand-in keyboard of User32StandIn.cs, and
+// unswapped mouse buttons.
 internal unsafe partial class Module1
 {
     internal static short GetAsyncKeyState(int vKey)
     {
-        return 0;
+        return GetKeyState(vKey);
     }
 
     internal static int GetSystemMetrics(int nIndex)
