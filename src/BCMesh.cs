@@ -39,8 +39,6 @@ internal partial struct CBCmeshGroundwaterBC
 
 internal unsafe partial class Module1
 {
-    private static byte* bcMeshRuntimeClass;
-
     /// <summary>Two conditions are the same when their type and all their values match.</summary>
     internal static bool ahpa(CBCmeshGroundwaterBC* bc, CBCmeshGroundwaterBC* other)
     {
@@ -96,13 +94,25 @@ internal unsafe partial class Module1
         return -1;
     }
 
+    /// <summary>The side of the element whose edge, from its corner k to the next, has that GetEdgeDirection; null for none.</summary>
     private static BCMeshSide* GetElementSide(BCMesh* mesh, int element, byte side)
     {
-        if (element < 0 || element >= mesh->elementCount || side > 3 || mesh->elementNodes[element * 4 + side] < 0)
+        if (element < 0 || element >= mesh->elementCount)
         {
             return null;
         }
-        return mesh->sides + element * 4 + side;
+        int* nodes = mesh->elementNodes + element * 4;
+        int corners = nodes[3] < 0 ? 3 : 4;
+        for (int k = 0; k < corners; k++)
+        {
+            double* a = mesh->nodeXY + nodes[k] * 2;
+            double* b = mesh->nodeXY + nodes[(k + 1) % corners] * 2;
+            if (GetEdgeDirection(mesh, a[0], a[1], b[0], b[1]) == side)
+            {
+                return mesh->sides + element * 4 + k;
+            }
+        }
+        return null;
     }
 
     /// <summary>Fixes the side of the element with restraints rx and ry; false for no such side.</summary>

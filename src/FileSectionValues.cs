@@ -4,7 +4,8 @@ internal unsafe partial class Module1
     /// <summary>
     /// The extract string holds its section text as a CString at offset 0: entries name=value
     /// separated by blanks, control characters or commas. Returns the value text stored under
-    /// strName (it runs to the next separator), or null when the name is absent.
+    /// strName (it runs to the next separator; an empty value gives an empty text), or null when the
+    /// name is absent.
     /// </summary>
     internal static sbyte* FindNamedValue(RFC_FileExtractString* reader, ElementBase* strName)
     {
@@ -29,7 +30,16 @@ internal unsafe partial class Module1
             }
             if (*n == 0 && *entry == '=')
             {
-                return entry + 1;
+                entry++;
+                if (*entry < 33 || *entry == ',')
+                {
+                    // An empty value gives the empty text at the section's end.
+                    while (*entry != 0)
+                    {
+                        entry++;
+                    }
+                }
+                return entry;
             }
             while (*text != 0 && *text >= 33 && *text != ',')
             {

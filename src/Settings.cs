@@ -1,6 +1,6 @@
 // The program's settings and model records: a setting starts in its record's zeroed state (the
-// base part first, then the rest), a copy copies the record, and the records own nothing that a
-// destructor would release.
+// base part first, then the rest) and a copy copies the record. The MFC arrays UtData and UuData
+// free their storage as alcw does; the other records own nothing that a destructor would release.
 internal unsafe partial class Module1
 {
     /// <summary>Zeroes the record from byte <paramref name="from"/> to its end.</summary>
@@ -38,7 +38,7 @@ internal unsafe partial class Module1
     internal static void DestroyRecordDData(RecordDData* record) { }
     internal static void DestroyRecordEData(RecordEData* record) { }
     internal static void DestroyZwHandle(ZwHandle* record) { }
-    internal static void DestroyUtData(UtData* record) { }
-    internal static void DestroyUuData(UuData* record) { }
+    internal static void DestroyUtData(UtData* record) => EraseRange(record, 0, -1);
+    internal static void DestroyUuData(UuData* record) => EraseRange(record, 0, -1);
     internal static void DestroySlideModelerZip(CSlideModelerZip* zip) { }
 }

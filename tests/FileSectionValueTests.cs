@@ -38,6 +38,11 @@ public unsafe class FileSectionValueTests
         Assert.True(Module1.TryReadIntValue(section, Str("a"), &val));
         Assert.Equal(2, val);
         Assert.False(Module1.TryReadIntValue(section, Str("b"), &val));
+        // An empty value does not read the next entry.
+        section = Section("a=1 empty= 5");
+        Assert.False(Module1.TryReadIntValue(section, Str("empty"), &val));
+        Assert.False(Module1.TryReadUIntValue(section, Str("empty"), (uint*)&val));
+        Assert.Equal(2, val);
     }
 
     [Fact]

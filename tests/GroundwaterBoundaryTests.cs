@@ -68,13 +68,28 @@ public unsafe class GroundwaterBoundaryTests
         BCMesh* mesh = MakeMesh(new[] { 0, 3, 1, -1, 1, 4, 5, 2 });
 
         Assert.False(Module1.TrySetBoundary(mesh, 0.8, 0.8, 1.0, 1.0, 0));
-        Assert.True(Module1.TrySetBoundary(mesh, 0.2, 0.2, 1.0, 1.0, 0));
-        Assert.Equal(1, mesh->sides[0].isFixed);
+        Assert.True(Module1.TrySetBoundary(mesh, 0.2, 0.2, 1.0, 1.0, 2));
+        Assert.Equal(1, mesh->sides[2].isFixed);
         Assert.True(Module1.TrySetBoundary(mesh, 1.9, 0.1, 1.0, 1.0, 1));
-        Assert.Equal(1, mesh->sides[5].isFixed);
-        // A triangle has no side 3.
-        Assert.False(Module1.TrySetBoundaryType(mesh, 0.2, 0.2, (int)eBCMESH_GWBC.GWBC_SEEP, 0.0, 0.0, 0.0, 3));
-        Assert.Equal(0, mesh->sides[3].hasCondition);
+        Assert.Equal(1, mesh->sides[4].isFixed);
+        // This triangle has no side along +x.
+        Assert.False(Module1.TrySetBoundaryType(mesh, 0.2, 0.2, (int)eBCMESH_GWBC.GWBC_SEEP, 0.0, 0.0, 0.0, 0));
+        Assert.Equal(0, mesh->sides[0].hasCondition);
+        FreeMesh(mesh);
+    }
+
+    [Fact]
+    public void ConditionsLandOnTheSideTheirDirectionNames()
+    {
+        // A counterclockwise triangle 0-1-3 and the right square listed counterclockwise from its top-right corner.
+        BCMesh* mesh = MakeMesh(new[] { 0, 1, 3, -1, 5, 4, 1, 2 });
+
+        Assert.True(Module1.TrySetBoundaryType(mesh, 1.5, 0.5, (int)eBCMESH_GWBC.GWBC_SEEP, 0.0, 0.0, 0.0, 0));
+        Assert.True(Module1.TrySetBoundaryType(mesh, 0.2, 0.2, (int)eBCMESH_GWBC.GWBC_SEEP, 0.0, 0.0, 0.0, 3));
+        for (int i = 0; i < 8; i++)
+        {
+            Assert.Equal(i == 6 || i == 2 ? 1 : 0, mesh->sides[i].hasCondition);
+        }
         FreeMesh(mesh);
     }
 

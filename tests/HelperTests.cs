@@ -82,6 +82,12 @@ public unsafe class HelperTests
         *(long*)(array + 16) = 1;
         Module1.ClearStringArray((CStringArray*)array);
         Assert.Equal(0L, *(long*)(array + 16));
+        *(void**)(array + 8) = Module1.malloc(8);
+        Module1.DestroyUtHandle((UtHandle*)array);
+        Assert.True(*(void**)(array + 8) == null);
+        *(void**)(array + 8) = Module1.malloc(8);
+        Module1.DestroyUuHandle((UuHandle*)array);
+        Assert.True(*(void**)(array + 8) == null);
     }
 
     [Fact]

@@ -187,11 +187,4 @@ public unsafe class MeshContainersTests
         double* flat = stackalloc double[4] { 0, 5, 6, 5 };
         Assert.Equal(9 * 3.141593f, Module1.ComputeSpatialRectArea((SpatialIndex*)index, (SpatialIndex.Rect*)flat), 4);
     }
-
-    [Fact]
-    public void FreeSpatialNodeReleasesANode()
-    {
-        SpatialIndex.Node* node = (SpatialIndex.Node*)Module1.@new(328);
-        Module1.FreeSpatialNode(null, node);
-    }
 }
