@@ -1414,9 +1414,9 @@ internal partial class Module1
         double var2;
         double po, rm;
         double hold_x;
-        // Shape = (mean-4)²/var and scale = var/(mean-4), so the values behave as if offset by 4;
-        // mean 6 and stdv 1 give shape 4 and scale 0.5.
-        var1 = mean1 - 4;
+        // Shape = mean²/var and scale = var/mean, as SampleDistribution takes them; mean 6 and
+        // stdv 3 give shape 4 and scale 1.5.
+        var1 = mean1 - 0.0;
         po = stdv1 * stdv1;
         rm = (var1) * (var1) / po;
         var2 = po / (var1);
@@ -1545,13 +1545,13 @@ internal partial class Module1
         double var6;
         double rm, po, wtrn;
         double hold_x;
-        // Gamma shape and scale for each side use the offset-by-4 moments, as in
+        // Gamma shape and scale for each side come from its mean and stdv, as in
         // SampleCorrelatedPairA.
-        var3 = mean1 - 4;
+        var3 = mean1 - 0.0;
         var5 = stdv1 * stdv1;
         var1 = (var3) * (var3) / var5;
         var2 = var5 / (var3);
-        var4 = mean2 - 4;
+        var4 = mean2 - 0.0;
         var6 = stdv2 * stdv2;
         rm = (var4) * (var4) / var6;
         wtrn = var6 / (var4);

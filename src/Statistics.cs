@@ -254,14 +254,58 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// The shape of the gamma shared by a correlated gamma pair: two gammas holding a common part of
-    /// shape k correlate by k / sqrt(shape1 * shape2), so k = |rho| sqrt(shape1 * shape2), at most
-    /// the smaller shape and never negative.
+    /// The shape k of the unit-scale gamma S shared by a correlated gamma pair. The first value is S
+    /// plus an independent gamma of shape (shape1 - k); the second is S carried through its CDF to
+    /// the quantile of shape2 (of 1 - u for a negative correlation). The pair then correlates by
+    /// r(k) = (integral over u of Q_k(u) Q_shape2(u*) du - k shape2) / sqrt(shape1 shape2), and k in
+    /// [0, shape1] is found by bisection with r(k) = rho; the end of that range nearest to rho when
+    /// rho can't be reached; 0 for rho = 0.
     /// </summary>
     internal static double SharedGammaShape(CStatistics* stats, double shape1, double shape2, double correlation_coeff)
     {
-        double k = Math.Abs(correlation_coeff) * Math.Sqrt(shape1 * shape2);
-        return Math.Max(0.0, Math.Min(k, Math.Min(shape1, shape2)));
+        if (correlation_coeff == 0.0)
+        {
+            return 0.0;
+        }
+        // Midpoints in t, with u = t²(3 - 2t): the weight 6t(1 - t) tames the quantiles' ends, and
+        // 1 - u at t is u at 1 - t.
+        const int n = 200;
+        double* u = stackalloc double[n];
+        double* weight = stackalloc double[n];
+        double* q2 = stackalloc double[n];
+        for (int i = 0; i < n; i++)
+        {
+            double t = (i + 0.5) / n;
+            u[i] = t * t * (3.0 - 2.0 * t);
+            weight[i] = 6.0 * t * (1.0 - t) / n;
+        }
+        for (int i = 0; i < n; i++)
+        {
+            q2[i] = GammaQuantile(stats, shape2, u[correlation_coeff < 0.0 ? n - 1 - i : i]);
+        }
+        double target = Math.Abs(correlation_coeff), lo = 0.0, hi = shape1;
+        for (int step = 0; step < 40; step++)
+        {
+            double k = step == 0 ? shape1 : (lo + hi) * 0.5, integral = 0.0;
+            for (int i = 0; i < n; i++)
+            {
+                integral += weight[i] * GammaQuantile(stats, k, u[i]) * q2[i];
+            }
+            double r = Math.Abs(integral - k * shape2) / Math.Sqrt(shape1 * shape2);
+            if (step == 0 && r <= target)
+            {
+                return shape1;
+            }
+            if (r < target)
+            {
+                lo = k;
+            }
+            else
+            {
+                hi = k;
+            }
+        }
+        return (lo + hi) * 0.5;
     }
 
     /// <summary>The distribution record's constructor: every field zero.</summary>

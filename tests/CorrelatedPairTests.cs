@@ -4,7 +4,7 @@ using Xunit;
 
 public unsafe class CorrelatedPairTests
 {
-    // Parameters per code: mean, stdv, min, max (gamma as the gamma pair routines read it).
+    // Parameters per code: mean, stdv, min, max.
     private static readonly double[][] Params =
     {
         null, null,
@@ -99,15 +99,22 @@ public unsafe class CorrelatedPairTests
         return (sxy / n - sx / n * sy / n) / Math.Sqrt((sxx / n - sx / n * sx / n) * (syy / n - sy / n * sy / n));
     }
 
-    private static double SampleCorrelation(CStatistics* stats, int d1, int d2, double correlation)
+    /// <summary>The sample correlation of 4000 pairs, and the first value's sample mean.</summary>
+    private static double SampleCorrelation(CStatistics* stats, int d1, int d2, double correlation, double* mean1 = null)
     {
-        double* x = stackalloc double[3000];
-        double* y = stackalloc double[3000];
-        for (int i = 0; i < 3000; i++)
+        double* x = stackalloc double[4000];
+        double* y = stackalloc double[4000];
+        double sum = 0;
+        for (int i = 0; i < 4000; i++)
         {
             Assert.True(Pair(stats, d1, d2, correlation, x + i, y + i));
+            sum += x[i];
         }
-        return Correlation(x, y, 3000);
+        if (mean1 != null)
+        {
+            *mean1 = sum / 4000;
+        }
+        return Correlation(x, y, 4000);
     }
 
     [Fact]
@@ -121,10 +128,13 @@ public unsafe class CorrelatedPairTests
         Assert.InRange(r, 0.8, 0.95);
         Module1.VectorTidy(v1, 8);
         Module1.VectorTidy(v2, 8);
-        // The shared-component gamma routines and the quantile routines both follow the sign.
-        Assert.InRange(SampleCorrelation(stats, 8, 8, 0.8), 0.6, 1.0);
-        Assert.InRange(SampleCorrelation(stats, 8, 8, -0.8), -1.0, -0.5);
-        Assert.InRange(SampleCorrelation(stats, 6, 6, 0.7), 0.55, 0.85);
+        // The shared-component gamma routines give the asked correlation, of either sign, and keep the gamma's mean.
+        double mean = 0;
+        foreach ((int d1, int d2, double rho) in new[] { (6, 6, 0.3), (6, 6, 0.8), (6, 6, -0.5), (8, 6, 0.3), (8, 6, 0.8), (8, 6, -0.8), (8, 8, 0.3), (8, 8, 0.8), (8, 8, -0.8) })
+        {
+            Assert.InRange(SampleCorrelation(stats, d1, d2, rho, &mean), rho - 0.05, rho + 0.05);
+            Assert.InRange(mean, Params[d1][0] - 0.2, Params[d1][0] + 0.2);
+        }
         Assert.InRange(SampleCorrelation(stats, 4, 5, -0.7), -0.8, -0.55);
         Assert.InRange(SampleCorrelation(stats, 7, 7, 0.0), -0.06, 0.06);
     }
