@@ -591,8 +591,8 @@ internal unsafe partial class Module1
     }
     
     /// <summary>
-    /// The digits kept are num_decimal_places plus the absolute integer part of log10 of the value,
-    /// so both large and small values get extra places. For example, 1234.5 with 2 gives 3 + 2 = 5
+    /// The digits kept are num_decimal_places plus the absolute integer part of log10 of the value's
+    /// magnitude (none for zero), so both large and small values get extra places. For example, 1234.5 with 2 gives 3 + 2 = 5
     /// places, and 0.00123 with 2 gives 2 + 2 = 4 places.
     /// </summary>
     internal static double TrimSignificantDigits(RFC_Units* a, double value_to_trim, int num_decimal_places)
@@ -603,7 +603,7 @@ internal unsafe partial class Module1
         }
         double scale = 0.0;
         // sufficient decimal places to capture the least significant digit of the value we are trimming
-        int num_decimal_places_for_ls_digit = ((int)Math.Log10(value_to_trim));
+        int num_decimal_places_for_ls_digit = value_to_trim == 0.0 ? 0 : ((int)Math.Log10(Math.Abs(value_to_trim)));
         // log10 is negative for values below 1, so its magnitude is used to still add places for
         // the leading zeros.
         num_decimal_places_for_ls_digit = ((num_decimal_places_for_ls_digit >= 0) ? (num_decimal_places_for_ls_digit) : (-num_decimal_places_for_ls_digit));

@@ -703,7 +703,7 @@ internal partial class Module1
 
   internal static unsafe void DestroyElementAt(std.ElementAllocator* allocator, ATL.ElementBase* _Ptr)
   {
-    ConstructElementString(_Ptr);
+    DestroyElementString(_Ptr);
   }
 
 
@@ -1448,7 +1448,7 @@ internal partial class Module1
   [return: MarshalAs(UnmanagedType.U1)]
   internal static unsafe bool AreIteratorsEqual(std.KeyedIterator* iterator, std.KeyedIterator* _Right)
   {
-    return *(long*)iterator != *(long*)_Right;
+    return *(long*)iterator == *(long*)_Right;
   }
 
 
@@ -1470,7 +1470,7 @@ internal partial class Module1
   [return: MarshalAs(UnmanagedType.U1)]
   internal static unsafe bool AreIhIteratorsEqual(std.SecondaryIterator* iterator, std.SecondaryIterator* _Right)
   {
-    return *(long*)iterator != *(long*)_Right;
+    return *(long*)iterator == *(long*)_Right;
   }
 
 
@@ -1593,7 +1593,7 @@ internal partial class Module1
   [return: MarshalAs(UnmanagedType.U1)]
   internal static unsafe bool AreTgIteratorsEqual(std.Record8Slot113* iterator, std.Record8Slot113* _Right)
   {
-    return *(long*)iterator != *(long*)_Right;
+    return *(long*)iterator == *(long*)_Right;
   }
 
 

@@ -192,12 +192,16 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Move assignment: the handle passes from h to a, and h is left zero so only one wrapper ever
-    /// owns it.
+    /// Move assignment: a closes the handle it owned, the handle passes from h to a, and h is left
+    /// zero so only one wrapper ever owns it.
     /// </summary>
     [SpecialName]
     internal static unsafe ATL.CHandle* AssignHandle(ATL.CHandle* a, ATL.CHandle* h)
     {
+        if (a != h && *(void**)a != null)
+        {
+            CloseHandle(*(void**)a);
+        }
         // The source is read before it is cleared, so self-assignment still works: when a and h
         // are the same object, the value is written back.
         void* h2 = *(void**)h;
@@ -433,7 +437,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int AddCheckedInt32(int* ptResult, int tLeft, int tRight)
     {
-        bool flag = int.MaxValue - tLeft < tRight;
+        bool flag = (long)int.MaxValue - tLeft < tRight;
         int result;
         if (flag)
         {

@@ -1,4 +1,5 @@
-// Stand-in for kernel32's GetTempFileNameA, CreateDirectoryA and FormatMessageA, on this machine's file system.
+// Stand-in for kernel32's GetTempFileNameA, CreateDirectoryA and FormatMessageA, on this machine's file system,
+// and CloseHandle: a kernel handle here is a GCHandle of a System.IO.Stream, as zip_utils takes file handles.
 using System;
 using System.IO;
 using System.Runtime.InteropServices;
@@ -59,6 +60,16 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Non-zero when the directory was made; 0 when it exists already or cannot be made.</summary>
+    /// <summary>Disposes the stream the handle holds and frees the handle; 0 for a null handle.</summary>
+    internal static int CloseHandle(void* hObject)
+    {
+        if (hObject == null) return 0;
+        GCHandle handle = GCHandle.FromIntPtr((IntPtr)hObject);
+        (handle.Target as IDisposable)?.Dispose();
+        handle.Free();
+        return 1;
+    }
+
     internal static int CreateDirectoryA(sbyte* lpPathName, _SECURITY_ATTRIBUTES* lpSecurityAttributes)
     {
         string path = FromNarrow(lpPathName);

@@ -43,6 +43,8 @@ public unsafe class CheckedRuntimeTests
         Assert.Equal(7, i);
         Assert.Equal(0, Module1.AddCheckedInt32(&i, int.MaxValue - 1, 1));
         Assert.Equal(int.MaxValue, i);
+        Assert.Equal(0, Module1.AddCheckedInt32(&i, -1, 5));
+        Assert.Equal(4, i);
         Assert.Equal(Overflow, Module1.MultiplyIntChecked(&i, -65536, 32769));
         Assert.Equal(0, Module1.MultiplyIntChecked(&i, -65536, 32768));
         Assert.Equal(int.MinValue, i);

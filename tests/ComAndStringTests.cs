@@ -67,11 +67,14 @@ public unsafe class ComAndStringTests
         Assert.Equal(0, Module1.InitCriticalSectionObject((ATL.CComCriticalSection*)section));
         Assert.Equal(0, Module1.TermCriticalSectionObject((ATL.CComCriticalSection*)section));
 
-        void* a = (void*)1, b = (void*)2;
+        // Handles are GCHandles of streams; assigning closes the one the target held.
+        MemoryStream first = new MemoryStream(), second = new MemoryStream();
+        void* a = (void*)GCHandle.ToIntPtr(GCHandle.Alloc(first)), b = (void*)GCHandle.ToIntPtr(GCHandle.Alloc(second)), moved = b;
         Module1.AssignHandle((ATL.CHandle*)&a, (ATL.CHandle*)&b);
-        Assert.True(a == (void*)2 && b == null);
+        Assert.True(a == moved && b == null && !first.CanRead);
         Module1.AssignHandle((ATL.CHandle*)&a, (ATL.CHandle*)&a);
-        Assert.True(a == (void*)2);
+        Assert.True(a == moved && second.CanRead);
+        Assert.Equal(1, Module1.CloseHandle(a));
         Module1.AttachHandle((ATL.CHandle*)&b, (void*)3);
         Assert.True(Module1.DetachHandle((ATL.CHandle*)&b) == (void*)3 && b == null);
 

@@ -47,6 +47,16 @@ public unsafe class MeshContainersTests
     }
 
     [Fact]
+    public void IteratorsOnOneNodeAreEqual()
+    {
+        long p = 5, q = 5, r = 6;
+        Assert.True(Module1.AreIteratorsEqual((std.KeyedIterator*)&p, (std.KeyedIterator*)&q));
+        Assert.False(Module1.AreIteratorsEqual((std.KeyedIterator*)&p, (std.KeyedIterator*)&r));
+        Assert.True(Module1.AreIhIteratorsEqual((std.SecondaryIterator*)&p, (std.SecondaryIterator*)&q));
+        Assert.True(Module1.AreTgIteratorsEqual((std.Record8Slot113*)&p, (std.Record8Slot113*)&q));
+    }
+
+    [Fact]
     public void DefaultListNodesLinkToThemselves()
     {
         void** node = (void**)Module1.AllocateBejDefault(null);

@@ -38,6 +38,8 @@ public unsafe class UnitsTests
         Assert.Equal(1.23456789, Module1.TrimDecimals(&units, 1.234567891, 8), 12);
         Assert.Equal(1234.56789, Module1.TrimSignificantDigits(&units, 1234.567891, 2), 9);
         Assert.Equal(0.0012, Module1.TrimSignificantDigits(&units, 0.00123, 2), 12);
+        Assert.Equal(-0.0012, Module1.TrimSignificantDigits(&units, -0.00123, 2), 12);
+        Assert.Equal(0.0, Module1.TrimSignificantDigits(&units, 0.0, 2));
         DPoint point = new DPoint();
         *(double*)&point = 1.234;
         Module1.RoundPointValue(&point, 100);
