@@ -592,8 +592,8 @@ internal unsafe partial class Module1
     
     /// <summary>
     /// The digits kept are num_decimal_places plus the absolute integer part of log10 of the value's
-    /// magnitude (none for zero), so both large and small values get extra places. For example, 1234.5 with 2 gives 3 + 2 = 5
-    /// places, and 0.00123 with 2 gives 2 + 2 = 4 places.
+    /// magnitude (none for zero), so both large and small values get extra places. For example,
+    /// 1234.5 with 2 gives 3 + 2 = 5 places, and 0.00123 with 2 gives 2 + 2 = 4 places.
     /// </summary>
     internal static double TrimSignificantDigits(RFC_Units* a, double value_to_trim, int num_decimal_places)
     {

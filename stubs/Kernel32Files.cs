@@ -59,7 +59,6 @@ internal unsafe partial class Module1
         return 0;
     }
 
-    /// <summary>Non-zero when the directory was made; 0 when it exists already or cannot be made.</summary>
     /// <summary>Disposes the stream the handle holds and frees the handle; 0 for a null handle.</summary>
     internal static int CloseHandle(void* hObject)
     {
@@ -70,6 +69,7 @@ internal unsafe partial class Module1
         return 1;
     }
 
+    /// <summary>Non-zero when the directory was made; 0 when it exists already or cannot be made.</summary>
     internal static int CreateDirectoryA(sbyte* lpPathName, _SECURITY_ATTRIBUTES* lpSecurityAttributes)
     {
         string path = FromNarrow(lpPathName);
