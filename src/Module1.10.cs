@@ -501,9 +501,9 @@ internal partial class Module1
                 double m = Math.Log(mean1) - p1 * .5 * p1;
                 //    first parameter of target from conversion to internal parameters
                 i = g / Math.Sqrt(Math.Log(g * g + 1)) * correlation_coeff;
-                // The normal-side weight must not exceed 1, or 1 - i*i is negative and j becomes
-                // NaN.
-                if (i <= 1)
+                // The normal-side weight must not exceed 1 in size, or 1 - i*i is negative and j
+                // becomes NaN.
+                if (Math.Abs(i) <= 1)
                 {
                     //    second parameter of target normal distribution from conversion to internal parameters
                     j = Math.Sqrt(1 - i * i);
@@ -561,9 +561,9 @@ internal partial class Module1
                         m2 = Math.Log(mean2) - l * .5 * l;
                         //    correlation of the underlying normals
                         n = Math.Log(i * correlation_coeff * k + 1) / Math.Sqrt(Math.Log(k * k + 1) * Math.Log(i * i + 1));
-                        // The correlation of the underlying normals must be at most 1 so that
-                        // sqrt(1 - n*n) stays real.
-                        if (n <= 1)
+                        // The correlation of the underlying normals must be at most 1 in size so
+                        // that sqrt(1 - n*n) stays real.
+                        if (Math.Abs(n) <= 1)
                         {
                             //    second parameter of target lognormal from conversion to internal parameters
                             y = Math.Sqrt(1 - n * n);

@@ -514,12 +514,11 @@ internal partial class Module1
         sbyte* m = FindNamedValue(_This, strName);
         if (m != null)
         {
-            int num = atoi(m);
-            // This uses the same zero test as TryReadIntValue, but the value is parsed as an int
-            // and then widened. Text beyond the int range does not produce a 64-bit value here.
+            long num = _atoi64(m);
+            // This uses the same zero test as TryReadIntValue, with the value parsed as 64 bits.
             if (num != 0 || (sbyte)(*m) == 48 || (sbyte)(*m) == 45)
             {
-                *val = (long)num;
+                *val = num;
                 return true;
             }
         }

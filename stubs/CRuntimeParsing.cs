@@ -1,4 +1,4 @@
-// Stand-in for the C runtime's number parsing (atoi, strtoul, _strtoui64), _mbschr, powf, sqrtf and _time64.
+// Stand-in for the C runtime's number parsing (atoi, _atoi64, strtoul, _strtoui64), _mbschr, powf, sqrtf and _time64.
 using System;
 
 internal unsafe partial class Module1
@@ -58,14 +58,19 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Blanks, an optional sign and decimal digits; 0 when no digits start the text.</summary>
-    internal static int atoi(sbyte* s)
+    internal static long _atoi64(sbyte* s)
     {
         while (IsCSpace(*s)) s++;
         bool negative = *s == '-';
         if (*s == '-' || *s == '+') s++;
-        int value = 0;
+        long value = 0;
         for (; *s >= '0' && *s <= '9'; s++) value = unchecked(value * 10 + (*s - '0'));
         return negative ? unchecked(-value) : value;
+    }
+
+    internal static int atoi(sbyte* s)
+    {
+        return unchecked((int)_atoi64(s));
     }
 
     /// <summary>The first byte equal to c (the terminator itself when c is 0), or null.</summary>

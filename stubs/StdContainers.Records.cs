@@ -38,17 +38,13 @@ internal unsafe partial class Module1
         return (MultiDocScenario**)CopyRange(first, last, dest);
     }
 
-    // Strings (8 bytes each) are copied, as CString has no move: the source range stays valid.
+    // Its callers fill a vector's new storage, so dest holds no strings to free.
     internal static ElementBase* MoveElementsUnchecked(ElementBase* first, ElementBase* last, ElementBase* dest, std.ElementAllocator* al)
     {
-        for (byte* p = (byte*)first, d = (byte*)dest; p < (byte*)last; p += 8, d += 8)
-        {
-            DestroyElementString((ElementBase*)d);
-            ConstructElementString((ElementBase*)d, (ElementBase*)p);
-        }
-        return (ElementBase*)((byte*)dest + ((byte*)last - (byte*)first));
+        return UninitializedMoveElements(first, last, dest, al);
     }
 
+    // Strings (8 bytes each) are copied, as CString has no move: the source range stays valid.
     internal static ElementBase* UninitializedMoveElements(ElementBase* first, ElementBase* last, ElementBase* dest, std.ElementAllocator* al)
     {
         for (byte* p = (byte*)first, d = (byte*)dest; p < (byte*)last; p += 8, d += 8)

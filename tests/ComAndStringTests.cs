@@ -147,6 +147,12 @@ public unsafe class ComAndStringTests
         void** copied = *(void***)(dest + 8);
         Assert.True(copied[1] != items[1]);
         Assert.Equal("yz", Text(&copied[1]));
+
+        // A vector of strings that grows copies them into new storage that holds no strings yet.
+        ATL.ElementBase* grown = Module1.AllocateElementArray(null, 2);
+        new Span<byte>(grown, 16).Fill(0xCD);
+        Module1.MoveElementRange(null, (ATL.ElementBase*)items, (ATL.ElementBase*)(items + 2), grown);
+        Assert.Equal("yz", Text((byte*)grown + 8));
     }
 
     [Fact]

@@ -144,12 +144,15 @@ public unsafe class CorrelatedPairTests
     {
         CStatistics* stats = NewStats(3);
         double x = double.NaN, y = double.NaN;
-        // beta with a stdv too wide for its range, triangular with its mode outside, a correlation past 1
+        // beta with a stdv too wide for its range, triangular with its mode outside, a correlation past 1,
+        // and lognormals whose underlying normals would need a correlation below -1
         Assert.False(Module1.SampleCorrelatedPair(stats, &x, 5, 5.0, 6.0, 0.0, 10.0, &y, 3, 0.0, 0.0, 0.0, 1.0, 0.5));
         Assert.False(Module1.SampleCorrelatedPair(stats, &x, 4, 9.0, 0.0, 0.0, 10.0, &y, 2, 0.0, 1.0, -5.0, 5.0, 0.5));
         Assert.False(Module1.SampleCorrelatedPair(stats, &x, 2, 0.0, 1.0, -5.0, 5.0, &y, 3, 0.0, 0.0, 0.0, 1.0, 1.5));
         Assert.False(Module1.SampleCorrelatedPair(stats, &x, 6, -1.0, 0.0, 0.0, 10.0, &y, 2, 0.0, 1.0, -5.0, 5.0, 0.5));
         Assert.True(double.IsNaN(x) && double.IsNaN(y));
+        Assert.False(Module1.SampleCorrelatedPair(stats, &x, 7, 10.0, 10.0, 0.0, 100.0, &y, 2, 0.0, 1.0, -5.0, 5.0, -0.9));
+        Assert.False(Module1.SampleCorrelatedPair(stats, &x, 7, 10.0, 5.0, 0.0, 100.0, &y, 7, 10.0, 5.0, 0.0, 100.0, -0.9));
         void** v1 = stackalloc void*[3] { null, null, null };
         void** v2 = stackalloc void*[3] { null, null, null };
         Assert.False(Module1.SampleBivariateByDistributions(stats, (std.DoubleCursor*)v1, 5, 5.0, 6.0, 0.0, 10.0, (std.DoubleCursor*)v2, 2, 0.0, 1.0, -5.0, 5.0, 10, 0.5));

@@ -65,11 +65,13 @@ public unsafe class FileSectionValueTests
     [Fact]
     public void LongAndAsciiReads()
     {
-        RFC_FileExtractString* section = Section("n=-42 m=17 z=0 t=q");
+        RFC_FileExtractString* section = Section("n=-42 m=17 z=0 t=q b=3000000000");
         long l = 0;
         int i = 0;
         Assert.True(Module1.TryReadLongValue(section, Str("n"), &l));
         Assert.Equal(-42L, l);
+        Assert.True(Module1.TryReadLongValue(section, Str("b"), &l));
+        Assert.Equal(3000000000L, l);
         Assert.True(Module1.TryReadIntFromAscii(section, Str("m"), &i));
         Assert.Equal(17, i);
         Assert.True(Module1.TryReadIntFromAscii(section, Str("z"), &i));
