@@ -75,7 +75,7 @@ internal partial class Module1
         double retval = 0.0;
         s = 0;
 
-        if (0 < x)
+        if (0 <= x)
         {
             double term = Math.Exp(-mean);
 
@@ -84,7 +84,7 @@ internal partial class Module1
                 retval = term * Math.Pow(mean, s) / Factorial(statistics, s) + retval;
                 s = s + 1;
             }
-            while (s < x);
+            while (s <= x);
         }
         return retval;
     }

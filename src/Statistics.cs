@@ -92,11 +92,11 @@ internal unsafe partial class Module1
         {
             return max < lo ? min : lo;
         }
-        double below = PoissonCumulative(stats, mean, lo);
-        double u = below + RandomUniform(stats) * (PoissonCumulative(stats, mean, max + 1) - below);
+        double below = PoissonCumulative(stats, mean, lo - 1);
+        double u = below + RandomUniform(stats) * (PoissonCumulative(stats, mean, max) - below);
         for (int k = lo; k < max; k++)
         {
-            if (u <= PoissonCumulative(stats, mean, k + 1))
+            if (u <= PoissonCumulative(stats, mean, k))
             {
                 return k;
             }

@@ -22,14 +22,14 @@ public unsafe class StatisticsTests
     public void PoissonSumMatchesTheClosedForm(double mean, int x)
     {
         double expected = 0;
-        for (int s = 0; s < x; s++)
+        for (int s = 0; s <= x; s++)
         {
             double term = Math.Exp(-mean);
             for (int k = 1; k <= s; k++) term *= mean / k;
             expected += term;
         }
         Assert.Equal(expected, Module1.PoissonCumulative(null, mean, x), 12);
-        Assert.Equal(0.0, Module1.PoissonCumulative(null, mean, 0));
+        Assert.Equal(Math.Exp(-mean), Module1.PoissonCumulative(null, mean, 0), 12);
     }
 
     [Fact]
