@@ -603,12 +603,13 @@ internal partial class Module1
         v2 = stdv2 * stdv2;
         double yymid;
         double yy1 = Math.Sqrt(v2 * vv1) * correlation_coeff;
-        // Needs stdv1 nonzero because yymid divides by it. The covariance bound keeps v2 - yymid²
-        // from going far negative, but with a correlation above 1 w2 can still be NaN.
+        // Needs stdv1 nonzero because yymid divides by it. The residual variance v2 - yymid² is
+        // taken as v2 * (1 - r²), which is exactly 0 at a correlation of ±1 and never rounds below
+        // it; with a correlation above 1 w2 can still be NaN.
         if (vv1 > 0 && v2 >= 0 && yy1 <= (v2 + vv1) * .5)
         {
             yymid = yy1 / stdv1;
-            double w2 = Math.Sqrt(v2 - yymid * yymid);
+            double w2 = Math.Sqrt(v2 * (1 - correlation_coeff * correlation_coeff));
             // Both values are redrawn together, so truncating one never skews the pairing of the
             // other; empty ranges make this loop endless.
             do

@@ -1397,7 +1397,7 @@ internal partial class Module1
       return 3;
     }
 
-    *dist = Math.Sqrt(offsetY * offsetY + offsetX * offsetX - along * along);
+    *dist = Math.Sqrt(Math.Abs(offsetY * offsetY + offsetX * offsetX - along * along));
     *xi = segmentX * along / length + x1;
     *yi = segmentY * along / length + y1;
     return 2;

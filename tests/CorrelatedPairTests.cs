@@ -137,6 +137,10 @@ public unsafe class CorrelatedPairTests
         }
         Assert.InRange(SampleCorrelation(stats, 4, 5, -0.7), -0.8, -0.55);
         Assert.InRange(SampleCorrelation(stats, 7, 7, 0.0), -0.06, 0.06);
+        // A correlation of 1 puts the normal pair on one line.
+        double x, y;
+        Assert.True(Module1.SampleCorrelatedPair(stats, &x, 2, 5.0, 0.1, 0.0, 10.0, &y, 2, 5.0, 1.5, 0.0, 10.0, 1.0));
+        Assert.Equal(5.0 + 15.0 * (x - 5.0), y, 9);
     }
 
     [Fact]

@@ -117,5 +117,8 @@ public unsafe class SettingsAndGeometryTests
         Assert.Equal(yi, y, 12);
         Assert.Equal(4, Module1.ProjectPointOntoSegment(null, 1, 1, 1, 1, 4, 5, &d, &x, &y));
         Assert.Equal(5.0, d, 12);
+        // A point on a slanted segment rounds its squared distance to a tiny negative value.
+        Assert.Equal(2, Module1.ProjectPointOntoSegment(null, 0, 0, 2, 1, 1, 0.5, &d, &x, &y));
+        Assert.Equal(0.0, d, 6);
     }
 }
