@@ -100,15 +100,9 @@ internal unsafe partial class Module1
         for (int i = 0, j = n - 1; i < n; j = i++)
         {
             double xi = polygon[2 * i], yi = polygon[2 * i + 1], xj = polygon[2 * j], yj = polygon[2 * j + 1];
-            if (flag == 1)
+            if (flag == 1 && SquaredDistanceToSegment(xi, yi, xj, yj, x, y) <= eps * eps)
             {
-                double dx = xj - xi, dy = yj - yi, len2 = dx * dx + dy * dy;
-                double u = len2 > 0.0 ? Math.Clamp(((x - xi) * dx + (y - yi) * dy) / len2, 0.0, 1.0) : 0.0;
-                double ex = xi + u * dx - x, ey = yi + u * dy - y;
-                if (ex * ex + ey * ey <= eps * eps)
-                {
-                    return 1;
-                }
+                return 1;
             }
             if ((yi > y) != (yj > y) && x < xi + (y - yi) / (yj - yi) * (xj - xi))
             {
