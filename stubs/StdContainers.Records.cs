@@ -11,12 +11,7 @@ internal unsafe partial class Module1
 
     /// <summary>Each element is itself an int vector (24 bytes): each is freed.</summary>
     internal static void DestroyIntVectorElements(PointerTarget* first, PointerTarget* last, std.IntVectorAllocator* al)
-    {
-        for (byte* p = (byte*)first; p < (byte*)last; p += 24)
-        {
-            VectorTidy(p, 4);
-        }
-    }
+        => DestroyPointVectorRange((std.IntPointAllocator*)first, (std.IntPointAllocator*)last, null);
 
     internal static void MoveAnchorMatElements(SL_ANCHORMAT* first, SL_ANCHORMAT* last, SL_ANCHORMAT* dest, std.AnchorMatAllocator* al)
     {
@@ -119,11 +114,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>A vector of int vectors: the inner vectors are freed, then the outer storage.</summary>
-    internal static void TripleWordTidy(TripleWordBlock* block)
-    {
-        DestroyIntVectorElements(*(PointerTarget**)block, ((PointerTarget**)block)[1], null);
-        VectorTidy(block, 24);
-    }
+    internal static void TripleWordTidy(TripleWordBlock* block) => ClearPointVectors((std.IntPointVectorBase2*)block);
 
     internal static void TidyTripleWordCell(std.TripleWordCell* cell) => TripleWordTidy((TripleWordBlock*)cell);
 
@@ -160,24 +151,13 @@ internal unsafe partial class Module1
     internal static void TidyNativeResourceBase31(NativeResourceBase31* v) => VectorTidy(v, 1);
     internal static void TidyNativeResourceBase32(NativeResourceBase32* v) => VectorTidy(v, 1);
 
-    private static void EraseTreeNodes(byte* node)
-    {
-        while (node[25] == 0)
-        {
-            EraseTreeNodes(*(byte**)(node + 16));
-            byte* left = *(byte**)node;
-            delete(node);
-            node = left;
-        }
-    }
-
     /// <summary>Frees every node and the head of a map, leaving it with neither.</summary>
     internal static void TidyReleasableMap(std.ReleasableMap* map)
     {
         byte* head = *(byte**)map;
         if (head != null)
         {
-            EraseTreeNodes(*(byte**)(head + 8));
+            EraseSubtree((std.TreeBase*)map, *(std.TreeNode**)(head + 8));
             delete(head);
         }
         *(byte**)map = null;
@@ -192,7 +172,7 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// set::insert of an 8-byte edge: the result is the node holding the key and whether it was
-    /// added. New nodes are linked as leaves without rebalancing, which keeps the order.
+    /// added. New nodes are linked and rebalanced as the tree of StdTree.cs does it.
     /// </summary>
     internal static void InsertEdgeCore(std.EdgeSet* set, std.EdgeSetPosition* result, DEdge2D* keyval)
     {
@@ -218,23 +198,7 @@ internal unsafe partial class Module1
         added[24] = 0;
         added[25] = 0;
         *(long*)(added + 28) = *(long*)keyval;
-        if (parent == head)
-        {
-            *(byte**)(head + 8) = *(byte**)head = *(byte**)(head + 16) = added;
-        }
-        else
-        {
-            *(byte**)(parent + (order < 0 ? 0 : 16)) = added;
-            if (order < 0 && parent == *(byte**)head)
-            {
-                *(byte**)head = added;
-            }
-            if (order > 0 && parent == *(byte**)(head + 16))
-            {
-                *(byte**)(head + 16) = added;
-            }
-        }
-        ((ulong*)set)[1]++;
+        LinkNode((std.TreeBase*)set, (std.TreeNode*)parent, order < 0, (std.TreeNode*)added);
         *(byte**)result = added;
         ((byte*)result)[8] = 1;
     }
