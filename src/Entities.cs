@@ -26,10 +26,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Exact equality of x and y.</summary>
-    internal static bool IsDPointEqual(DPoint* a, DPoint* b)
-    {
-        return ((double*)a)[0] == ((double*)b)[0] && ((double*)a)[1] == ((double*)b)[1];
-    }
+    internal static bool IsDPointEqual(DPoint* a, DPoint* b) => ahlb(a, b);
 
     /// <summary>Moves each channel of the COLORREF that fraction of the way to white (truncated).</summary>
     internal static uint FadeColorValue(uint color, double fraction)
@@ -56,27 +53,13 @@ internal unsafe partial class Module1
             byte** scenarios = (byte**)*model;
             for (MultiDocScenario** scenario = (MultiDocScenario**)scenarios[0]; scenario < (MultiDocScenario**)scenarios[1]; scenario++)
             {
-                if (NarrowTextEquals(*(sbyte**)*scenario, *(sbyte**)gui_id))
+                if (StringEquals((ElementBase*)*scenario, gui_id))
                 {
                     return *scenario;
                 }
             }
         }
         return null;
-    }
-
-    private static bool NarrowTextEquals(sbyte* a, sbyte* b)
-    {
-        if (a == null || b == null)
-        {
-            return a == b;
-        }
-        while (*a != 0 && *a == *b)
-        {
-            a++;
-            b++;
-        }
-        return *a == *b;
     }
 
     /// <summary>RFC_Variant (224 bytes, type at 0): back to the empty variant.</summary>
