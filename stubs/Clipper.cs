@@ -43,11 +43,8 @@ internal unsafe partial class Module1
 
     private static void WritePaths(std.IntPointVectorBase2* paths, Paths64 polygons)
     {
-        ulong count = VectorCount(paths, 24);
-        for (ulong i = 0; i < count; i++)
-        {
-            VectorTidy(*(byte**)paths + i * 24, 16);
-        }
+        byte** v = (byte**)paths;
+        DestroyPointVectorRange((std.IntPointAllocator*)v[0], (std.IntPointAllocator*)v[1], null);
         VectorClear(paths);
         foreach (Path64 polygon in polygons)
         {

@@ -11,26 +11,12 @@ internal unsafe partial class Module1
     /// </summary>
     internal static int MemCopyChecked(void* dest, ulong destSize, void* src, ulong count)
     {
-        if (count == 0)
-        {
-            return 0;
-        }
-        if (dest == null)
-        {
-            *_errno() = 22;
-            _invalid_parameter_noinfo();
-            return 22;
-        }
-        if (src == null || destSize < count)
+        // The checks and codes are SafeMemoryMove's; memcpy_s alone zeroes the destination on an error.
+        if (count != 0 && dest != null && (src == null || destSize < count))
         {
             memset(dest, 0, destSize);
-            int code = src == null ? 22 : 34;
-            *_errno() = code;
-            _invalid_parameter_noinfo();
-            return code;
         }
-        memcpy(dest, src, count);
-        return 0;
+        return SafeMemoryMove(dest, destSize, src, count);
     }
 
     /// <summary>Registers a function to run when the process exits; 0 on success.</summary>

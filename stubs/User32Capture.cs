@@ -1,6 +1,5 @@
 // Stand-in for user32's mouse capture and PtInRect, and MFC's CWnd::FromHandle handle map, as
 // Module1.8 calls them. The stand-in has no windows, so none holds the mouse capture.
-using System.Collections.Generic;
 
 internal partial struct tagPOINT
 {
@@ -10,19 +9,16 @@ internal partial struct tagPOINT
 
 internal unsafe partial class Module1
 {
-    /// <summary>MFC's permanent handle map: window handle to its CWnd object.</summary>
-    private static readonly Dictionary<nint, nint> windowHandleMap = new Dictionary<nint, nint>();
-
     /// <summary>The window holding the mouse capture: none in the stand-in.</summary>
     internal static HWND__* GetCapture()
     {
         return null;
     }
 
-    /// <summary>The CWnd attached to the handle; null for a null or unknown handle.</summary>
+    /// <summary>The CWnd attached to the handle: none, as the stand-in attaches no CWnd to a handle.</summary>
     internal static CWnd* WindowFromHandle(HWND__* hWnd)
     {
-        return windowHandleMap.TryGetValue((nint)hWnd, out nint window) ? (CWnd*)window : null;
+        return null;
     }
 
     /// <summary>Non-zero when the point lies in the rectangle: left and top inside, right and bottom outside.</summary>
