@@ -104,13 +104,9 @@ internal unsafe partial class Module1
     /// <summary>Appends a copy of an int vector (the copy gets its own storage).</summary>
     internal static void PushBackVuCore(TripleWordBlock* block, PointerTarget* val)
     {
-        byte** source = (byte**)val;
-        ulong count = VectorCount(val, 4);
-        int* copy = count == 0 ? null : (int*)AllocateBlock(count * 4);
-        memmove(copy, source[0], count * 4);
-        byte** slot = (byte**)VectorPushBack(block, null, 24);
-        slot[0] = (byte*)copy;
-        slot[1] = slot[2] = (byte*)(copy + count);
+        void** copy = stackalloc void*[3];
+        CopyVector(copy, val);
+        VectorPushBack(block, copy, 24);
     }
 
     /// <summary>A vector of int vectors: the inner vectors are freed, then the outer storage.</summary>

@@ -190,13 +190,7 @@ internal unsafe partial class Module1
 
     /// <summary>Copies joint groups one by one; each group holds a vector of joint nodes.</summary>
     internal static JOINTGROUP* anpb(JOINTGROUP* _First, JOINTGROUP* _Last, JOINTGROUP* _Dest, std.ViewBaf* _Al, std._General_ptr_iterator_tag _Tag, std._Unused_parameter _Unused)
-    {
-        for (; _First != _Last; _First = (JOINTGROUP*)((byte*)_First + 24), _Dest = (JOINTGROUP*)((byte*)_Dest + 24))
-        {
-            CopyVector(_Dest, _First);
-        }
-        return _Dest;
-    }
+        => (JOINTGROUP*)anyz((std.ContainerBase*)_First, (std.ContainerBase*)_Last, (std.ContainerBase*)_Dest, null);
 
     /// <summary>Copies vectors of points one by one through ayyo.</summary>
     internal static std.ContainerBase* anyz(std.ContainerBase* _First, std.ContainerBase* _Last, std.ContainerBase* _Dest, std.ContainerAllocator* _Al)

@@ -22,11 +22,15 @@ internal unsafe partial class Module1
 
     internal static void PushBackStdValue(std.PointerVectorBase* a, long* _Val) => VectorPushBack(a, _Val, 8);
 
-    /// <summary>Appends a copy of the polygon: a new point vector holding the same points.</summary>
+    /// <summary>
+    /// Appends a copy of the polygon: a new point vector holding the same points, made before the
+    /// push so that a polygon of the same vector is read before its storage can move.
+    /// </summary>
     internal static void PushBackPolygon(std.IntPointVectorBase2* a, std.IntPointAllocator* _Val)
     {
-        void* copy = VectorPushBack(a, null, 24);
-        VectorAssign(copy, _Val, 16);
+        void** copy = stackalloc void*[3];
+        CopyVector(copy, _Val);
+        VectorPushBack(a, copy, 24);
     }
 
     internal static void TidyDoublePoints(std.DoublePointVector* a) => VectorTidy(a, 16);

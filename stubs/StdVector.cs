@@ -80,20 +80,8 @@ internal unsafe partial class Module1
     /// <summary>Replaces the contents with a bitwise copy of the other vector's elements.</summary>
     internal static void VectorAssign(void* vector, void* source, ulong elementSize)
     {
-        if (vector == source)
-        {
-            return;
-        }
         byte** s = (byte**)source;
-        ulong count = VectorCount(source, elementSize);
-        VectorClear(vector);
-        VectorReserve(vector, count, elementSize);
-        byte** v = (byte**)vector;
-        if (count != 0)
-        {
-            memmove(v[0], s[0], count * elementSize);
-        }
-        v[1] = v[0] + count * elementSize;
+        AssignVectorRange(vector, s[0], s[1], elementSize);
     }
 
     /// <summary>The vector move constructor: takes the storage and leaves the source empty.</summary>
