@@ -229,35 +229,15 @@ internal unsafe partial class Module1
 
     internal static std.aow* ahfd(std.aow* iterator) => ZeroAow(iterator);
 
-    internal static std.ano* ahih(std.ano* iterator)
-    {
-        *(long*)iterator = 0;
-        return iterator;
-    }
+    internal static std.ano* ahih(std.ano* iterator) => (std.ano*)ZeroBgn((std.bgn*)iterator);
 
-    internal static std.aph* ahii(std.aph* iterator)
-    {
-        *(long*)iterator = 0;
-        return iterator;
-    }
+    internal static std.aph* ahii(std.aph* iterator) => (std.aph*)ZeroBgn((std.bgn*)iterator);
 
-    internal static std.ViewBgi* anuu(std.ViewBgi* iterator)
-    {
-        *(long*)iterator = 0;
-        return iterator;
-    }
+    internal static std.ViewBgi* anuu(std.ViewBgi* iterator) => (std.ViewBgi*)ZeroBgn((std.bgn*)iterator);
 
-    internal static std.bcw* anhg(std.bcw* iterator)
-    {
-        *(long*)iterator = 0;
-        return iterator;
-    }
+    internal static std.bcw* anhg(std.bcw* iterator) => (std.bcw*)ZeroBgn((std.bgn*)iterator);
 
-    internal static std.NodeBez* anhw(std.NodeBez* iterator)
-    {
-        *(long*)iterator = 0;
-        return iterator;
-    }
+    internal static std.NodeBez* anhw(std.NodeBez* iterator) => (std.NodeBez*)ZeroBgn((std.bgn*)iterator);
 
     /// <summary>std::equal over two int ranges: the same length and the same ints.</summary>
     [return: MarshalAs(UnmanagedType.U1)]
