@@ -2,7 +2,7 @@
 // with narrow (ANSI) paths.
 using System;
 using System.IO;
-using System.Runtime.InteropServices;
+using System.Text;
 
 internal unsafe partial class Module1
 {
@@ -10,7 +10,7 @@ internal unsafe partial class Module1
     {
         try
         {
-            Directory.SetCurrentDirectory(new string(lpPathName));
+            Directory.SetCurrentDirectory(FromNarrow(lpPathName));
             return 1;
         }
         catch (Exception)
@@ -25,13 +25,8 @@ internal unsafe partial class Module1
     /// </summary>
     internal static uint GetCurrentDirectoryA(uint nBufferLength, sbyte* lpBuffer)
     {
-        byte[] path = System.Text.Encoding.Default.GetBytes(Directory.GetCurrentDirectory());
-        if ((uint)path.Length + 1 > nBufferLength)
-        {
-            return (uint)path.Length + 1;
-        }
-        Marshal.Copy(path, 0, (IntPtr)lpBuffer, path.Length);
-        lpBuffer[path.Length] = 0;
-        return (uint)path.Length;
+        string directory = Directory.GetCurrentDirectory();
+        int length = ToNarrow(directory, lpBuffer, nBufferLength);
+        return length >= 0 ? (uint)length : (uint)Encoding.UTF8.GetByteCount(directory) + 1;
     }
 }
