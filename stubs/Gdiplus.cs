@@ -74,17 +74,13 @@ internal unsafe partial class Module1
         }
         byte* entry = (byte*)encoders;
         char* text = (char*)(entry + count * 104);
-        byte[] tail = { 0x1A, 0x04, 0x11, 0xD3, 0x9A, 0x73, 0x00, 0x00, 0xF8, 0x1E, 0xF3, 0x2E };
-        byte[] formatTail = { 0x07, 0x28, 0x11, 0xD3, 0x9D, 0x7B, 0x00, 0x00, 0xF8, 0x1E, 0xF3, 0x2E };
+        int[] offsets = { 32, 48, 56, 64 };
         for (int i = 0; i < count; i++, entry += 104)
         {
             NativeMemory.Clear(entry, 104);
-            *(uint*)entry = Encoders[i].Clsid;
-            WriteGuidTail(entry + 4, tail);
-            *(uint*)(entry + 16) = Encoders[i].Format;
-            WriteGuidTail(entry + 20, formatTail);
+            *(System.Guid*)entry = new System.Guid(Encoders[i].Clsid, 0x1A04, 0x11D3, 0x9A, 0x73, 0x00, 0x00, 0xF8, 0x1E, 0xF3, 0x2E);
+            *(System.Guid*)(entry + 16) = new System.Guid(Encoders[i].Format, 0x0728, 0x11D3, 0x9D, 0x7B, 0x00, 0x00, 0xF8, 0x1E, 0xF3, 0x2E);
             string[] strings = EncoderStrings(i);
-            int[] offsets = { 32, 48, 56, 64 };
             for (int k = 0; k < strings.Length; k++)
             {
                 *(char**)(entry + offsets[k]) = text;
@@ -96,16 +92,6 @@ internal unsafe partial class Module1
             *(uint*)(entry + 76) = 1;
         }
         return Gdiplus.Status.Ok;
-    }
-
-    private static void WriteGuidTail(byte* at, byte[] tail)
-    {
-        // Data2 and Data3 are little-endian shorts; Data4 is bytes in order.
-        at[0] = tail[1]; at[1] = tail[0]; at[2] = tail[3]; at[3] = tail[2];
-        for (int i = 4; i < 12; i++)
-        {
-            at[i] = tail[i];
-        }
     }
 
     internal static void* GdipAlloc(ulong size)
