@@ -13,7 +13,16 @@ internal unsafe partial class Module1
 
     internal static void EraseStringBuffer(StringBuffer* buffer, long nNewSize, long nGrowBy) => EraseText(buffer, nNewSize, nGrowBy);
 
-    internal static void RemoveStringArrayItems(CStringArray* array, long nNewSize, long nGrowBy) => EraseText(array, nNewSize, nGrowBy);
+    /// <summary>CStringArray::SetSize: the strings past the new size are freed, then the storage is resized.</summary>
+    internal static void RemoveStringArrayItems(CStringArray* array, long nNewSize, long nGrowBy)
+    {
+        byte* a = (byte*)array;
+        for (long i = nNewSize; i < *(long*)(a + 16); i++)
+        {
+            DestroyElementString((ElementBase*)(*(byte**)(a + 8) + i * 8));
+        }
+        EraseText(array, nNewSize, nGrowBy);
+    }
 
     /// <summary>CArray destructors: the storage is freed.</summary>
     internal static void DestroyOptionList(OptionList* list) => EraseRange(list, 0, -1);

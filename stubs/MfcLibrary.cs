@@ -101,12 +101,7 @@ internal unsafe partial class Module1
         }
         byte* d = (byte*)dest;
         byte* s = (byte*)src;
-        ElementBase* old = *(ElementBase**)(d + 8);
-        for (long i = 0; i < *(long*)(d + 16); i++)
-        {
-            DestroyElementString((ElementBase*)((byte*)old + i * 8));
-        }
-        EraseText(dest, 0, -1);
+        RemoveStringArrayItems(dest, 0, -1);
         long count = *(long*)(s + 16);
         ElementBase* data = count == 0 ? null : (ElementBase*)malloc((ulong)count * 8);
         for (long i = 0; i < count; i++)

@@ -79,6 +79,7 @@ public unsafe class HelperTests
         Assert.True(*(void**)(array + 8) == null);
         Assert.Equal(0L, *(long*)(array + 16));
         *(void**)(array + 8) = Module1.malloc(8);
+        *(void**)*(void**)(array + 8) = Module1.malloc(1);
         *(long*)(array + 16) = 1;
         Module1.ClearStringArray((CStringArray*)array);
         Assert.Equal(0L, *(long*)(array + 16));
