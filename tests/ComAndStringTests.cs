@@ -1,22 +1,10 @@
 using System;
 using System.IO;
 using System.Runtime.InteropServices;
-using System.Text;
 using Xunit;
 
 public unsafe class ComAndStringTests
 {
-    /// <summary>A CString: one pointer to malloc'd narrow text.</summary>
-    private static void* Narrow(string text)
-    {
-        byte[] bytes = Encoding.ASCII.GetBytes(text);
-        byte* copy = (byte*)NativeMemory.AllocZeroed((nuint)bytes.Length + 1);
-        bytes.CopyTo(new Span<byte>(copy, bytes.Length));
-        void** str = (void**)NativeMemory.AllocZeroed(8);
-        *str = copy;
-        return str;
-    }
-
     private static string Text(void* str) => new string(*(sbyte**)str);
 
     [Fact]
@@ -97,7 +85,7 @@ public unsafe class ComAndStringTests
     [Fact]
     public void StringEqualsComparesNarrowText()
     {
-        void* a = Narrow("slope"), b = Narrow("slope"), c = Narrow("slopes");
+        void* a = FileSectionValueTests.Str("slope"), b = FileSectionValueTests.Str("slope"), c = FileSectionValueTests.Str("slopes");
         Assert.True(Module1.StringEquals((ATL.ElementBase*)a, (ATL.ElementBase*)b));
         Assert.False(Module1.StringEquals((ATL.ElementBase*)a, (ATL.ElementBase*)c));
         Assert.True(Module1.StringEquals((ATL.ElementBase*)c, *(sbyte**)c));
@@ -107,8 +95,8 @@ public unsafe class ComAndStringTests
     [Fact]
     public void FindDelimitedTokenWalksTheTokens()
     {
-        void* source = Narrow("a,b;;c");
-        void* token = Narrow("");
+        void* source = FileSectionValueTests.Str("a,b;;c");
+        void* token = FileSectionValueTests.Str("");
         fixed (byte* delimiters = ",;\0"u8)
         {
             var tokens = new System.Collections.Generic.List<string>();
@@ -129,7 +117,7 @@ public unsafe class ComAndStringTests
         Module1.InitStringMgrOnce();
         Assert.True(Module1.GetStringManager() != null);
         Assert.True(Module1.GetStringManager() == Module1.GetStringManager());
-        void* held = Narrow("held");
+        void* held = FileSectionValueTests.Str("held");
         Module1.ReleaseSimpleString((ATL.SimpleStringHolder*)held);
         Assert.True(*(void**)held == null);
 
@@ -138,8 +126,8 @@ public unsafe class ComAndStringTests
         new Span<byte>(src, 40).Clear();
         new Span<byte>(dest, 40).Clear();
         void** items = (void**)NativeMemory.Alloc(16);
-        items[0] = *(void**)Narrow("x");
-        items[1] = *(void**)Narrow("yz");
+        items[0] = *(void**)FileSectionValueTests.Str("x");
+        items[1] = *(void**)FileSectionValueTests.Str("yz");
         *(void***)(src + 8) = items;
         *(long*)(src + 16) = 2;
         Module1.AssignCopyStringArray((CCopyStringArray*)dest, (CCopyStringArray*)src);

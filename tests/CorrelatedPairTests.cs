@@ -17,13 +17,6 @@ public unsafe class CorrelatedPairTests
         new[] { 10.0, 2.0, 0.0, 50.0 },  // 8 gamma
     };
 
-    private static CStatistics* NewStats(ulong seed)
-    {
-        CStatistics* stats = (CStatistics*)NativeMemory.AllocZeroed((nuint)sizeof(CStatistics));
-        stats->seed = seed;
-        return stats;
-    }
-
     private static bool Pair(CStatistics* stats, int d1, int d2, double correlation, double* x, double* y)
     {
         double[] p = Params[d1], q = Params[d2];
@@ -33,7 +26,7 @@ public unsafe class CorrelatedPairTests
     [Fact]
     public void EverySupportedPairDrawsInItsBounds()
     {
-        CStatistics* stats = NewStats(2024);
+        CStatistics* stats = SamplingTests.NewStats(2024);
         int supported = 0;
         for (int d1 = 2; d1 <= 8; d1++)
         {
@@ -63,7 +56,7 @@ public unsafe class CorrelatedPairTests
     [Fact]
     public void EverySupportedPairFillsBothVectors()
     {
-        CStatistics* stats = NewStats(11);
+        CStatistics* stats = SamplingTests.NewStats(11);
         void** v1 = stackalloc void*[3] { null, null, null };
         void** v2 = stackalloc void*[3] { null, null, null };
         for (int d1 = 2; d1 <= 8; d1++)
@@ -120,7 +113,7 @@ public unsafe class CorrelatedPairTests
     [Fact]
     public void CorrelationCarriesIntoTheSamples()
     {
-        CStatistics* stats = NewStats(7);
+        CStatistics* stats = SamplingTests.NewStats(7);
         void** v1 = stackalloc void*[3] { null, null, null };
         void** v2 = stackalloc void*[3] { null, null, null };
         Assert.True(Module1.SampleBivariateByDistributions(stats, (std.DoubleCursor*)v1, 2, 5.0, 1.0, 0.0, 10.0, (std.DoubleCursor*)v2, 3, 0.0, 0.0, 2.0, 6.0, 3000, 0.9));
@@ -146,7 +139,7 @@ public unsafe class CorrelatedPairTests
     [Fact]
     public void ParametersADistributionCannotTakeReturnFalse()
     {
-        CStatistics* stats = NewStats(3);
+        CStatistics* stats = SamplingTests.NewStats(3);
         double x = double.NaN, y = double.NaN;
         // beta with a stdv too wide for its range, triangular with its mode outside, a correlation past 1,
         // and lognormals whose underlying normals would need a correlation below -1

@@ -3,11 +3,13 @@ using Xunit;
 
 public unsafe class FileSectionValueTests
 {
-    /// <summary>A CString: one 8-byte slot holding a pointer to narrow text.</summary>
+    /// <summary>A CString: one 8-byte slot holding a pointer to narrow text, both from the native heap that free uses.</summary>
     internal static ATL.ElementBase* Str(string text)
     {
+        byte[] bytes = System.Text.Encoding.Latin1.GetBytes(text + "\0");
         sbyte** slot = (sbyte**)NativeMemory.AllocZeroed(8);
-        *slot = (sbyte*)Marshal.StringToHGlobalAnsi(text);
+        *slot = (sbyte*)NativeMemory.Alloc((nuint)bytes.Length);
+        Marshal.Copy(bytes, 0, (System.IntPtr)(*slot), bytes.Length);
         return (ATL.ElementBase*)slot;
     }
 
@@ -89,11 +91,6 @@ public unsafe class FileSectionValueTests
     [InlineData("\u00a0[HDR]", "[HDR", true)]
     public void StartsWithHeaderSkipsBlanksAndOneTrailingCharacter(string text, string header, bool expected)
     {
-        ATL.ElementBase* str = (ATL.ElementBase*)NativeMemory.AllocZeroed(8);
-        byte[] bytes = System.Text.Encoding.Latin1.GetBytes(text + "\0");
-        byte* buffer = (byte*)NativeMemory.Alloc((nuint)bytes.Length);
-        Marshal.Copy(bytes, 0, (System.IntPtr)buffer, bytes.Length);
-        *(byte**)str = buffer;
-        Assert.Equal(expected, Module1.StartsWithHeader(str, Str(header)));
+        Assert.Equal(expected, Module1.StartsWithHeader(Str(text), Str(header)));
     }
 }

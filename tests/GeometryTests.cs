@@ -62,17 +62,18 @@ public unsafe class GeometryTests
         Assert.False(Module1.IsCounterClockwise(0, 0, 1, 1, 2, 2));
     }
 
-    private static void AssertOnCircle(void* array, double cx, double cy, double r, double x0, double y0, double x1, double y1, int count)
+    /// <summary>count points on the unit circle about the origin, from (1, 0) to (0, 1); the array is then emptied.</summary>
+    private static void AssertOnUnitCircle(void* array, int count)
     {
         double* p = *(double**)((byte*)array + 8);
         long n = *(long*)((byte*)array + 16);
         Assert.Equal(count, n);
         for (long i = 0; i < n; i++)
         {
-            Assert.Equal(r, Module1.Distance2D(cx, cy, p[2 * i], p[2 * i + 1]), 9);
+            Assert.Equal(1.0, Module1.Distance2D(0, 0, p[2 * i], p[2 * i + 1]), 9);
         }
-        Assert.Equal((x0, y0), (Math.Round(p[0], 12), Math.Round(p[1], 12)));
-        Assert.Equal((x1, y1), (Math.Round(p[2 * n - 2], 12), Math.Round(p[2 * n - 1], 12)));
+        Assert.Equal((1.0, 0.0), (Math.Round(p[0], 12), Math.Round(p[1], 12)));
+        Assert.Equal((0.0, 1.0), (Math.Round(p[2 * n - 2], 12), Math.Round(p[2 * n - 1], 12)));
         Module1.acwl((ArcPoint*)array, 0, -1);
         Assert.Equal(0L, *(long*)((byte*)array + 16));
     }
@@ -85,24 +86,24 @@ public unsafe class GeometryTests
         DPoint* start = (DPoint*)pts, end = (DPoint*)(pts + 4), centre = (DPoint*)(pts + 6);
         // The quarter circle is 1.5703 long as 20 points, so spacing 0.1 gives 15 points.
         Module1.ApproximateArcFromCenter(start, end, centre, 0.1, (ArcPoint*)array, true);
-        AssertOnCircle(array, 0, 0, 1, 1, 0, 0, 1, 15);
+        AssertOnUnitCircle(array, 15);
         Module1.ApproximateArcByLength(start, 0.1, (ArcPoint*)array);
-        AssertOnCircle(array, 0, 0, 1, 1, 0, 0, 1, 15);
+        AssertOnUnitCircle(array, 15);
         Module1.ApproximateBulgeArc(start, end, Math.Tan(Math.PI / 8), 0.1, (ArcPoint*)array);
-        AssertOnCircle(array, 0, 0, 1, 1, 0, 0, 1, 15);
+        AssertOnUnitCircle(array, 15);
         Module1.ApproximateArcByAngles(centre, 1.0, 0.0, Math.PI / 2, 0.1, (ArcPoint*)array);
-        AssertOnCircle(array, 0, 0, 1, 1, 0, 0, 1, 15);
+        AssertOnUnitCircle(array, 15);
         Module1.ApproximateArcByAngle(start, centre, Math.PI / 2, 0.1, (ArcPoint*)array);
-        AssertOnCircle(array, 0, 0, 1, 1, 0, 0, 1, 15);
+        AssertOnUnitCircle(array, 15);
         // Clockwise the same ends take the other three quarters, and the three-point arc turns clockwise
         // when its middle point lies that way; a negative bulge turns clockwise too.
         Module1.ApproximateArcFromCenter(start, end, centre, 0.1, (ArcPoint*)array, false);
-        AssertOnCircle(array, 0, 0, 1, 1, 0, 0, 1, 47);
+        AssertOnUnitCircle(array, 47);
         pts[2] = 0; pts[3] = -1;
         Module1.ApproximateArcByLength(start, 0.1, (ArcPoint*)array);
-        AssertOnCircle(array, 0, 0, 1, 1, 0, 0, 1, 47);
+        AssertOnUnitCircle(array, 47);
         Module1.ApproximateBulgeArc(start, end, -Math.Tan(3 * Math.PI / 8), 0.1, (ArcPoint*)array);
-        AssertOnCircle(array, 0, 0, 1, 1, 0, 0, 1, 47);
+        AssertOnUnitCircle(array, 47);
         NativeMemory.Free(array);
     }
 

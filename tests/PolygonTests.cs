@@ -26,18 +26,16 @@ public unsafe class PolygonTests
         return all;
     }
 
-    private static ulong Count(void* vector, ulong size) => (ulong)(((byte**)vector)[1] - ((byte**)vector)[0]) / size;
-
     [Fact]
     public void SimplifySplitsASelfIntersectingPolygonInPlace()
     {
         std.IntPointVectorBase2* polys = NewPaths(NewPath(0, 0, 10, 10, 10, 0, 0, 10));
         Module1.SimplifyPolygons(polys, ClipperLib.PolyFillType.pftNonZero);
-        Assert.Equal(2ul, Count(polys, 24));
+        Assert.Equal(2ul, Module1.VectorCount(polys, 24));
         for (ulong i = 0; i < 2; i++)
         {
             std.IntPointAllocator* part = Module1.GetPolygonAt(polys, i);
-            Assert.Equal(3ul, Count(part, 16));
+            Assert.Equal(3ul, Module1.VectorCount(part, 16));
             Assert.Equal(25.0, System.Math.Abs(Module1.PolygonArea(part)));
         }
     }

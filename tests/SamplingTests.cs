@@ -4,7 +4,7 @@ using Xunit;
 
 public unsafe class SamplingTests
 {
-    private static CStatistics* NewStats(ulong seed)
+    internal static CStatistics* NewStats(ulong seed)
     {
         CStatistics* stats = (CStatistics*)NativeMemory.AllocZeroed((nuint)sizeof(CStatistics));
         stats->seed = seed;

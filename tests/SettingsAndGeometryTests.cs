@@ -115,6 +115,12 @@ public unsafe class SettingsAndGeometryTests
         Assert.Equal(distance, d, 12);
         Assert.Equal(xi, x, 12);
         Assert.Equal(yi, y, 12);
+    }
+
+    [Fact]
+    public void ProjectionOntoAPointOrASlantedSegment()
+    {
+        double d, x, y;
         Assert.Equal(4, Module1.ProjectPointOntoSegment(null, 1, 1, 1, 1, 4, 5, &d, &x, &y));
         Assert.Equal(5.0, d, 12);
         // A point on a slanted segment rounds its squared distance to a tiny negative value.
