@@ -697,9 +697,7 @@ internal unsafe partial class Module1
     
     internal static double ConvertMmToInch(RFC_Units* a, double metric_MPA_value, int num_decimal_places)
     {
-        // 0.3937 is the number of inches per centimetre. The next method passes 0.03937, the
-        // number of inches per millimetre.
-        return ConvertWithFactor(a, metric_MPA_value, num_decimal_places, 0.39370078740157477);
+        return ConvertWithFactor(a, metric_MPA_value, num_decimal_places, 0.03937007874015748);
     }
     
     internal static double ConvertMmToInchAlt(RFC_Units* a, double metric_MPA_value, int num_decimal_places)

@@ -113,8 +113,8 @@ internal partial struct RFC_FileSectionTool { }
 internal partial struct RFC_OptionsArray { }
 internal partial struct RFC_Variant { }
 internal partial struct Record24Slot070 { }
-internal partial struct SL_GenAnisoJoint { }
-internal partial struct SL_GenAnisoStrength { }
+[StructLayout(LayoutKind.Sequential, Size = 72)] internal partial struct SL_GenAnisoJoint { }
+[StructLayout(LayoutKind.Sequential, Size = 64)] internal partial struct SL_GenAnisoStrength { }
 [StructLayout(LayoutKind.Sequential, Size = 56)] internal partial struct SL_SEARCHFOCUS { }
 internal partial struct SL_SHANSEPfactors { }
 internal partial struct SlideMultiDocManager { }
@@ -133,6 +133,7 @@ namespace std
     internal partial struct ContainerAllocator { }
     internal partial struct ContainerBase { }
     internal partial struct CopyTag { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)]
     internal partial struct DoubleCursor { }
     internal partial struct DoublePointAllocator { }
     internal partial struct DoublePointAllocator2 { }
@@ -158,6 +159,7 @@ namespace std
     internal partial struct NodeBbg { }
     internal partial struct OutRecVector { }
     internal partial struct PointAllocator { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)]
     internal partial struct PointerTarget { }
     internal partial struct PolyNodePointerAllocator { }
     internal partial struct PolyNodeVectorMeta2 { }

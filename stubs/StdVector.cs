@@ -36,15 +36,20 @@ internal unsafe partial class Module1
         v[2] = block + count * elementSize;
     }
 
-    /// <summary>Appends a copy of the element's bytes, growing by half as the library does.</summary>
+    /// <summary>
+    /// Appends a copy of the element's bytes, growing by half as the library does; an element of
+    /// the vector itself is found again in the grown storage.
+    /// </summary>
     internal static void* VectorPushBack(void* vector, void* element, ulong elementSize)
     {
         byte** v = (byte**)vector;
         if (v[1] == v[2])
         {
+            long inside = element >= v[0] && element < v[1] ? (byte*)element - v[0] : -1;
             ulong capacity = VectorCapacity(vector, elementSize);
             ulong grown = capacity + capacity / 2;
             VectorReserve(vector, grown > capacity ? grown : capacity + 1, elementSize);
+            element = inside < 0 ? element : v[0] + inside;
         }
         byte* slot = v[1];
         if (element != null)

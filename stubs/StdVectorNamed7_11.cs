@@ -82,10 +82,12 @@ internal unsafe partial class Module1
         *(double**)self = end;
     }
 
-    /// <summary>vector&lt;CString&gt;::emplace_back: the 8-byte string handle is copied as MFC shares string data.</summary>
+    /// <summary>vector&lt;CString&gt;::emplace_back: the vector keeps its own copy of the string.</summary>
     internal static void EmplaceBackElement(std.VectorBase* self, ATL.ElementBase* value)
     {
-        VectorPushBack(self, value, 8);
+        void* copy;
+        ConstructElementString((ATL.ElementBase*)&copy, value);
+        VectorPushBack(self, &copy, 8);
     }
 
     /// <summary>allocator::construct(ptr, value): the copy constructor of the 64-byte record (ayyo).</summary>

@@ -70,6 +70,15 @@ public unsafe class ModelDataTests
         Assert.Equal(4, *(long*)Module1.JointAt((JointRange*)joints, 4));
         Assert.Equal(3, *(long*)Module1.StrengthAt((StrengthRange*)strengths, 3));
         Assert.Equal(2, *(long*)Module1.FactorAt((FactorRange*)factors, 2));
+        var jointIterator = *(SL_GenAnisoJoint**)joints;
+        Module1.AdvanceJointIterator(&jointIterator, 4);
+        Assert.True(jointIterator == Module1.JointAt((JointRange*)joints, 4));
+        Assert.Equal(5, Module1.CountGenAnisoStrengths((SL_GenAnisoStrength**)strengths, (SL_GenAnisoStrength**)strengths + 1));
+        var vectors = (byte*)record;
+        std.PointerTarget* firstInts = (std.PointerTarget*)vectors, lastInts = (std.PointerTarget*)(vectors + 48);
+        std.DoubleCursor* firstDoubles = (std.DoubleCursor*)vectors, lastDoubles = (std.DoubleCursor*)(vectors + 48);
+        Assert.Equal(2, Module1.CountVuElements(&firstInts, &lastInts));
+        Assert.Equal(2, Module1.CountWfElements(&firstDoubles, &lastDoubles));
         Module1.ClearAnisoStrengths(strengths);
         Assert.True(((void**)strengths)[0] == ((void**)strengths)[1]);
         Module1.DestroyJointVector((JointRange*)joints);
@@ -101,6 +110,10 @@ public unsafe class ModelDataTests
         Module1.DestroyDoubleVector(doubles);
         Module1.DestroyPointVector(points);
         Assert.True(((void**)points)[0] == null);
+        Module1.PointPushBack(points, (DPoint*)p);
+        Module1.PointPushBack(points, Module1.PointAt(points, 0));
+        Assert.Equal(p[1], ((double*)Module1.PointAt(points, 1))[1]);
+        Module1.DestroyPointVector(points);
     }
 
     [Fact]

@@ -59,9 +59,13 @@ public unsafe class SettingsAndGeometryTests
             void** str = (void**)Module1.VectorPushBack(source, null, 8);
             *str = Marshal.StringToCoTaskMemAnsi(text).ToPointer();
         }
+        void* silt = Marshal.StringToCoTaskMemAnsi("silt").ToPointer();
+        Module1.PushBackElement((std.VectorBase*)source, (ATL.ElementBase*)&silt);
+        Module1.DestroyElementString((ATL.ElementBase*)&silt);
         Module1.CopyUpResources((ElementListOwner*)target, (ElementListOwner*)source);
         Module1.CopyUpResources((ElementListOwner*)target, (ElementListOwner*)source);
-        Assert.Equal(2ul, Module1.VectorCount(target, 8));
+        Assert.Equal(3ul, Module1.VectorCount(target, 8));
+        Assert.Equal("silt", new string(((sbyte**)target[0])[2]));
         Assert.True(((void**)target[0])[1] != ((void**)source[0])[1]);
         Assert.Equal("sand", new string(((sbyte**)target[0])[1]));
         Module1.DestroyElementListHandle((ElementListHandle*)target);

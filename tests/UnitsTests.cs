@@ -27,6 +27,8 @@ public unsafe class UnitsTests
         Assert.Equal(10.0, Module1.ConvertMToFt(&units, 10.0, 2), 9);
         units.unit_system = 2;
         Assert.Equal(1.23, Module1.ConvertMmToInch(&units, 1.234, 2), 9);
+        units.unit_system = 4;
+        Assert.Equal(1.0, Module1.ConvertMmToInch(&units, 25.4, 2), 9);
     }
 
     [Fact]
