@@ -111,7 +111,7 @@ internal unsafe partial class Module1
         double a0 = Math.Atan2(s[1] - c[1], s[0] - c[0]);
         double sweep = Math.Atan2(e[1] - c[1], e[0] - c[0]) - a0;
         NormalizeAngle(1, &sweep);
-        if (sweep == 0.0)
+        if (sweep == 0.0 && is_ccw_direction)
         {
             sweep = 2.0 * Math.PI;
         }

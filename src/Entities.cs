@@ -7,15 +7,14 @@ internal unsafe partial class Module1
     internal static int m_nCurrentAppIndex;
     internal static int m_nCurrentSubAppIndex;
 
-    /// <summary>An entity (vtable at 0) keeps its layer at offset 8 and its z-order at 12.</summary>
     internal static int GetEntityLayer(CEntity* entity)
     {
-        return *(int*)((byte*)entity + 8);
+        return entity->layer;
     }
 
     internal static int GetEntityZOrder(CEntity* entity)
     {
-        return *(int*)((byte*)entity + 12);
+        return entity->zOrder;
     }
 
     /// <summary>A polyline (vtable at 0) keeps its property flags as bits of the 64-bit word at offset 8.</summary>

@@ -1,9 +1,11 @@
 // Stand-in for the CAD engine's entity database behind the CREG* wrappers: a plain list of
-// entities (layer, type, subtype, a segment whose bounding box is its extent, owner and a
-// selected flag) on which picking, selection, counting and snap look-ups are done for real.
+// entities (layer, z-order within the layer, type, subtype, a segment whose bounding box is its
+// extent, owner and a selected flag) on which picking, selection, counting and snap look-ups are
+// done for real.
 internal unsafe partial struct CEntity
 {
     internal int layer;
+    internal int zOrder;
     internal int type;
     internal int subtype;
     internal byte selected;

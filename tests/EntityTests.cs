@@ -5,10 +5,10 @@ public unsafe class EntityTests
 {
     private static CEntity* Entity(int layer, int zOrder)
     {
-        int* e = (int*)NativeMemory.AllocZeroed(16);
-        e[2] = layer;
-        e[3] = zOrder;
-        return (CEntity*)e;
+        var e = (CEntity*)NativeMemory.AllocZeroed((nuint)sizeof(CEntity));
+        e->layer = layer;
+        e->zOrder = zOrder;
+        return e;
     }
 
     [Fact]

@@ -104,6 +104,11 @@ public unsafe class GeometryTests
         AssertOnUnitCircle(array, 47);
         Module1.ApproximateBulgeArc(start, end, -Math.Tan(3 * Math.PI / 8), 0.1, (ArcPoint*)array);
         AssertOnUnitCircle(array, 47);
+        // Equal ends make a full circle either way; clockwise it first turns downwards.
+        pts[4] = 1; pts[5] = 0;
+        Module1.ApproximateArcFromCenter(start, end, centre, 0.1, (ArcPoint*)array, false);
+        Assert.Equal(62L, *(long*)((byte*)array + 16));
+        Assert.True((*(double**)((byte*)array + 8))[3] < 0);
         NativeMemory.Free(array);
     }
 
