@@ -44,7 +44,7 @@ internal unsafe partial class Module1
             return mx > mn && mode >= mn && mode <= mx;
         case 5:
             BetaShapeParameters(mean, stdv, mn, mx, &alp, &bet);
-            return mx > mn && alp > 0.0 && bet > 0.0;
+            return mx > mn && stdv > 0.0 && alp > 0.0 && bet > 0.0;
         case 6:
         case 7:
             return mean > 0.0;

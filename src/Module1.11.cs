@@ -81,8 +81,9 @@ internal partial class Module1
 
             do
             {
-                retval = term * Math.Pow(mean, s) / Factorial(statistics, s) + retval;
+                retval = term + retval;
                 s = s + 1;
+                term = term * mean / s;
             }
             while (s <= x);
         }

@@ -150,6 +150,10 @@ public unsafe class CorrelatedPairTests
         Assert.True(double.IsNaN(x) && double.IsNaN(y));
         Assert.False(Module1.SampleCorrelatedPair(stats, &x, 7, 10.0, 10.0, 0.0, 100.0, &y, 2, 0.0, 1.0, -5.0, 5.0, -0.9));
         Assert.False(Module1.SampleCorrelatedPair(stats, &x, 7, 10.0, 5.0, 0.0, 100.0, &y, 7, 10.0, 5.0, 0.0, 100.0, -0.9));
+        // a beta with no spread has no shape to draw from
+        var noSpread = System.Threading.Tasks.Task.Run(() => { double a, b; return Module1.SampleCorrelatedPair(SamplingTests.NewStats(3), &a, 5, 5.0, 0.0, 0.0, 10.0, &b, 3, 0.0, 0.0, 0.0, 1.0, 0.5); });
+        Assert.True(noSpread.Wait(10000));
+        Assert.False(noSpread.Result);
         void** v1 = stackalloc void*[3] { null, null, null };
         void** v2 = stackalloc void*[3] { null, null, null };
         Assert.False(Module1.SampleBivariateByDistributions(stats, (std.DoubleCursor*)v1, 5, 5.0, 6.0, 0.0, 10.0, (std.DoubleCursor*)v2, 2, 0.0, 1.0, -5.0, 5.0, 10, 0.5));

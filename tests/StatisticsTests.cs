@@ -19,6 +19,7 @@ public unsafe class StatisticsTests
     [InlineData(2.0, 2)]
     [InlineData(3.0, 5)]
     [InlineData(0.5, 1)]
+    [InlineData(100.0, 400)]
     public void PoissonSumMatchesTheClosedForm(double mean, int x)
     {
         double expected = 0;
