@@ -48,11 +48,11 @@ internal unsafe partial class Module1
     /// <summary>
     /// The index of the first element that contains (x, y), or -1 when none does. Up to
     /// <paramref name="maxCorners"/> corners of each element are taken; a point within
-    /// <paramref name="tolerance"/> outside an element's sides still counts (negative: none).
+    /// <paramref name="tolerance"/> outside an element's sides still counts (negative: the
+    /// side's ComputeEpsilon, so a point on a side is not lost to rounding).
     /// </summary>
     internal static int ahrh(BCMesh* mesh, double x, double y, int maxCorners, double tolerance)
     {
-        double tol = tolerance > 0.0 ? tolerance : 0.0;
         for (int e = 0; e < mesh->elementCount; e++)
         {
             int* nodes = mesh->elementNodes + e * 4;
@@ -84,6 +84,7 @@ internal unsafe partial class Module1
                 double* b = mesh->nodeXY + nodes[(k + 1) % corners] * 2;
                 double ex = b[0] - a[0], ey = b[1] - a[1];
                 double cross = ex * (y - a[1]) - ey * (x - a[0]);
+                double tol = tolerance >= 0.0 ? tolerance : ComputeEpsilon(&a[0], &a[1], &b[0], &b[1]);
                 inside = sign * cross >= -tol * Math.Sqrt(ex * ex + ey * ey);
             }
             if (inside)

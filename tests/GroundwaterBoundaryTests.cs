@@ -72,6 +72,9 @@ public unsafe class GroundwaterBoundaryTests
         Assert.Equal(1, mesh->sides[2].isFixed);
         Assert.True(Module1.TrySetBoundary(mesh, 1.9, 0.1, 1.0, 1.0, 1));
         Assert.Equal(1, mesh->sides[4].isFixed);
+        // A point on the sloped side, which rounding puts a hair outside it.
+        Assert.True(Module1.TrySetBoundary(mesh, 0.1, 0.9, 1.0, 1.0, 3));
+        Assert.Equal(1, mesh->sides[1].isFixed);
         // This triangle has no side along +x.
         Assert.False(Module1.TrySetBoundaryType(mesh, 0.2, 0.2, (int)eBCMESH_GWBC.GWBC_SEEP, 0.0, 0.0, 0.0, 0));
         Assert.Equal(0, mesh->sides[0].hasCondition);
