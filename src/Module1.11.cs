@@ -77,13 +77,13 @@ internal partial class Module1
 
         if (0 <= x)
         {
-            double term = Math.Exp(-mean);
+            double logTerm = -mean;
 
             do
             {
-                retval = term + retval;
+                retval = Math.Exp(logTerm) + retval;
                 s = s + 1;
-                term = term * mean / s;
+                logTerm = logTerm + Math.Log(mean / s);
             }
             while (s <= x);
         }

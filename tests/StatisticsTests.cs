@@ -20,14 +20,15 @@ public unsafe class StatisticsTests
     [InlineData(3.0, 5)]
     [InlineData(0.5, 1)]
     [InlineData(100.0, 400)]
+    [InlineData(800.0, 800)]
     public void PoissonSumMatchesTheClosedForm(double mean, int x)
     {
         double expected = 0;
         for (int s = 0; s <= x; s++)
         {
-            double term = Math.Exp(-mean);
-            for (int k = 1; k <= s; k++) term *= mean / k;
-            expected += term;
+            double logTerm = -mean;
+            for (int k = 1; k <= s; k++) logTerm += Math.Log(mean / k);
+            expected += Math.Exp(logTerm);
         }
         Assert.Equal(expected, Module1.PoissonCumulative(null, mean, x), 12);
         Assert.Equal(Math.Exp(-mean), Module1.PoissonCumulative(null, mean, 0), 12);
