@@ -1303,9 +1303,9 @@ internal partial class Module1
 	internal static unsafe bool PointInTriangle(double x1, double y1, double x2, double y2, double x3, double y3, double xc, double yc, int edgeflag)
 	{
 		bool result = false;
-		// The vertex order is normalised by swapping vertices 2 and 3, so that the three edge
-		// cross products below share one sign for interior points.
-		if (IsCounterClockwise(x1, y1, x2, y2, x3, y3))
+		// The vertex order is made counterclockwise by swapping vertices 2 and 3, so that the
+		// three edge cross products below are positive for interior points.
+		if (!IsCounterClockwise(x1, y1, x2, y2, x3, y3))
 		{
 			double swap = x2;
 			x2 = x3;

@@ -480,9 +480,9 @@ internal static partial class Module1
 		double maxAll = ((maxA > maxBC) ? maxA : maxBC);
 		double tolerance = maxAll * maxAll * 1e-12;
 		double determinant = ax * by - ay * bx - ax * cy + ay * cx + bx * cy - by * cx;
-		// The result is true only when the determinant is below minus the tolerance.
-		// Near-collinear triples always give false.
-		return -1.0 * tolerance - determinant > 0.0;
+		// The result is true only when the determinant is above the tolerance (a left turn with
+		// y upwards). Near-collinear triples always give false.
+		return determinant - tolerance > 0.0;
 	}
 
 	/// <summary>

@@ -56,9 +56,9 @@ public unsafe class GeometryTests
         Module1.NormalizeAngle(1, &c);
         Assert.Equal((5.0, 330.0), (a, b));
         Assert.Equal(2 * Math.PI - 0.5, c, 12);
-        // True only for a clockwise turn (determinant below minus the tolerance).
-        Assert.True(Module1.IsCounterClockwise(0, 0, 0, 1, 1, 0));
-        Assert.False(Module1.IsCounterClockwise(0, 0, 1, 0, 0, 1));
+        // True only for a counterclockwise turn with y upwards (determinant above the tolerance).
+        Assert.True(Module1.IsCounterClockwise(0, 0, 1, 0, 0, 1));
+        Assert.False(Module1.IsCounterClockwise(0, 0, 0, 1, 1, 0));
         Assert.False(Module1.IsCounterClockwise(0, 0, 1, 1, 2, 2));
     }
 
