@@ -1,5 +1,5 @@
 // The boundary-condition mesh: its nodes, its elements and the fixities and groundwater
-// conditions applied to the elements' sides, with the lookups Module1.3 calls.
+// conditions applied to the elements' sides, with the lookups that the Module1 functions call.
 using System;
 using System.Runtime.InteropServices;
 

@@ -1,4 +1,4 @@
-// Entities, polylines, points, colours and the scenario lookup called by Module1.7 and Module1.11.
+// Entities, polylines, points, colours and the scenario lookup called by the Module1 functions.
 using System.Runtime.InteropServices;
 
 internal unsafe partial class Module1

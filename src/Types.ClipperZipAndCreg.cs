@@ -1,4 +1,4 @@
-// Type layouts read by Module1.13. Sizes are bytes of the native x64 layout.
+// Type layouts read by the Clipper range, zip and CAD database functions. Sizes are bytes of the native x64 layout.
 using System.Runtime.InteropServices;
 
 [StructLayout(LayoutKind.Sequential, Size = 4)] internal partial struct CAutoSelectionScope { }

@@ -1,4 +1,4 @@
-// Type layouts read by Module1.3-6. Sizes are bytes of the native x64 layout.
+// Type layouts read by the container, iterator and mesh functions. Sizes are bytes of the native x64 layout.
 using System.Runtime.InteropServices;
 
 internal partial struct BCJointData { }

@@ -1,4 +1,4 @@
-// Type layouts read by Module1.9-10. Sizes are bytes of the native x64 layout.
+// Type layouts read by the geometry, distribution and sampling functions. Sizes are bytes of the native x64 layout.
 using System.Runtime.InteropServices;
 
 internal partial struct CStatsDistribution { }

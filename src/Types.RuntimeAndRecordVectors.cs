@@ -1,4 +1,4 @@
-// Type layouts read by Module1. Sizes are bytes of the native x64 layout.
+// Type layouts read by the runtime, COM and record vector functions. Sizes are bytes of the native x64 layout.
 using System.Runtime.InteropServices;
 
 namespace ATL

@@ -1,4 +1,4 @@
-// Type layouts read by Module1.12. Sizes are bytes of the native x64 layout.
+// Type layouts read by the window, colour, unit and Clipper functions. Sizes are bytes of the native x64 layout.
 using System.Runtime.InteropServices;
 
 internal partial struct ByteBuffer { }

@@ -1,4 +1,4 @@
-// Stand-in for MFC's CArray/CStringArray SetSize(0, -1) and destructors named in Module1.7 and Module1.11.
+// Stand-in for MFC's CArray/CStringArray SetSize(0, -1) and destructors that Module1 calls.
 internal unsafe partial class Module1
 {
     internal static void EraseOptionRange(OptionList* list, long nNewSize, long nGrowBy) => EraseRange(list, nNewSize, nGrowBy);

@@ -1,5 +1,5 @@
 // Stand-in for the C++ standard library's uninitialized-move helpers and the vector move
-// constructor that the Clipper vectors of Module1.13 call. The elements are moved bitwise.
+// constructor that the Clipper vectors of Module1 call. The elements are moved bitwise.
 internal unsafe partial class Module1
 {
     /// <summary>Moves [first, last) to destination and returns the end of the moved range.</summary>

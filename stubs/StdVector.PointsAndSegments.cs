@@ -1,4 +1,4 @@
-// Stand-in for the C++ standard library's vector internals and uninitialized copies named in Module1.7 and Module1.11.
+// Stand-in for the C++ standard library's vector internals and uninitialized copies that Module1 calls.
 internal unsafe partial class Module1
 {
     /// <summary>vector&lt;vector&lt;IntPoint&gt;&gt;::_Tidy: frees every inner vector, then the outer storage.</summary>

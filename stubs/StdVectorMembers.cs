@@ -1,4 +1,4 @@
-// Stand-in for the C++ standard library's vector members that Module1.8 calls on its vectors of
+// Stand-in for the C++ standard library's vector members that Module1 calls on its vectors of
 // correlation entries (24 bytes), random variables (72 bytes) and int vectors (24-byte
 // std::vector<int> elements); each hands on to the generic vector internals of StdVector.cs.
 internal unsafe partial class Module1

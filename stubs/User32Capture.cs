@@ -1,5 +1,5 @@
 // Stand-in for user32's mouse capture and PtInRect, and MFC's CWnd::FromHandle handle map, as
-// Module1.8 calls them. The stand-in has no windows, so none holds the mouse capture.
+// Module1 calls them. The stand-in has no windows, so none holds the mouse capture.
 
 internal partial struct tagPOINT
 {
