@@ -141,7 +141,7 @@ internal unsafe partial class Module1
         std.ElementComparer _Unused_parameter = default;
         // A default comparer is built here, so the range comparison always uses the element type's
         // default equality and ignores any caller-side comparer.
-        return anna(_First1, _Last1, _First2, _Last2, _Unused_parameter);
+        return EqualIntRanges(_First1, _Last1, _First2, _Last2, _Unused_parameter);
     }
 
     internal static void SortJointGroupRange(JOINTGROUP* _First, JOINTGROUP* _Last, std.ViewBaf* _Al, std.AllocatorTag _Tag)
@@ -700,9 +700,9 @@ internal unsafe partial class Module1
     {
         std._Unused_parameter _Unused_parameter = default;
         std._General_ptr_iterator_tag _Iter = default;
-        // The default tag values steer anov onto its general element-by-element copy path. The
+        // The default tag values steer UninitializedCopyTiedBcHelpers onto its general element-by-element copy path. The
         // call returns the end of the written destination range.
-        return anov(_First, _Last, _Dest, _Al, _Iter, _Unused_parameter);
+        return UninitializedCopyTiedBcHelpers(_First, _Last, _Dest, _Al, _Iter, _Unused_parameter);
     }
 
     internal static long MeasureTiedBcHelperRange(ac.__l2.tied_bc_helper** _First, ac.__l2.tied_bc_helper** _Last)
@@ -717,7 +717,7 @@ internal unsafe partial class Module1
         std._General_ptr_iterator_tag _Iter = default;
         // This follows the same pattern as CopyTiedBcHelperRange: the default tags select the
         // general copy path, and the result is one past the last written JOINTGROUP.
-        return anpb(_First, _Last, _Dest, _Al, _Iter, _Unused_parameter);
+        return UninitializedCopyJointGroups(_First, _Last, _Dest, _Al, _Iter, _Unused_parameter);
     }
 
     internal static long MeasureJointGroupRange(JOINTGROUP** _First, JOINTGROUP** _Last)
@@ -844,9 +844,9 @@ internal unsafe partial class Module1
 
     internal static std.HandleAtl* InitializeAtl(std.HandleAtl* _This)
     {
-        // anhg initialises the object through its bcw view, so HandleAtl must share that layout at
+        // ZeroBcw initialises the object through its bcw view, so HandleAtl must share that layout at
         // offset zero.
-        anhg((std.bcw*)_This);
+        ZeroBcw((std.bcw*)_This);
         return _This;
     }
 
@@ -919,9 +919,9 @@ internal unsafe partial class Module1
 
     internal static std.NodeBdr* AllocateBdrDefault(std.ListBai* _This)
     {
-        // Both null arguments are passed through to anhk, so the default node comes from that
+        // Both null arguments are passed through to BuyNode, so the default node comes from that
         // call.
-        return anhk(_This, null, null);
+        return BuyNode(_This, null, null);
     }
 
     internal static void InitializeAwrEmpty(std.ViewAwr* _This, std._Not_a_node_tag _Tag)
@@ -937,12 +937,12 @@ internal unsafe partial class Module1
 
     internal static std.NodeBej* AllocateBejDefault(std.ListBbc* _This)
     {
-        return anhr(_This, null, null);
+        return BuyNode(_This, null, null);
     }
 
     internal static std.NodeBeo* AllocateBeoDefault(std.ListBbe* _This)
     {
-        return anht(_This, null, null);
+        return BuyNode(_This, null, null);
     }
 
     internal static std.ListBet* IdentityBetPointer(std.ListBet* _This)
@@ -963,7 +963,7 @@ internal unsafe partial class Module1
     internal static std.atn* InitializeAtn(std.atn* _This)
     {
         // The object is initialised through its NodeBez view before being returned for chaining.
-        anhw((std.NodeBez*)_This);
+        ZeroBez((std.NodeBez*)_This);
         return _This;
     }
 
@@ -1224,7 +1224,7 @@ internal unsafe partial class Module1
     {
         // The container object is reinterpreted as its allocator before being passed on, so its
         // layout must begin with that allocator.
-        return anxj(_First, _Last, _Dest, (std.TreeNodeAzl*)_This);
+        return UninitializedCopyQEdgePointers(_First, _Last, _Dest, (std.TreeNodeAzl*)_This);
     }
 
     internal static void DestroyAtmRangeTagged(std.Record8Slot131* _First, std.Record8Slot131* _Last, std.CopyTag _Tag)
@@ -1264,7 +1264,7 @@ internal unsafe partial class Module1
     internal static std.ContainerBase* CopyWgRangeToDest(std.aws* _This, std.ContainerBase* _First, std.ContainerBase* _Last, std.ContainerBase* _Dest)
     {
         // Like the QEdge copy, this relies on the container starting with a ContainerAllocator.
-        return anyz(_First, _Last, _Dest, (std.ContainerAllocator*)_This);
+        return UninitializedCopyPointVectors(_First, _Last, _Dest, (std.ContainerAllocator*)_This);
     }
 
     internal static std.HandleAtl* IdentityAtlPointer(std.HandleAtl* _Arg)

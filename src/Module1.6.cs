@@ -9,7 +9,7 @@ internal partial class Module1
 
 	internal unsafe static void DestroyAxmElement(std.BufferAxn* allocator, std.BufferAxm* _Ptr)
 	{
-		ajqq(_Ptr);
+		DestroyApvVector(_Ptr);
 	}
 
 	internal unsafe static std.ListBbr* ReturnBbrPointer(std.ListBbr* _Arg)
@@ -425,9 +425,9 @@ internal partial class Module1
 
 	internal unsafe static void* DeleteAxm(std.BufferAxm* buffer, uint flags)
 	{
-		// Same pattern: the contents are cleaned with ajqq, and the 24-byte block is released only
+		// Same pattern: the contents are cleaned with DestroyApvVector, and the 24-byte block is released only
 		// when bit 0 is set.
-		ajqq(buffer);
+		DestroyApvVector(buffer);
 		if ((flags & 1U) != 0U)
 		{
 			delete(buffer, 24UL);
@@ -497,8 +497,8 @@ internal partial class Module1
 
 	internal unsafe static std.IteratorAuz* ClearAuz(std.IteratorAuz* iterator)
 	{
-		// Clears through anuu with the iterator viewed as ViewBgi.
-		anuu((std.ViewBgi*)iterator);
+		// Clears through ZeroBgi with the iterator viewed as ViewBgi.
+		ZeroBgi((std.ViewBgi*)iterator);
 		return iterator;
 	}
 
@@ -585,7 +585,7 @@ internal partial class Module1
 
 	internal unsafe static std.ViewAtv* ClearAtv(std.ViewAtv* view)
 	{
-		anuu((std.ViewBgi*)view);
+		ZeroBgi((std.ViewBgi*)view);
 		return view;
 	}
 
@@ -743,14 +743,14 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Returns the destination pointer it was given, after aobg has run.
+	/// Returns the destination pointer it was given, after EraseHashSetNode has run.
 	/// </summary>
 	internal unsafe static std.ViewAuf* CopyAufRange(std.ViewAuq* source, std.ViewAuf* destination, std.ViewAuf _Plist)
 	{
 		// The list descriptor is passed by value and reinterpreted bitwise as ViewAui. The two
 		// structs must have the same size and layout.
 		std.ViewAui view = *(std.ViewAui*)&_Plist;
-		aobg(source, destination, view);
+		EraseHashSetNode(source, destination, view);
 		return destination;
 	}
 
@@ -763,7 +763,7 @@ internal partial class Module1
 	{
 		// Same bitwise reinterpretation, here as ViewAuj.
 		std.ViewAuj view = *(std.ViewAuj*)&_Plist;
-		aobh(source, destination, view);
+		EraseHashSetNode(source, destination, view);
 		return destination;
 	}
 
@@ -777,7 +777,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static std.NodeLinkPtr* CreateAzeFromTriangle(std.aww* allocator, std._Not_a_node_tag tag, QTriangle** _Val)
 	{
-		return aodr((std.azg*)allocator, _Val);
+		return BuyNode((std.azg*)allocator, _Val);
 	}
 
 	internal unsafe static std.HandleAtl* ReturnAtlArg(std.HandleAtl* _Arg)
@@ -786,11 +786,11 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The allocator is viewed as aza, and the point pointer is forwarded to aods.
+	/// The allocator is viewed as aza, and the point pointer is forwarded to BuyNode.
 	/// </summary>
 	internal unsafe static std.ayy* CreateAyyFromPoint(std.awu* allocator, std._Not_a_node_tag tag, QPoint** _Val)
 	{
-		return aods((std.aza*)allocator, _Val);
+		return BuyNode((std.aza*)allocator, _Val);
 	}
 
 	internal unsafe static std.att* ReturnAttArgA(std.att* _Arg)
@@ -822,11 +822,11 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The allocator is viewed as ListBbw before aoec builds the node from the edge pointer.
+	/// The allocator is viewed as ListBbw before BuyNode builds the node from the edge pointer.
 	/// </summary>
 	internal unsafe static std.NodeBbu* CreateBbuFromEdge(std.ViewAyf* allocator, std._Not_a_node_tag tag, Edge** _Val)
 	{
-		return aoec((std.ListBbw*)allocator, _Val);
+		return BuyNode((std.ListBbw*)allocator, _Val);
 	}
 
 	internal unsafe static std.ato* ReturnAtoArg(std.ato* _Arg)
@@ -835,11 +835,11 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The allocator is viewed as ListBbq before aoed builds the node from the node pointer.
+	/// The allocator is viewed as ListBbq before BuyNode builds the node from the node pointer.
 	/// </summary>
 	internal unsafe static std.NodeBbo* CreateBboFromNode(std.ViewAye* allocator, std._Not_a_node_tag tag, Node** _Val)
 	{
-		return aoed((std.ListBbq*)allocator, _Val);
+		return BuyNode((std.ListBbq*)allocator, _Val);
 	}
 
 	internal unsafe static std.atn* ReturnAtnArg(std.atn* _Arg)
@@ -925,8 +925,8 @@ internal partial class Module1
 
 	internal unsafe static void ConstructAxmRange(std.BufferAxn* allocator, std.BufferAxm* _Ptr, std.BufferAxm* source)
 	{
-		// Copy construction into _Ptr is forwarded to aiwi. The allocator is not used.
-		aiwi(_Ptr, source);
+		// Copy construction into _Ptr is forwarded to CopyApvVector. The allocator is not used.
+		CopyApvVector(_Ptr, source);
 	}
 
 	internal unsafe static std.bfv* ReturnBfvArg(std.bfv* allocator, std.bal* other)
@@ -1010,8 +1010,8 @@ internal partial class Module1
 
 	internal unsafe static std.IteratorAtq* ResetAtq(std.IteratorAtq* iterator)
 	{
-		// Resets through aobj with the iterator viewed as bgn. The same pointer is returned.
-		aobj((std.bgn*)iterator);
+		// Resets through ZeroBgn with the iterator viewed as bgn. The same pointer is returned.
+		ZeroBgn((std.bgn*)iterator);
 		return iterator;
 	}
 
@@ -1029,8 +1029,8 @@ internal partial class Module1
 
 	internal unsafe static std.IteratorAtu* ResetAtu(std.IteratorAtu* iterator)
 	{
-		// Resets through aobk with the iterator viewed as bgo.
-		aobk((std.bgo*)iterator);
+		// Resets through ZeroBgo with the iterator viewed as bgo.
+		ZeroBgo((std.bgo*)iterator);
 		return iterator;
 	}
 
@@ -1144,11 +1144,11 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The area comes from aofz and is returned as a float.
+	/// The area comes from RectSphericalVolume and is returned as a float.
 	/// </summary>
 	internal unsafe static float ComputeSpatialRectArea(SpatialIndex* index, SpatialIndex.Rect* a_rect)
 	{
-		return aofz(index, a_rect);
+		return RectSphericalVolume(index, a_rect);
 	}
 
 	internal unsafe static void NoOpRangeTgTagged(std.Record8Slot113* first, std.Record8Slot113* last, std.CopyTag tag)
@@ -1279,8 +1279,8 @@ internal partial class Module1
 
 	internal unsafe static void ConstructVuRange(std.za* allocator, std.PointerTarget* _Ptr, std.PointerTarget* source)
 	{
-		// Construction into _Ptr from source is forwarded to acoh.
-		acoh(_Ptr, source);
+		// Construction into _Ptr from source is forwarded to CopyIntVector.
+		CopyIntVector(_Ptr, source);
 	}
 
 	/// <summary>
@@ -1329,22 +1329,22 @@ internal partial class Module1
 
 	internal unsafe static void ConstructWgRange(std.ContainerAllocator* allocator, std.ContainerBase* _Ptr, std.ContainerBase* source)
 	{
-		// Construction into _Ptr from source is forwarded to ayyo.
-		ayyo(_Ptr, source);
+		// Construction into _Ptr from source is forwarded to CopyPointVector.
+		CopyPointVector(_Ptr, source);
 	}
 
 	/// <summary>
-	/// The buffer is viewed as BufferAxo, and the result of aohr is returned unchanged.
+	/// The buffer is viewed as BufferAxo, and the result of UninitializedCopyPointersApv is returned unchanged.
 	/// </summary>
 	internal unsafe static std.NodeApv* CopyRangeToAxm(std.BufferAxm* buffer, std.NodeApv* _First, std.NodeApv* _Last, std.NodeApv* _Dest)
 	{
-		return aohr(_First, _Last, _Dest, (std.BufferAxo*)buffer);
+		return UninitializedCopyPointersApv(_First, _Last, _Dest, (std.BufferAxo*)buffer);
 	}
 
 	internal unsafe static std.NodeAwy* ResetAwy(std.NodeAwy* node)
 	{
-		// The node is viewed as bgn and reset through aobj, as in ResetAtq.
-		aobj((std.bgn*)node);
+		// The node is viewed as bgn and reset through ZeroBgn, as in ResetAtq.
+		ZeroBgn((std.bgn*)node);
 		return node;
 	}
 
@@ -1356,7 +1356,7 @@ internal partial class Module1
 
 	internal unsafe static std.NodeAxb* ResetAxb(std.NodeAxb* node)
 	{
-		aobk((std.bgo*)node);
+		ZeroBgo((std.bgo*)node);
 		return node;
 	}
 

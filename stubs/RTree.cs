@@ -4,7 +4,7 @@
 internal unsafe partial class Module1
 {
     /// <summary>The rectangle's spherical volume: the square of its half diagonal times the unit-sphere volume.</summary>
-    internal static float aofz(SpatialIndex* index, SpatialIndex.Rect* a_rect)
+    internal static float RectSphericalVolume(SpatialIndex* index, SpatialIndex.Rect* a_rect)
     {
         double* rect = (double*)a_rect;
         float sumOfSquares = 0f;

@@ -101,11 +101,11 @@ internal unsafe partial class Module1
     // List nodes: anl and NodeBdr hold 8 bytes (24-byte nodes), NodeBej and NodeBeo 16 (32).
     internal static std.anl* agzy(std.amb* list, std.anl* next, std.anl* prev) => (std.anl*)BuyListNode(24, next, prev);
 
-    internal static std.NodeBdr* anhk(std.ListBai* list, std.NodeBdr* next, std.NodeBdr* prev) => (std.NodeBdr*)BuyListNode(24, next, prev);
+    internal static std.NodeBdr* BuyNode(std.ListBai* list, std.NodeBdr* next, std.NodeBdr* prev) => (std.NodeBdr*)BuyListNode(24, next, prev);
 
-    internal static std.NodeBej* anhr(std.ListBbc* list, std.NodeBej* next, std.NodeBej* prev) => (std.NodeBej*)BuyListNode(32, next, prev);
+    internal static std.NodeBej* BuyNode(std.ListBbc* list, std.NodeBej* next, std.NodeBej* prev) => (std.NodeBej*)BuyListNode(32, next, prev);
 
-    internal static std.NodeBeo* anht(std.ListBbe* list, std.NodeBeo* next, std.NodeBeo* prev) => (std.NodeBeo*)BuyListNode(32, next, prev);
+    internal static std.NodeBeo* BuyNode(std.ListBbe* list, std.NodeBeo* next, std.NodeBeo* prev) => (std.NodeBeo*)BuyListNode(32, next, prev);
 
     // Tree head nodes; node sizes from the trees' max_size limits.
     internal static std.NodeAzt* BuyHead(std.ListAzr* tree) => (std.NodeAzt*)BuyTreeHead(80);
@@ -119,13 +119,13 @@ internal unsafe partial class Module1
     internal static std.NodeAnt* BuyHead(std.ViewBaz* tree) => (std.NodeAnt*)BuyTreeHead(40);
 
     // Set nodes of one pointer (40 bytes).
-    internal static std.NodeLinkPtr* aodr(std.azg* tree, QTriangle** _Val) => (std.NodeLinkPtr*)BuyPointerTreeNode(tree, *_Val);
+    internal static std.NodeLinkPtr* BuyNode(std.azg* tree, QTriangle** _Val) => (std.NodeLinkPtr*)BuyPointerTreeNode(tree, *_Val);
 
-    internal static std.ayy* aods(std.aza* tree, QPoint** _Val) => (std.ayy*)BuyPointerTreeNode(tree, *_Val);
+    internal static std.ayy* BuyNode(std.aza* tree, QPoint** _Val) => (std.ayy*)BuyPointerTreeNode(tree, *_Val);
 
-    internal static std.NodeBbu* aoec(std.ListBbw* tree, Edge** _Val) => (std.NodeBbu*)BuyPointerTreeNode(tree, *_Val);
+    internal static std.NodeBbu* BuyNode(std.ListBbw* tree, Edge** _Val) => (std.NodeBbu*)BuyPointerTreeNode(tree, *_Val);
 
-    internal static std.NodeBbo* aoed(std.ListBbq* tree, Node** _Val) => (std.NodeBbo*)BuyPointerTreeNode(tree, *_Val);
+    internal static std.NodeBbo* BuyNode(std.ListBbq* tree, Node** _Val) => (std.NodeBbo*)BuyPointerTreeNode(tree, *_Val);
 
     // Node freers.
     internal static void agjj(std.ListAos* allocator, std.NodeAnt* node) => DeallocateBlock(node, 40);
@@ -141,22 +141,22 @@ internal unsafe partial class Module1
     internal static void DeallocateBlock80(std.ListBfo* allocator, std.NodeAzt* node) => DeallocateBlock(node, 80);
 
     // unordered_set::erase over 32-byte nodes; the result iterator is the following node.
-    internal static std.ViewAuf* aobg(std.ViewAuq* hash, std.ViewAuf* result, std.ViewAui where)
+    internal static std.ViewAuf* EraseHashSetNode(std.ViewAuq* hash, std.ViewAuf* result, std.ViewAui where)
     {
         *(void**)result = EraseHashNode(hash, *(void**)&where, 32);
         return result;
     }
 
-    internal static std.ViewAug* aobh(std.ViewAup* hash, std.ViewAug* result, std.ViewAuj where)
+    internal static std.ViewAug* EraseHashSetNode(std.ViewAup* hash, std.ViewAug* result, std.ViewAuj where)
     {
         *(void**)result = EraseHashNode(hash, *(void**)&where, 32);
         return result;
     }
 
     // Uninitialized copies and moves of trivially relocatable elements.
-    internal static QEdge** anxj(QEdge** _First, QEdge** _Last, QEdge** _Dest, std.TreeNodeAzl* _Al) => (QEdge**)CopyRange(_First, _Last, _Dest);
+    internal static QEdge** UninitializedCopyQEdgePointers(QEdge** _First, QEdge** _Last, QEdge** _Dest, std.TreeNodeAzl* _Al) => (QEdge**)CopyRange(_First, _Last, _Dest);
 
-    internal static std.NodeApv* aohr(std.NodeApv* _First, std.NodeApv* _Last, std.NodeApv* _Dest, std.BufferAxo* _Al) => (std.NodeApv*)CopyRange(_First, _Last, _Dest);
+    internal static std.NodeApv* UninitializedCopyPointersApv(std.NodeApv* _First, std.NodeApv* _Last, std.NodeApv* _Dest, std.BufferAxo* _Al) => (std.NodeApv*)CopyRange(_First, _Last, _Dest);
 
     internal static JOINTNODE* MoveJointNodeRange(JOINTNODE* _First, JOINTNODE* _Last, JOINTNODE* _Dest, std.ListBah* _Al) => (JOINTNODE*)CopyRange(_First, _Last, _Dest);
 
@@ -176,7 +176,7 @@ internal unsafe partial class Module1
 
     internal static ClipperLib.IntPoint* ahgw(ClipperLib.IntPoint* _First, ClipperLib.IntPoint* _Last, ClipperLib.IntPoint* _Dest, std.PolyNodeVectorMeta2* _Al, std._General_ptr_iterator_tag _Tag, std._Unused_parameter _Unused) => (ClipperLib.IntPoint*)CopyRange(_First, _Last, _Dest);
 
-    internal static ac.__l2.tied_bc_helper* anov(ac.__l2.tied_bc_helper* _First, ac.__l2.tied_bc_helper* _Last, ac.__l2.tied_bc_helper* _Dest, std.ViewAzo* _Al, std._General_ptr_iterator_tag _Tag, std._Unused_parameter _Unused) => (ac.__l2.tied_bc_helper*)CopyRange(_First, _Last, _Dest);
+    internal static ac.__l2.tied_bc_helper* UninitializedCopyTiedBcHelpers(ac.__l2.tied_bc_helper* _First, ac.__l2.tied_bc_helper* _Last, ac.__l2.tied_bc_helper* _Dest, std.ViewAzo* _Al, std._General_ptr_iterator_tag _Tag, std._Unused_parameter _Unused) => (ac.__l2.tied_bc_helper*)CopyRange(_First, _Last, _Dest);
 
     /// <summary>Copies TPoints one by one through their copy constructor.</summary>
     internal static TPoint* UninitializedCopyPoints(TPoint* _First, TPoint* _Last, TPoint* _Dest, std.BufferBax* _Al)
@@ -189,15 +189,15 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Copies joint groups one by one; each group holds a vector of joint nodes.</summary>
-    internal static JOINTGROUP* anpb(JOINTGROUP* _First, JOINTGROUP* _Last, JOINTGROUP* _Dest, std.ViewBaf* _Al, std._General_ptr_iterator_tag _Tag, std._Unused_parameter _Unused)
-        => (JOINTGROUP*)anyz((std.ContainerBase*)_First, (std.ContainerBase*)_Last, (std.ContainerBase*)_Dest, null);
+    internal static JOINTGROUP* UninitializedCopyJointGroups(JOINTGROUP* _First, JOINTGROUP* _Last, JOINTGROUP* _Dest, std.ViewBaf* _Al, std._General_ptr_iterator_tag _Tag, std._Unused_parameter _Unused)
+        => (JOINTGROUP*)UninitializedCopyPointVectors((std.ContainerBase*)_First, (std.ContainerBase*)_Last, (std.ContainerBase*)_Dest, null);
 
-    /// <summary>Copies vectors of points one by one through ayyo.</summary>
-    internal static std.ContainerBase* anyz(std.ContainerBase* _First, std.ContainerBase* _Last, std.ContainerBase* _Dest, std.ContainerAllocator* _Al)
+    /// <summary>Copies vectors of points one by one through CopyPointVector.</summary>
+    internal static std.ContainerBase* UninitializedCopyPointVectors(std.ContainerBase* _First, std.ContainerBase* _Last, std.ContainerBase* _Dest, std.ContainerAllocator* _Al)
     {
         for (; _First != _Last; _First = (std.ContainerBase*)((byte*)_First + 24), _Dest = (std.ContainerBase*)((byte*)_Dest + 24))
         {
-            ayyo(_Dest, _First);
+            CopyPointVector(_Dest, _First);
         }
         return _Dest;
     }
@@ -210,38 +210,34 @@ internal unsafe partial class Module1
 
     internal static void acsh(std.DoubleCursor* vector) => VectorTidy(vector, 1);
 
-    internal static void ajqq(std.BufferAxm* vector) => VectorTidy(vector, 1);
+    internal static void DestroyApvVector(std.BufferAxm* vector) => VectorTidy(vector, 1);
 
-    internal static void ayyo(std.ContainerBase* vector, std.ContainerBase* source) => CopyVector(vector, source);
+    internal static void CopyPointVector(std.ContainerBase* vector, std.ContainerBase* source) => CopyVector(vector, source);
 
-    internal static void acoh(std.PointerTarget* vector, std.PointerTarget* source) => CopyVector(vector, source);
+    internal static void CopyIntVector(std.PointerTarget* vector, std.PointerTarget* source) => CopyVector(vector, source);
 
-    internal static void aiwi(std.BufferAxm* vector, std.BufferAxm* source) => CopyVector(vector, source);
+    internal static void CopyApvVector(std.BufferAxm* vector, std.BufferAxm* source) => CopyVector(vector, source);
 
     internal static void ayvl(std.PointerTarget* vector, std.PointerTarget* source) => VectorMove(vector, source);
 
     internal static void ayyn(std.DoubleCursor* vector, std.DoubleCursor* source) => VectorMove(vector, source);
 
     // Iterator default constructors: a null node pointer.
-    internal static std.bgn* aobj(std.bgn* iterator) => ZeroBgn(iterator);
-
-    internal static std.bgo* aobk(std.bgo* iterator) => ZeroBgo(iterator);
-
     internal static std.aow* ahfd(std.aow* iterator) => ZeroAow(iterator);
 
     internal static std.ano* ahih(std.ano* iterator) => (std.ano*)ZeroBgn((std.bgn*)iterator);
 
     internal static std.aph* ahii(std.aph* iterator) => (std.aph*)ZeroBgn((std.bgn*)iterator);
 
-    internal static std.ViewBgi* anuu(std.ViewBgi* iterator) => (std.ViewBgi*)ZeroBgn((std.bgn*)iterator);
+    internal static std.ViewBgi* ZeroBgi(std.ViewBgi* iterator) => (std.ViewBgi*)ZeroBgn((std.bgn*)iterator);
 
-    internal static std.bcw* anhg(std.bcw* iterator) => (std.bcw*)ZeroBgn((std.bgn*)iterator);
+    internal static std.bcw* ZeroBcw(std.bcw* iterator) => (std.bcw*)ZeroBgn((std.bgn*)iterator);
 
-    internal static std.NodeBez* anhw(std.NodeBez* iterator) => (std.NodeBez*)ZeroBgn((std.bgn*)iterator);
+    internal static std.NodeBez* ZeroBez(std.NodeBez* iterator) => (std.NodeBez*)ZeroBgn((std.bgn*)iterator);
 
     /// <summary>std::equal over two int ranges: the same length and the same ints.</summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool anna(std.Record8Slot113 _First1, std.Record8Slot113 _Last1, std.Record8Slot113 _First2, std.Record8Slot113 _Last2, std.ElementComparer _Pred)
+    internal static bool EqualIntRanges(std.Record8Slot113 _First1, std.Record8Slot113 _Last1, std.Record8Slot113 _First2, std.Record8Slot113 _Last2, std.ElementComparer _Pred)
     {
         int* first1 = *(int**)&_First1;
         int* last1 = *(int**)&_Last1;

@@ -90,9 +90,9 @@ internal unsafe partial class Module1
         VectorPushBack(self, &copy, 8);
     }
 
-    /// <summary>allocator::construct(ptr, value): the copy constructor of the 64-byte record (ayyo).</summary>
+    /// <summary>allocator::construct(ptr, value): the copy constructor of the 64-byte record (CopyPointVector).</summary>
     internal static void CopyContainerBase(std.ContainerBase* _Ptr, std.ContainerBase* _Val)
     {
-        ayyo(_Ptr, _Val);
+        CopyPointVector(_Ptr, _Val);
     }
 }
