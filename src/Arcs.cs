@@ -4,14 +4,6 @@ using System;
 
 internal unsafe partial class Module1
 {
-    internal static double aqez(double x) => Math.Sqrt(x);
-
-    /// <summary>CArray::SetSize for the arc points.</summary>
-    internal static void acwl(ArcPoint* arArcPoints, long nNewSize, long nGrowBy)
-    {
-        EraseRange(arArcPoints, nNewSize, nGrowBy);
-    }
-
     /// <summary>CArray::Add of one point, doubling the storage when it is full.</summary>
     private static void AddArcPoint(ArcPoint* array, double x, double y)
     {
@@ -50,7 +42,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The arc through the three points m_ArcPts[0..2], from the first to the third; a line when they are collinear.</summary>
-    internal static void aqgp(DPoint* m_ArcPts, int n, ArcPoint* arArcPoints)
+    internal static void AddArcPointsThroughThreePoints(DPoint* m_ArcPts, int n, ArcPoint* arArcPoints)
     {
         double* p = (double*)m_ArcPts;
         double bx = p[2] - p[0], by = p[3] - p[1], cx = p[4] - p[0], cy = p[5] - p[1];
@@ -75,7 +67,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The arc about the centre counterclockwise from start_angle to end_angle (radians).</summary>
-    internal static void aqgq(DPoint* centerpt, double radius, double start_angle, double end_angle, int n, ArcPoint* arArcPoints)
+    internal static void AddArcPointsByAngles(DPoint* centerpt, double radius, double start_angle, double end_angle, int n, ArcPoint* arArcPoints)
     {
         double sweep = end_angle - start_angle;
         NormalizeAngle(1, &sweep);
@@ -83,7 +75,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The arc from pt1 to pt2 of bulge tan(sweep / 4): positive counterclockwise, 0 a line.</summary>
-    internal static void aqgr(DPoint* pt1, DPoint* pt2, double bulge, int n, ArcPoint* arArcPoints)
+    internal static void AddBulgeArcPoints(DPoint* pt1, DPoint* pt2, double bulge, int n, ArcPoint* arArcPoints)
     {
         double* p = (double*)pt1;
         double* q = (double*)pt2;
@@ -103,7 +95,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The arc about the centre from startpt to endpt in the given direction; equal ends make a full circle.</summary>
-    internal static void aqgt(DPoint* startpt, DPoint* endpt, DPoint* centerpt, int n, ArcPoint* arArcPoints, bool is_ccw_direction)
+    internal static void AddArcPointsFromCenter(DPoint* startpt, DPoint* endpt, DPoint* centerpt, int n, ArcPoint* arArcPoints, bool is_ccw_direction)
     {
         double* s = (double*)startpt;
         double* e = (double*)endpt;
@@ -119,7 +111,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The arc about the centre from startpt through the signed angle (radians, positive counterclockwise).</summary>
-    internal static void aqgu(DPoint* startpt, DPoint* centerpt, double angle, int n, ArcPoint* arArcPoints)
+    internal static void AddArcPointsByAngle(DPoint* startpt, DPoint* centerpt, double angle, int n, ArcPoint* arArcPoints)
     {
         double* s = (double*)startpt;
         double* c = (double*)centerpt;
@@ -127,7 +119,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The length of the polyline through the points, closed back to the first when asked.</summary>
-    internal static double aqel(ArcPoint* arArcPoints, bool closed)
+    internal static double PolylineLength(ArcPoint* arArcPoints, bool closed)
     {
         double* p = *(double**)((byte*)arArcPoints + 8);
         long size = *(long*)((byte*)arArcPoints + 16);

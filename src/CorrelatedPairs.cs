@@ -82,39 +82,39 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static bool aqlu(CStatistics* a, double* sample1, double mean1, double stdv1, double mn1, double mx1, double* sample2, double mn2, double mx2, double correlation_coeff)
+    internal static bool SampleNormalUniformPair(CStatistics* a, double* sample1, double mean1, double stdv1, double mn1, double mx1, double* sample2, double mn2, double mx2, double correlation_coeff)
         => SampleQuantilePair(a, sample1, 2, mean1, stdv1, mn1, mx1, sample2, 3, 0, 0, mn2, mx2, correlation_coeff);
-    internal static bool aqlw(CStatistics* a, double* sample1, double mn1, double mx1, double* sample2, double mn2, double mx2, double correlation_coeff)
+    internal static bool SampleUniformPair(CStatistics* a, double* sample1, double mn1, double mx1, double* sample2, double mn2, double mx2, double correlation_coeff)
         => SampleQuantilePair(a, sample1, 3, 0, 0, mn1, mx1, sample2, 3, 0, 0, mn2, mx2, correlation_coeff);
-    internal static bool aqls(CStatistics* a, double* sample1, double mean1, double stdv1, double mn1, double mx1, double* sample2, double mn2, double mx2, double correlation_coeff)
+    internal static bool SampleLognormalUniformPair(CStatistics* a, double* sample1, double mean1, double stdv1, double mn1, double mx1, double* sample2, double mn2, double mx2, double correlation_coeff)
         => SampleQuantilePair(a, sample1, 7, mean1, stdv1, mn1, mx1, sample2, 3, 0, 0, mn2, mx2, correlation_coeff);
-    internal static bool aqov(CStatistics* a, double* sample1, double mean1, double stdv1, double mn1, double mx1, double* sample2, double mean2, double stdv2, double mn2, double mx2, double correlation_coeff)
+    internal static bool SampleNormalGammaPair(CStatistics* a, double* sample1, double mean1, double stdv1, double mn1, double mx1, double* sample2, double mean2, double stdv2, double mn2, double mx2, double correlation_coeff)
         => SampleQuantilePair(a, sample1, 2, mean1, stdv1, mn1, mx1, sample2, 8, mean2, stdv2, mn2, mx2, correlation_coeff);
-    internal static bool aqow(CStatistics* a, double* sample1, double mean1, double stdv1, double mn1, double mx1, double* sample2, double mn2, double mx2, double correlation_coeff)
+    internal static bool SampleGammaUniformPair(CStatistics* a, double* sample1, double mean1, double stdv1, double mn1, double mx1, double* sample2, double mn2, double mx2, double correlation_coeff)
         => SampleQuantilePair(a, sample1, 8, mean1, stdv1, mn1, mx1, sample2, 3, 0, 0, mn2, mx2, correlation_coeff);
-    internal static bool aqoy(CStatistics* a, double* sample1, double mean1, double stdv1, double mn1, double mx1, double* sample2, double mean2, double stdv2, double mn2, double mx2, double correlation_coeff)
+    internal static bool SampleLognormalGammaPair(CStatistics* a, double* sample1, double mean1, double stdv1, double mn1, double mx1, double* sample2, double mean2, double stdv2, double mn2, double mx2, double correlation_coeff)
         => SampleQuantilePair(a, sample1, 7, mean1, stdv1, mn1, mx1, sample2, 8, mean2, stdv2, mn2, mx2, correlation_coeff);
-    internal static bool aqpf(CStatistics* a, double* sample1, double mean1, double stdv1, double mn1, double mx1, double* sample2, double mean2, double mn2, double mx2, double correlation_coeff)
+    internal static bool SampleNormalExponentialPair(CStatistics* a, double* sample1, double mean1, double stdv1, double mn1, double mx1, double* sample2, double mean2, double mn2, double mx2, double correlation_coeff)
         => SampleQuantilePair(a, sample1, 2, mean1, stdv1, mn1, mx1, sample2, 6, mean2, 0, mn2, mx2, correlation_coeff);
-    internal static bool aqph(CStatistics* a, double* sample1, double mean1, double mn1, double mx1, double* sample2, double mn2, double mx2, double correlation_coeff)
+    internal static bool SampleExponentialUniformPair(CStatistics* a, double* sample1, double mean1, double mn1, double mx1, double* sample2, double mn2, double mx2, double correlation_coeff)
         => SampleQuantilePair(a, sample1, 6, mean1, 0, mn1, mx1, sample2, 3, 0, 0, mn2, mx2, correlation_coeff);
-    internal static bool aqpi(CStatistics* a, double* sample1, double mean1, double stdv1, double mn1, double mx1, double* sample2, double mean2, double mn2, double mx2, double correlation_coeff)
+    internal static bool SampleLognormalExponentialPair(CStatistics* a, double* sample1, double mean1, double stdv1, double mn1, double mx1, double* sample2, double mean2, double mn2, double mx2, double correlation_coeff)
         => SampleQuantilePair(a, sample1, 7, mean1, stdv1, mn1, mx1, sample2, 6, mean2, 0, mn2, mx2, correlation_coeff);
-    internal static bool aqqn(CStatistics* a, double* sample1, double mean1, double stdv1, double mn1, double mx1, double* sample2, double mean2, double stdv2, double mn2, double mx2, double correlation_coeff)
+    internal static bool SampleBetaPair(CStatistics* a, double* sample1, double mean1, double stdv1, double mn1, double mx1, double* sample2, double mean2, double stdv2, double mn2, double mx2, double correlation_coeff)
         => SampleQuantilePair(a, sample1, 5, mean1, stdv1, mn1, mx1, sample2, 5, mean2, stdv2, mn2, mx2, correlation_coeff);
-    internal static bool aqqp(CStatistics* a, double* sample1, double mean1, double mn1, double mx1, double* sample2, double mean2, double mn2, double mx2, double correlation_coeff)
+    internal static bool SampleTriangularPair(CStatistics* a, double* sample1, double mean1, double mn1, double mx1, double* sample2, double mean2, double mn2, double mx2, double correlation_coeff)
         => SampleQuantilePair(a, sample1, 4, mean1, 0, mn1, mx1, sample2, 4, mean2, 0, mn2, mx2, correlation_coeff);
-    internal static bool aqqs(CStatistics* a, double* sample1, double mean1, double stdv1, double mn1, double mx1, double* sample2, double mean2, double mn2, double mx2, double correlation_coeff)
+    internal static bool SampleBetaTriangularPair(CStatistics* a, double* sample1, double mean1, double stdv1, double mn1, double mx1, double* sample2, double mean2, double mn2, double mx2, double correlation_coeff)
         => SampleQuantilePair(a, sample1, 5, mean1, stdv1, mn1, mx1, sample2, 4, mean2, 0, mn2, mx2, correlation_coeff);
-    internal static bool aqqu(CStatistics* a, double* sample1, double mean1, double stdv1, double mn1, double mx1, double* sample2, double mean2, double stdv2, double mn2, double mx2, double correlation_coeff)
+    internal static bool SampleBetaNormalPair(CStatistics* a, double* sample1, double mean1, double stdv1, double mn1, double mx1, double* sample2, double mean2, double stdv2, double mn2, double mx2, double correlation_coeff)
         => SampleQuantilePair(a, sample1, 5, mean1, stdv1, mn1, mx1, sample2, 2, mean2, stdv2, mn2, mx2, correlation_coeff);
-    internal static bool aqqw(CStatistics* a, double* sample1, double mean1, double stdv1, double mn1, double mx1, double* sample2, double mn2, double mx2, double correlation_coeff)
+    internal static bool SampleBetaUniformPair(CStatistics* a, double* sample1, double mean1, double stdv1, double mn1, double mx1, double* sample2, double mn2, double mx2, double correlation_coeff)
         => SampleQuantilePair(a, sample1, 5, mean1, stdv1, mn1, mx1, sample2, 3, 0, 0, mn2, mx2, correlation_coeff);
-    internal static bool aqqy(CStatistics* a, double* sample1, double mean1, double mn1, double mx1, double* sample2, double mean2, double stdv2, double mn2, double mx2, double correlation_coeff)
+    internal static bool SampleTriangularNormalPair(CStatistics* a, double* sample1, double mean1, double mn1, double mx1, double* sample2, double mean2, double stdv2, double mn2, double mx2, double correlation_coeff)
         => SampleQuantilePair(a, sample1, 4, mean1, 0, mn1, mx1, sample2, 2, mean2, stdv2, mn2, mx2, correlation_coeff);
-    internal static bool aqra(CStatistics* a, double* sample1, double mean1, double mn1, double mx1, double* sample2, double mn2, double mx2, double correlation_coeff)
+    internal static bool SampleTriangularUniformPair(CStatistics* a, double* sample1, double mean1, double mn1, double mx1, double* sample2, double mn2, double mx2, double correlation_coeff)
         => SampleQuantilePair(a, sample1, 4, mean1, 0, mn1, mx1, sample2, 3, 0, 0, mn2, mx2, correlation_coeff);
-    internal static bool aqrc(CStatistics* a, double* sample1, double mean1, double stdv1, double mn1, double mx1, double* sample2, double mean2, double stdv2, double mn2, double mx2, double correlation_coeff)
+    internal static bool SampleBetaLognormalPair(CStatistics* a, double* sample1, double mean1, double stdv1, double mn1, double mx1, double* sample2, double mean2, double stdv2, double mn2, double mx2, double correlation_coeff)
         => SampleQuantilePair(a, sample1, 5, mean1, stdv1, mn1, mx1, sample2, 7, mean2, stdv2, mn2, mx2, correlation_coeff);
 
     /// <summary>

@@ -284,9 +284,9 @@ internal static partial class Module1
 		{
 			double dx = xx2 - xx1;
 			double dy = yy2 - yy1;
-			// The length comes from aqez applied to the squared length, and the projection is
+			// The length comes from Math.Sqrt applied to the squared length, and the projection is
 			// compared against it.
-			double length = aqez(dx * dx + dy * dy);
+			double length = Math.Sqrt(dx * dx + dy * dy);
 			double ux = dx / length;
 			double uy = dy / length;
 			double px = xp - xx1;
@@ -486,14 +486,14 @@ internal static partial class Module1
 	}
 
 	/// <summary>
-	/// This builds the arc with 20 points first. The value aqel returns for that version, divided
-	/// by arc_length and truncated, sets the final point count, with a minimum of 2. For example,
-	/// 10 / 3 gives 3 points.
+	/// This builds the arc with 20 points first. The value PolylineLength returns for that version,
+	/// divided by arc_length and truncated, sets the final point count, with a minimum of 2. For
+	/// example, 10 / 3 gives 3 points.
 	/// </summary>
 	internal static unsafe void ApproximateArcByLength(DPoint* m_ArcPts, double arc_length, ArcPoint* arArcPoints)
 	{
-		aqgp(m_ArcPts, 20, arArcPoints);
-		int count = (int)(aqel(arArcPoints, false) / arc_length);
+		AddArcPointsThroughThreePoints(m_ArcPts, 20, arArcPoints);
+		int count = (int)(PolylineLength(arArcPoints, false) / arc_length);
 		int newsize;
 		if (count >= 2)
 		{
@@ -505,14 +505,14 @@ internal static partial class Module1
 		}
 		// The array is reset between the trial pass and the final pass, so it holds only the final
 		// points.
-		acwl(arArcPoints, 0L, -1L);
-		aqgp(m_ArcPts, newsize, arArcPoints);
+		EraseRange(arArcPoints, 0L, -1L);
+		AddArcPointsThroughThreePoints(m_ArcPts, newsize, arArcPoints);
 	}
 
 	internal static unsafe void ApproximateArcByAngles(DPoint* centerpt, double radius, double start_angle, double end_angle, double arc_length, ArcPoint* arArcPoints)
 	{
-		aqgq(centerpt, radius, start_angle, end_angle, 20, arArcPoints);
-		int count = (int)(aqel(arArcPoints, false) / arc_length);
+		AddArcPointsByAngles(centerpt, radius, start_angle, end_angle, 20, arArcPoints);
+		int count = (int)(PolylineLength(arArcPoints, false) / arc_length);
 		int newsize;
 		if (count >= 2)
 		{
@@ -522,14 +522,14 @@ internal static partial class Module1
 		{
 			newsize = 2;
 		}
-		acwl(arArcPoints, 0L, -1L);
-		aqgq(centerpt, radius, start_angle, end_angle, newsize, arArcPoints);
+		EraseRange(arArcPoints, 0L, -1L);
+		AddArcPointsByAngles(centerpt, radius, start_angle, end_angle, newsize, arArcPoints);
 	}
 
 	internal static unsafe void ApproximateBulgeArc(DPoint* pt1, DPoint* pt2, double bulge, double arc_length, ArcPoint* arArcPoints)
 	{
-		aqgr(pt1, pt2, bulge, 20, arArcPoints);
-		int count = (int)(aqel(arArcPoints, false) / arc_length);
+		AddBulgeArcPoints(pt1, pt2, bulge, 20, arArcPoints);
+		int count = (int)(PolylineLength(arArcPoints, false) / arc_length);
 		int newsize;
 		if (count >= 2)
 		{
@@ -539,14 +539,14 @@ internal static partial class Module1
 		{
 			newsize = 2;
 		}
-		acwl(arArcPoints, 0L, -1L);
-		aqgr(pt1, pt2, bulge, newsize, arArcPoints);
+		EraseRange(arArcPoints, 0L, -1L);
+		AddBulgeArcPoints(pt1, pt2, bulge, newsize, arArcPoints);
 	}
 
 	internal static unsafe void ApproximateArcFromCenter(DPoint* startpt, DPoint* endpt, DPoint* centerpt, double arc_length, ArcPoint* arArcPoints, bool is_ccw_direction)
 	{
-		aqgt(startpt, endpt, centerpt, 20, arArcPoints, is_ccw_direction);
-		int count = (int)(aqel(arArcPoints, false) / arc_length);
+		AddArcPointsFromCenter(startpt, endpt, centerpt, 20, arArcPoints, is_ccw_direction);
+		int count = (int)(PolylineLength(arArcPoints, false) / arc_length);
 		int newsize;
 		if (count >= 2)
 		{
@@ -556,14 +556,14 @@ internal static partial class Module1
 		{
 			newsize = 2;
 		}
-		acwl(arArcPoints, 0L, -1L);
-		aqgt(startpt, endpt, centerpt, newsize, arArcPoints, is_ccw_direction);
+		EraseRange(arArcPoints, 0L, -1L);
+		AddArcPointsFromCenter(startpt, endpt, centerpt, newsize, arArcPoints, is_ccw_direction);
 	}
 
 	internal static unsafe void ApproximateArcByAngle(DPoint* startpt, DPoint* centerpt, double angle, double arc_length, ArcPoint* arArcPoints)
 	{
-		aqgu(startpt, centerpt, angle, 20, arArcPoints);
-		int count = (int)(aqel(arArcPoints, false) / arc_length);
+		AddArcPointsByAngle(startpt, centerpt, angle, 20, arArcPoints);
+		int count = (int)(PolylineLength(arArcPoints, false) / arc_length);
 		int newsize;
 		// This check uses > 2 where the sibling methods use >= 2. Both give 2 points for a count
 		// of 2.
@@ -575,8 +575,8 @@ internal static partial class Module1
 		{
 			newsize = 2;
 		}
-		acwl(arArcPoints, 0L, -1L);
-		aqgu(startpt, centerpt, angle, newsize, arArcPoints);
+		EraseRange(arArcPoints, 0L, -1L);
+		AddArcPointsByAngle(startpt, centerpt, angle, newsize, arArcPoints);
 	}
 
 	/// <summary>
@@ -597,7 +597,7 @@ internal static partial class Module1
 	{
 		// The offset is negated before being passed on, so a positive _Off moves the iterator
 		// back.
-		afsy((std.Record16Slot039*)iterator, -_Off);
+		AdvanceRecord16Iterator((std.Record16Slot039*)iterator, -_Off);
 		return iterator;
 	}
 
@@ -636,19 +636,19 @@ internal static partial class Module1
 
 	internal static unsafe CStatsDistribution* InitializeDistribution(CStatsDistribution* distribution)
 	{
-		aqjh(distribution);
+		ConstructDistribution(distribution);
 		return distribution;
 	}
 
 	internal static unsafe CStatsDistribution* CopyDistribution(CStatsDistribution* distribution, CStatsDistribution* other)
 	{
-		aqjj(distribution, other);
+		CopyConstructDistribution(distribution, other);
 		return distribution;
 	}
 
 	internal static unsafe CStatsDistribution* CloneDistributionFrom(CStatsDistribution* distribution, CStatsDistribution* src)
 	{
-		aqjj(distribution, src);
+		CopyConstructDistribution(distribution, src);
 		return distribution;
 	}
 
@@ -738,7 +738,7 @@ internal static partial class Module1
 		{
 			return 1.0;
 		}
-		return aqkw(stats, a, b, (x - min) / (max - min));
+		return IncompleteBeta(stats, a, b, (x - min) / (max - min));
 	}
 
 	/// <summary>
@@ -761,7 +761,7 @@ internal static partial class Module1
 	{
 		// The value for negative x is the negated value for |x|, so the function is odd and erf(0)
 		// comes out as 0.
-		double result = ((!(x < 0.0)) ? aqla(stats, 0.5, x * x) : (0.0 - aqla(stats, 0.5, x * x)));
+		double result = ((!(x < 0.0)) ? IncompleteGamma(stats, 0.5, x * x) : (0.0 - IncompleteGamma(stats, 0.5, x * x)));
 		return result;
 	}
 
@@ -807,8 +807,8 @@ internal static partial class Module1
 				result = SampleTruncatedNormalEnvelope(stats, mean, stdv, min, max);
 				break;
 			case 3:
-				// This scales aqme's result from the unit interval onto [min, max].
-				result = aqme(stats) * (max - min) + min;
+				// This scales RandomUniform's result from the unit interval onto [min, max].
+				result = RandomUniform(stats) * (max - min) + min;
 				break;
 			case 4:
 				result = SampleTriangular(stats, mean, min, max);
@@ -820,7 +820,7 @@ internal static partial class Module1
 				double range = max - min;
 				double scaledMean = (mean - min) / range;
 				double scaledStdv = stdv / range;
-				double distribution = aqmo(stats, scaledMean, scaledStdv);
+				double distribution = SampleBeta(stats, scaledMean, scaledStdv);
 				result = distribution * range + min;
 				break;
 			}
@@ -843,7 +843,7 @@ internal static partial class Module1
 				// reaches makes this loop run long.
 				do
 				{
-					gamma_distribution = aqon(stats, 0.0, shape, scale);
+					gamma_distribution = SampleShiftedGamma(stats, 0.0, shape, scale);
 				}
 				while (gamma_distribution < min || gamma_distribution > max);
 				result = gamma_distribution;
@@ -851,7 +851,7 @@ internal static partial class Module1
 			}
 			case 10:
 				// min and max are truncated to int here.
-				result = aqqk(stats, mean, (int)min, (int)max);
+				result = SampleTruncatedPoisson(stats, mean, (int)min, (int)max);
 				break;
 			default:
 				result = mean;
@@ -979,22 +979,22 @@ internal static partial class Module1
 				result = SampleNormalPair(stats, sample1, mean1, stdv1, mn1, mx1, sample2, mean2, stdv2, mn2, mx2, correlation_coeff);
 				break;
 			case 3:
-				result = aqlu(stats, sample1, mean1, stdv1, mn1, mx1, sample2, mn2, mx2, correlation_coeff);
+				result = SampleNormalUniformPair(stats, sample1, mean1, stdv1, mn1, mx1, sample2, mn2, mx2, correlation_coeff);
 				break;
 			case 4:
-				result = aqqy(stats, sample2, mean2, mn2, mx2, sample1, mean1, stdv1, mn1, mx1, correlation_coeff);
+				result = SampleTriangularNormalPair(stats, sample2, mean2, mn2, mx2, sample1, mean1, stdv1, mn1, mx1, correlation_coeff);
 				break;
 			case 5:
-				result = aqqu(stats, sample2, mean2, stdv2, mn2, mx2, sample1, mean1, stdv1, mn1, mx1, correlation_coeff);
+				result = SampleBetaNormalPair(stats, sample2, mean2, stdv2, mn2, mx2, sample1, mean1, stdv1, mn1, mx1, correlation_coeff);
 				break;
 			case 6:
-				result = aqpf(stats, sample1, mean1, stdv1, mn1, mx1, sample2, mean2, mn2, mx2, correlation_coeff);
+				result = SampleNormalExponentialPair(stats, sample1, mean1, stdv1, mn1, mx1, sample2, mean2, mn2, mx2, correlation_coeff);
 				break;
 			case 7:
 				result = SampleLognormalNormalPair(stats, sample2, mean2, stdv2, mn2, mx2, sample1, mean1, stdv1, mn1, mx1, correlation_coeff);
 				break;
 			case 8:
-				result = aqov(stats, sample1, mean1, stdv1, mn1, mx1, sample2, mean2, stdv2, mn2, mx2, correlation_coeff);
+				result = SampleNormalGammaPair(stats, sample1, mean1, stdv1, mn1, mx1, sample2, mean2, stdv2, mn2, mx2, correlation_coeff);
 				break;
 			}
 			break;
@@ -1002,25 +1002,25 @@ internal static partial class Module1
 			switch (dist2)
 			{
 			case 2:
-				result = aqlu(stats, sample2, mean2, stdv2, mn2, mx2, sample1, mn1, mx1, correlation_coeff);
+				result = SampleNormalUniformPair(stats, sample2, mean2, stdv2, mn2, mx2, sample1, mn1, mx1, correlation_coeff);
 				break;
 			case 3:
-				result = aqlw(stats, sample1, mn1, mx1, sample2, mn2, mx2, correlation_coeff);
+				result = SampleUniformPair(stats, sample1, mn1, mx1, sample2, mn2, mx2, correlation_coeff);
 				break;
 			case 4:
-				result = aqra(stats, sample2, mean2, mn2, mx2, sample1, mn1, mx1, correlation_coeff);
+				result = SampleTriangularUniformPair(stats, sample2, mean2, mn2, mx2, sample1, mn1, mx1, correlation_coeff);
 				break;
 			case 5:
-				result = aqqw(stats, sample2, mean2, stdv2, mn2, mx2, sample1, mn1, mx1, correlation_coeff);
+				result = SampleBetaUniformPair(stats, sample2, mean2, stdv2, mn2, mx2, sample1, mn1, mx1, correlation_coeff);
 				break;
 			case 6:
-				result = aqph(stats, sample2, mean2, mn2, mx2, sample1, mn1, mx1, correlation_coeff);
+				result = SampleExponentialUniformPair(stats, sample2, mean2, mn2, mx2, sample1, mn1, mx1, correlation_coeff);
 				break;
 			case 7:
-				result = aqls(stats, sample2, mean2, stdv2, mn2, mx2, sample1, mn1, mx1, correlation_coeff);
+				result = SampleLognormalUniformPair(stats, sample2, mean2, stdv2, mn2, mx2, sample1, mn1, mx1, correlation_coeff);
 				break;
 			case 8:
-				result = aqow(stats, sample2, mean2, stdv2, mn2, mx2, sample1, mn1, mx1, correlation_coeff);
+				result = SampleGammaUniformPair(stats, sample2, mean2, stdv2, mn2, mx2, sample1, mn1, mx1, correlation_coeff);
 				break;
 			}
 			break;
@@ -1028,16 +1028,16 @@ internal static partial class Module1
 			switch (dist2)
 			{
 			case 2:
-				result = aqqy(stats, sample1, mean1, mn1, mx1, sample2, mean2, stdv2, mn2, mx2, correlation_coeff);
+				result = SampleTriangularNormalPair(stats, sample1, mean1, mn1, mx1, sample2, mean2, stdv2, mn2, mx2, correlation_coeff);
 				break;
 			case 3:
-				result = aqra(stats, sample1, mean1, mn1, mx1, sample2, mn2, mx2, correlation_coeff);
+				result = SampleTriangularUniformPair(stats, sample1, mean1, mn1, mx1, sample2, mn2, mx2, correlation_coeff);
 				break;
 			case 4:
-				result = aqqp(stats, sample1, mean1, mn1, mx1, sample2, mean2, mn2, mx2, correlation_coeff);
+				result = SampleTriangularPair(stats, sample1, mean1, mn1, mx1, sample2, mean2, mn2, mx2, correlation_coeff);
 				break;
 			case 5:
-				result = aqqs(stats, sample2, mean2, stdv2, mn2, mx2, sample1, mean1, mn1, mx1, correlation_coeff);
+				result = SampleBetaTriangularPair(stats, sample2, mean2, stdv2, mn2, mx2, sample1, mean1, mn1, mx1, correlation_coeff);
 				break;
 			}
 			break;
@@ -1045,19 +1045,19 @@ internal static partial class Module1
 			switch (dist2)
 			{
 			case 2:
-				result = aqqu(stats, sample1, mean1, stdv1, mn1, mx1, sample2, mean2, stdv2, mn2, mx2, correlation_coeff);
+				result = SampleBetaNormalPair(stats, sample1, mean1, stdv1, mn1, mx1, sample2, mean2, stdv2, mn2, mx2, correlation_coeff);
 				break;
 			case 3:
-				result = aqqw(stats, sample1, mean1, stdv1, mn1, mx1, sample2, mn2, mx2, correlation_coeff);
+				result = SampleBetaUniformPair(stats, sample1, mean1, stdv1, mn1, mx1, sample2, mn2, mx2, correlation_coeff);
 				break;
 			case 4:
-				result = aqqs(stats, sample1, mean1, stdv1, mn1, mx1, sample2, mean2, mn2, mx2, correlation_coeff);
+				result = SampleBetaTriangularPair(stats, sample1, mean1, stdv1, mn1, mx1, sample2, mean2, mn2, mx2, correlation_coeff);
 				break;
 			case 5:
-				result = aqqn(stats, sample1, mean1, stdv1, mn1, mx1, sample2, mean2, stdv2, mn2, mx2, correlation_coeff);
+				result = SampleBetaPair(stats, sample1, mean1, stdv1, mn1, mx1, sample2, mean2, stdv2, mn2, mx2, correlation_coeff);
 				break;
 			case 7:
-				result = aqrc(stats, sample1, mean1, stdv1, mn1, mx1, sample2, mean2, stdv2, mn2, mx2, correlation_coeff);
+				result = SampleBetaLognormalPair(stats, sample1, mean1, stdv1, mn1, mx1, sample2, mean2, stdv2, mn2, mx2, correlation_coeff);
 				break;
 			}
 			break;
@@ -1065,16 +1065,16 @@ internal static partial class Module1
 			switch (dist2)
 			{
 			case 2:
-				result = aqpf(stats, sample2, mean2, stdv2, mn2, mx2, sample1, mean1, mn1, mx1, correlation_coeff);
+				result = SampleNormalExponentialPair(stats, sample2, mean2, stdv2, mn2, mx2, sample1, mean1, mn1, mx1, correlation_coeff);
 				break;
 			case 3:
-				result = aqph(stats, sample1, mean1, mn1, mx1, sample2, mn2, mx2, correlation_coeff);
+				result = SampleExponentialUniformPair(stats, sample1, mean1, mn1, mx1, sample2, mn2, mx2, correlation_coeff);
 				break;
 			case 6:
 				result = SampleCorrelatedBetaPair(stats, sample1, mean1, mn1, mx1, sample2, mean2, mn2, mx2, correlation_coeff);
 				break;
 			case 7:
-				result = aqpi(stats, sample2, mean2, stdv2, mn2, mx2, sample1, mean1, mn1, mx1, correlation_coeff);
+				result = SampleLognormalExponentialPair(stats, sample2, mean2, stdv2, mn2, mx2, sample1, mean1, mn1, mx1, correlation_coeff);
 				break;
 			case 8:
 				result = SampleCorrelatedPairA(stats, sample2, mean2, stdv2, mn2, mx2, sample1, mean1, mn1, mx1, correlation_coeff);
@@ -1088,23 +1088,23 @@ internal static partial class Module1
 				result = SampleLognormalNormalPair(stats, sample1, mean1, stdv1, mn1, mx1, sample2, mean2, stdv2, mn2, mx2, correlation_coeff);
 				break;
 			case 3:
-				result = aqls(stats, sample1, mean1, stdv1, mn1, mx1, sample2, mn2, mx2, correlation_coeff);
+				result = SampleLognormalUniformPair(stats, sample1, mean1, stdv1, mn1, mx1, sample2, mn2, mx2, correlation_coeff);
 				break;
 			// The pair 7 and 4 is not supported and returns false, matching
 			// IsCorrelationSupported.
 			case 4:
 				break;
 			case 5:
-				result = aqrc(stats, sample2, mean2, stdv2, mn2, mx2, sample1, mean1, stdv1, mn1, mx1, correlation_coeff);
+				result = SampleBetaLognormalPair(stats, sample2, mean2, stdv2, mn2, mx2, sample1, mean1, stdv1, mn1, mx1, correlation_coeff);
 				break;
 			case 6:
-				result = aqpi(stats, sample1, mean1, stdv1, mn1, mx1, sample2, mean2, mn2, mx2, correlation_coeff);
+				result = SampleLognormalExponentialPair(stats, sample1, mean1, stdv1, mn1, mx1, sample2, mean2, mn2, mx2, correlation_coeff);
 				break;
 			case 7:
 				result = SampleLognormalPair(stats, sample1, mean1, stdv1, mn1, mx1, sample2, mean2, stdv2, mn2, mx2, correlation_coeff);
 				break;
 			case 8:
-				result = aqoy(stats, sample1, mean1, stdv1, mn1, mx1, sample2, mean2, stdv2, mn2, mx2, correlation_coeff);
+				result = SampleLognormalGammaPair(stats, sample1, mean1, stdv1, mn1, mx1, sample2, mean2, stdv2, mn2, mx2, correlation_coeff);
 				break;
 			}
 			break;
@@ -1112,16 +1112,16 @@ internal static partial class Module1
 			switch (dist2)
 			{
 			case 2:
-				result = aqov(stats, sample2, mean2, stdv2, mn2, mx2, sample1, mean1, stdv1, mn1, mx1, correlation_coeff);
+				result = SampleNormalGammaPair(stats, sample2, mean2, stdv2, mn2, mx2, sample1, mean1, stdv1, mn1, mx1, correlation_coeff);
 				break;
 			case 3:
-				result = aqow(stats, sample1, mean1, stdv1, mn1, mx1, sample2, mn2, mx2, correlation_coeff);
+				result = SampleGammaUniformPair(stats, sample1, mean1, stdv1, mn1, mx1, sample2, mn2, mx2, correlation_coeff);
 				break;
 			case 6:
 				result = SampleCorrelatedPairA(stats, sample1, mean1, stdv1, mn1, mx1, sample2, mean2, mn2, mx2, correlation_coeff);
 				break;
 			case 7:
-				result = aqoy(stats, sample2, mean2, stdv2, mn2, mx2, sample1, mean1, stdv1, mn1, mx1, correlation_coeff);
+				result = SampleLognormalGammaPair(stats, sample2, mean2, stdv2, mn2, mx2, sample1, mean1, stdv1, mn1, mx1, correlation_coeff);
 				break;
 			case 8:
 				result = SampleCorrelatedPairB(stats, sample1, mean1, stdv1, mn1, mx1, sample2, mean2, stdv2, mn2, mx2, correlation_coeff);

@@ -46,8 +46,6 @@ internal unsafe partial class Module1
         return u;
     }
 
-    internal static double aqme(CStatistics* stats) => RandomUniform(stats);
-
     /// <summary>Box-Muller normal draw.</summary>
     internal static double SampleNormal(CStatistics* stats, double mean, double stdv)
     {
@@ -64,8 +62,6 @@ internal unsafe partial class Module1
         return g * scale + loc;
     }
 
-    internal static double aqon(CStatistics* stats, double loc, double shape, double scale) => SampleShiftedGamma(stats, loc, shape, scale);
-
     /// <summary>A beta draw on [0, 1] with that mean and stdv, as a ratio of gammas; the mean when no beta has them.</summary>
     internal static double SampleBeta(CStatistics* stats, double mean01, double stdv01)
     {
@@ -79,13 +75,11 @@ internal unsafe partial class Module1
         return x / (x + SampleShiftedGamma(stats, 0.0, b, 1.0));
     }
 
-    internal static double aqmo(CStatistics* stats, double mean01, double stdv01) => SampleBeta(stats, mean01, stdv01);
-
     /// <summary>
     /// An integer draw in [min, max] from the program's Poisson of that mean (PoissonCumulative),
     /// by inversion of its cumulative sum cut to the range.
     /// </summary>
-    internal static double aqqk(CStatistics* stats, double mean, int min, int max)
+    internal static double SampleTruncatedPoisson(CStatistics* stats, double mean, int min, int max)
     {
         int lo = Math.Max(min, 0);
         if (max < lo || !(mean > 0.0))
@@ -160,7 +154,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>P(a, x): the series below a + 1, the continued fraction above.</summary>
-    internal static double aqla(CStatistics* stats, double a, double x)
+    internal static double IncompleteGamma(CStatistics* stats, double a, double x)
     {
         if (x <= 0.0)
         {
@@ -183,7 +177,7 @@ internal unsafe partial class Module1
         double lo = 0.0, hi = double.PositiveInfinity, x = Math.Max(shape, 0.01);
         for (int i = 0; i < 200; i++)
         {
-            double f = aqla(stats, shape, x) - p;
+            double f = IncompleteGamma(stats, shape, x) - p;
             if (f < 0.0)
             {
                 lo = x;
@@ -224,8 +218,6 @@ internal unsafe partial class Module1
         }
         return 1.0 - front * BetaFraction(b, a, 1.0 - x) / b;
     }
-
-    internal static double aqkw(CStatistics* stats, double a, double b, double x) => IncompleteBeta(stats, a, b, x);
 
     private static double BetaFraction(double a, double b, double x)
     {
@@ -309,13 +301,13 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The distribution record's constructor: every field zero.</summary>
-    internal static void aqjh(CStatsDistribution* distribution)
+    internal static void ConstructDistribution(CStatsDistribution* distribution)
     {
         *distribution = default;
     }
 
     /// <summary>The distribution record's copy constructor.</summary>
-    internal static void aqjj(CStatsDistribution* distribution, CStatsDistribution* other)
+    internal static void CopyConstructDistribution(CStatsDistribution* distribution, CStatsDistribution* other)
     {
         *distribution = *other;
     }

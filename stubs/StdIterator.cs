@@ -3,7 +3,7 @@
 internal unsafe partial class Module1
 {
     /// <summary>Iterator operator+=: moves the element pointer by _Off elements of 16 bytes.</summary>
-    internal static std.Record16Slot039* afsy(std.Record16Slot039* iterator, long _Off)
+    internal static std.Record16Slot039* AdvanceRecord16Iterator(std.Record16Slot039* iterator, long _Off)
     {
         *(byte**)iterator += _Off * 16;
         return iterator;

@@ -74,7 +74,7 @@ public unsafe class GeometryTests
         }
         Assert.Equal((1.0, 0.0), (Math.Round(p[0], 12), Math.Round(p[1], 12)));
         Assert.Equal((0.0, 1.0), (Math.Round(p[2 * n - 2], 12), Math.Round(p[2 * n - 1], 12)));
-        Module1.acwl((ArcPoint*)array, 0, -1);
+        Module1.EraseRange((ArcPoint*)array, 0, -1);
         Assert.Equal(0L, *(long*)((byte*)array + 16));
     }
 
@@ -118,10 +118,10 @@ public unsafe class GeometryTests
         void* array = NativeMemory.AllocZeroed(40);
         double* pts = stackalloc double[] { 0, 0, 2, 2, 0, 0 };
         // bulge 0: a line of three points
-        Module1.aqgr((DPoint*)pts, (DPoint*)(pts + 2), 0.0, 3, (ArcPoint*)array);
-        Assert.Equal(Math.Sqrt(8), Module1.aqel((ArcPoint*)array, false), 12);
-        Assert.Equal(2 * Math.Sqrt(8), Module1.aqel((ArcPoint*)array, true), 12);
-        Module1.acwl((ArcPoint*)array, 0, -1);
+        Module1.AddBulgeArcPoints((DPoint*)pts, (DPoint*)(pts + 2), 0.0, 3, (ArcPoint*)array);
+        Assert.Equal(Math.Sqrt(8), Module1.PolylineLength((ArcPoint*)array, false), 12);
+        Assert.Equal(2 * Math.Sqrt(8), Module1.PolylineLength((ArcPoint*)array, true), 12);
+        Module1.EraseRange((ArcPoint*)array, 0, -1);
         NativeMemory.Free(array);
     }
 }

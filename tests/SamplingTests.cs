@@ -119,12 +119,12 @@ public unsafe class SamplingTests
         int[] counts = new int[3];
         for (int i = 0; i < 3000; i++)
         {
-            counts[(int)Module1.aqqk(stats, 10.0, 2, 4) - 2]++;
+            counts[(int)Module1.SampleTruncatedPoisson(stats, 10.0, 2, 4) - 2]++;
         }
         // Poisson(10) weights 45 : 150 : 375 over 2, 3, 4.
         Assert.InRange(counts[2] / 3000.0, 0.62, 0.70);
         Assert.InRange(counts[0] / 3000.0, 0.06, 0.10);
-        Assert.Equal(0.0, Module1.aqqk(stats, 0.0, 0, 5));
+        Assert.Equal(0.0, Module1.SampleTruncatedPoisson(stats, 0.0, 0, 5));
     }
 
     [Fact]
