@@ -176,7 +176,7 @@ internal partial class Module1
     }
     internal static unsafe void AssignContainerBase(ContainerAllocator* _Unused, ContainerBase* _Ptr, ContainerBase* _Val)
     {
-        CopyContainerBase(_Ptr, _Val);
+        CopyPointVector(_Ptr, _Val);
     }
     internal static unsafe NodeApv* ReturnPointerIterator(NodeApv* _Ptr)
     {

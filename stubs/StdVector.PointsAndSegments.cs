@@ -89,10 +89,4 @@ internal unsafe partial class Module1
         ConstructElementString((ATL.ElementBase*)&copy, value);
         VectorPushBack(self, &copy, 8);
     }
-
-    /// <summary>allocator::construct(ptr, value): the copy constructor of the 64-byte record (CopyPointVector).</summary>
-    internal static void CopyContainerBase(std.ContainerBase* _Ptr, std.ContainerBase* _Val)
-    {
-        CopyPointVector(_Ptr, _Val);
-    }
 }
