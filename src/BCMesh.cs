@@ -40,7 +40,7 @@ internal partial struct CBCmeshGroundwaterBC
 internal unsafe partial class Module1
 {
     /// <summary>Two conditions are the same when their type and all their values match.</summary>
-    internal static bool ahpa(CBCmeshGroundwaterBC* bc, CBCmeshGroundwaterBC* other)
+    internal static bool GroundwaterBCEquals(CBCmeshGroundwaterBC* bc, CBCmeshGroundwaterBC* other)
     {
         return bc->type == other->type && bc->rx == other->rx && bc->ry == other->ry && bc->angle == other->angle;
     }
@@ -51,7 +51,7 @@ internal unsafe partial class Module1
     /// <paramref name="tolerance"/> outside an element's sides still counts (negative: the
     /// side's ComputeEpsilon, so a point on a side is not lost to rounding).
     /// </summary>
-    internal static int ahrh(BCMesh* mesh, double x, double y, int maxCorners, double tolerance)
+    internal static int FindElementContainingPoint(BCMesh* mesh, double x, double y, int maxCorners, double tolerance)
     {
         for (int e = 0; e < mesh->elementCount; e++)
         {
@@ -117,7 +117,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Fixes the side of the element with restraints rx and ry; false for no such side.</summary>
-    internal static bool ahrj(BCMesh* mesh, int element, double rx, double ry, byte side)
+    internal static bool SetElementSideFixity(BCMesh* mesh, int element, double rx, double ry, byte side)
     {
         BCMeshSide* s = GetElementSide(mesh, element, side);
         if (s == null)
@@ -131,7 +131,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Applies a boundary condition of that type to the side of the element; false for no such side.</summary>
-    internal static bool ahrs(BCMesh* mesh, int element, int type, double rx, double ry, double angle, byte side, bool tied)
+    internal static bool SetElementSideCondition(BCMesh* mesh, int element, int type, double rx, double ry, double angle, byte side, bool tied)
     {
         BCMeshSide* s = GetElementSide(mesh, element, side);
         if (s == null)
@@ -148,7 +148,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The cosine of the corner angle at b between the sides to a and to c.</summary>
-    internal static double aqfo(DPoint a, DPoint b, DPoint c)
+    internal static double CornerAngleCosine(DPoint a, DPoint b, DPoint c)
     {
         double* pa = (double*)&a, pb = (double*)&b, pc = (double*)&c;
         double ux = pa[0] - pb[0], uy = pa[1] - pb[1];

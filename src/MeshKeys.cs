@@ -32,36 +32,36 @@ internal unsafe partial class Module1
     }
 
     /// <summary>TPoint copy constructor (792 bytes, copied as they are).</summary>
-    internal static void ahqm(TPoint* _Ptr, TPoint* source)
+    internal static void CopyConstructTPoint(TPoint* _Ptr, TPoint* source)
     {
         memmove(_Ptr, source, 792);
     }
 
     /// <summary>CORR_STATS_VAR move constructor (72 bytes).</summary>
-    internal static void aede(CORR_STATS_VAR* _Ptr, CORR_STATS_VAR* source)
+    internal static void MoveConstructCorrStatsVar(CORR_STATS_VAR* _Ptr, CORR_STATS_VAR* source)
     {
         memmove(_Ptr, source, 72);
     }
 
     /// <summary>SL_GenAnisoJoint move constructor (72 bytes).</summary>
-    internal static void ayyi(SL_GenAnisoJoint* _Ptr, SL_GenAnisoJoint* source)
+    internal static void MoveConstructGenAnisoJoint(SL_GenAnisoJoint* _Ptr, SL_GenAnisoJoint* source)
     {
         memmove(_Ptr, source, 72);
     }
 
     /// <summary>SL_SEARCHFOCUS move constructor (56 bytes).</summary>
-    internal static void aedu(SL_SEARCHFOCUS* _Ptr, SL_SEARCHFOCUS* source)
+    internal static void MoveConstructSearchFocus(SL_SEARCHFOCUS* _Ptr, SL_SEARCHFOCUS* source)
     {
         memmove(_Ptr, source, 56);
     }
 
     /// <summary>SL_SEARCHFOCUS destructor: the record is moved bitwise, so nothing is released here.</summary>
-    internal static void aedu(SL_SEARCHFOCUS* _Ptr)
+    internal static void DestructSearchFocus(SL_SEARCHFOCUS* _Ptr)
     {
     }
 
     /// <summary>The mesh class's static runtime-class record.</summary>
-    internal static CRuntimeClass* aqwr()
+    internal static CRuntimeClass* GetBCMeshRuntimeClass()
     {
         if (meshRuntimeClass == null)
         {

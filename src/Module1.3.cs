@@ -58,7 +58,7 @@ internal partial class Module1
     {
         std._Unused_parameter unused = default(std._Unused_parameter);
         std._General_ptr_iterator_tag tag = default(std._General_ptr_iterator_tag);
-        return ahcq(first, last, dest, allocator, tag, unused);
+        return UninitializedMoveShansepFactors(first, last, dest, allocator, tag, unused);
     }
 
     /// <summary>
@@ -119,7 +119,7 @@ internal partial class Module1
 
     internal static unsafe std.anl* CreateNodeHead(std.amb* list)
     {
-        return agzy(list, null, null);
+        return BuyNode(list, null, null);
     }
 
     internal static unsafe void InitNilNode(std.akn* node, std._Not_a_node_tag tag)
@@ -413,7 +413,7 @@ internal partial class Module1
 
     internal static unsafe void UnlinkAmqNode(std.ams* list, std.amq* node)
     {
-        agjn((std.aox*)list, node);
+        DeallocateBlock48((std.aox*)list, node);
     }
 
     internal static unsafe std.aih* ResetAihNode(std.aih* node)
@@ -520,7 +520,7 @@ internal partial class Module1
 
     internal static unsafe void DestroySearchFocus(std.yv* allocator, SL_SEARCHFOCUS* ptr)
     {
-        aedu(ptr);
+        DestructSearchFocus(ptr);
     }
 
     internal static unsafe std.aoo* PassThroughAooWithXr(std.aoo* allocator, std.xr* other)
@@ -590,12 +590,12 @@ internal partial class Module1
 
     internal static unsafe void InsertAnqNode(std.amg* list, std.anq* node)
     {
-        agjg((std.aor*)list, node);
+        DeallocateBlock40((std.aor*)list, node);
     }
 
     internal static unsafe void InsertAnqNodeAks(std.aks* list, std.anq* newNode)
     {
-        agjg((std.aor*)list, newNode);
+        DeallocateBlock40((std.aor*)list, newNode);
     }
 
     internal static unsafe std.amj* AsAmj(std.ami* value)
@@ -605,7 +605,7 @@ internal partial class Module1
 
     internal static unsafe void InsertAntNode(std.ami* list, NodeAnt* node)
     {
-        agjj((ListAos*)list, node);
+        DeallocateBlock40((ListAos*)list, node);
     }
 
     internal static unsafe int* AsIntAqj(std.aku* list, ValueAqj* value)
@@ -615,7 +615,7 @@ internal partial class Module1
 
     internal static unsafe void InsertAntNodeAku(std.aku* list, NodeAnt* newNode)
     {
-        agjj((ListAos*)list, newNode);
+        DeallocateBlock40((ListAos*)list, newNode);
     }
 
     internal static unsafe std.aih* ZeroAih(std.aih* value)
@@ -752,7 +752,7 @@ internal partial class Module1
 
     internal static unsafe void MoveJointValue(std.ww* allocator, SL_GenAnisoJoint* ptr, SL_GenAnisoJoint* value)
     {
-        ayyi(ptr, value);
+        MoveConstructGenAnisoJoint(ptr, value);
     }
 
     internal static unsafe CORR_STATS_VAR* PassThroughCorrStatsPtr(CORR_STATS_VAR* arg)
@@ -762,7 +762,7 @@ internal partial class Module1
 
     internal static unsafe void MoveCorrStatsValue(StatsAllocator* allocator, CORR_STATS_VAR* ptr, CORR_STATS_VAR* value)
     {
-        aede(ptr, value);
+        MoveConstructCorrStatsVar(ptr, value);
     }
 
     internal static unsafe PointerTarget* PassThroughVuPtr(PointerTarget* arg)
@@ -772,7 +772,7 @@ internal partial class Module1
 
     internal static unsafe void MoveVuValue(std.za* allocator, PointerTarget* ptr, PointerTarget* value)
     {
-        ayvl(ptr, value);
+        MoveConstructIntVector(ptr, value);
     }
 
     internal static unsafe SL_GenAnisoStrength* PassThroughGenAnisoPtr2(SL_GenAnisoStrength* arg)
@@ -787,7 +787,7 @@ internal partial class Module1
 
     internal static unsafe void MoveWfValue(std.anw* allocator, DoubleCursor* ptr, DoubleCursor* value)
     {
-        ayyn(ptr, value);
+        MoveConstructDoubleVector(ptr, value);
     }
 
     internal static unsafe SL_SEARCHFOCUS* PassThroughSearchFocusPtr2(SL_SEARCHFOCUS* arg)
@@ -797,7 +797,7 @@ internal partial class Module1
 
     internal static unsafe void MoveSearchFocusValue(std.yv* allocator, SL_SEARCHFOCUS* ptr, SL_SEARCHFOCUS* value)
     {
-        aedu(ptr, value);
+        MoveConstructSearchFocus(ptr, value);
     }
 
     internal static unsafe CORR_STATS_VAR* PassThroughCorrStatsPtr2(CORR_STATS_VAR* arg)
@@ -807,7 +807,7 @@ internal partial class Module1
 
     internal static unsafe void MoveCorrStatsValue2(StatsAllocator* allocator, CORR_STATS_VAR* ptr, CORR_STATS_VAR* value)
     {
-        aede(ptr, value);
+        MoveConstructCorrStatsVar(ptr, value);
     }
 
     internal static unsafe int* AsIntAqjPtr(ValueAqj* value)
@@ -1087,7 +1087,7 @@ internal partial class Module1
 
     internal static unsafe bool AreSameGroundwaterBC(CBCmeshGroundwaterBC* bc, CBCmeshGroundwaterBC* other)
     {
-        return ahpa(bc, other);
+        return GroundwaterBCEquals(bc, other);
     }
 
     /// <summary>
@@ -1107,7 +1107,7 @@ internal partial class Module1
 
     internal static unsafe void ClearUv(UvHandle* handle)
     {
-        alcw((UvData*)handle);
+        DestroyUvData((UvData*)handle);
     }
 
     internal static unsafe void ClearWj(WjHandle* handle)
@@ -1117,7 +1117,7 @@ internal partial class Module1
 
     internal static unsafe CRuntimeClass* GetRuntimeClass()
     {
-        return aqwr();
+        return GetBCMeshRuntimeClass();
     }
 
     /// <summary>
@@ -1127,12 +1127,12 @@ internal partial class Module1
     /// <returns>False if no element contains the point.</returns>
     internal static unsafe bool TrySetBoundary(BCMesh* mesh, double x, double y, double rx, double ry, byte side)
     {
-        // ahrh is asked for the element containing (x,y) with the arguments 4 and -1. A negative
+        // FindElementContainingPoint is asked for the element containing (x,y) with the arguments 4 and -1. A negative
         // result means no element was found, and nothing is applied in that case.
-        int nLoc = ahrh(mesh, x, y, 4, -1d);
+        int nLoc = FindElementContainingPoint(mesh, x, y, 4, -1d);
         if (nLoc >= 0)
         {
-            return ahrj(mesh, nLoc, rx, ry, side);
+            return SetElementSideFixity(mesh, nLoc, rx, ry, side);
         }
         return false;
     }
@@ -1145,11 +1145,11 @@ internal partial class Module1
     internal static unsafe bool TrySetBoundaryType(BCMesh* mesh, double x, double y, int type, double rx, double ry, double angle, byte side)
     {
         // The lookup uses the same arguments as TrySetBoundary. The condition is applied only for
-        // a non-negative location, and ahrs is always passed false as its final argument.
-        int nLoc = ahrh(mesh, x, y, 4, -1d);
+        // a non-negative location, and SetElementSideCondition is always passed false as its final argument.
+        int nLoc = FindElementContainingPoint(mesh, x, y, 4, -1d);
         if (nLoc >= 0)
         {
-            return ahrs(mesh, nLoc, type, rx, ry, angle, side, false);
+            return SetElementSideCondition(mesh, nLoc, type, rx, ry, angle, side, false);
         }
         return false;
     }
@@ -1246,12 +1246,12 @@ internal partial class Module1
         double* cos_min_out,
         double* cos_max_out ) {
 
-        // Each aqfo call takes three consecutive corners in cyclic order, so all four corners are
+        // Each CornerAngleCosine call takes three consecutive corners in cyclic order, so all four corners are
         // covered once; the results are named cos4, cos1, cos2 and cos3.
-        double cos4 = aqfo( *pt1_in, *pt2_in, *pt3_in );
-        double cos1 = aqfo( *pt2_in, *pt3_in, *pt4_in );
-        double cos2 = aqfo( *pt3_in, *pt4_in, *pt1_in );
-        double cos3 = aqfo( *pt4_in, *pt1_in, *pt2_in );
+        double cos4 = CornerAngleCosine( *pt1_in, *pt2_in, *pt3_in );
+        double cos1 = CornerAngleCosine( *pt2_in, *pt3_in, *pt4_in );
+        double cos2 = CornerAngleCosine( *pt3_in, *pt4_in, *pt1_in );
+        double cos3 = CornerAngleCosine( *pt4_in, *pt1_in, *pt2_in );
 
         // The four cosines are reduced in two pairs, (cos4, cos1) and (cos2, cos3), and the pair
         // results are then combined.
@@ -1276,11 +1276,11 @@ internal partial class Module1
         double* cos_min_out,
         double* cos_max_out )
     {
-        // Each aqfo call takes three consecutive corners in cyclic order, so every corner appears
+        // Each CornerAngleCosine call takes three consecutive corners in cyclic order, so every corner appears
         // once as the middle point of a triple.
-        double cos3 = aqfo( *pt1_in, *pt2_in, *pt3_in );
-        double cos1 = aqfo( *pt2_in, *pt3_in, *pt1_in );
-        double cos2 = aqfo( *pt3_in, *pt1_in, *pt2_in );
+        double cos3 = CornerAngleCosine( *pt1_in, *pt2_in, *pt3_in );
+        double cos1 = CornerAngleCosine( *pt2_in, *pt3_in, *pt1_in );
+        double cos2 = CornerAngleCosine( *pt3_in, *pt1_in, *pt2_in );
 
         // The three-way min and max are built from a pairwise step over cos3 and cos1, then a
         // final comparison with cos2.

@@ -470,13 +470,13 @@ internal partial class Module1
 
 	internal unsafe static void LinkNodeBaz(std.ViewBaz* list, std.NodeAnt* _Pnode)
 	{
-		// The list is reinterpreted as ListAos before the node is passed on to agjj.
-		agjj((std.ListAos*)list, _Pnode);
+		// The list is reinterpreted as ListAos before the node is passed on to DeallocateBlock40.
+		DeallocateBlock40((std.ListAos*)list, _Pnode);
 	}
 
 	internal unsafe static void LinkNodeAxr(std.ViewAxr* list, std.NodeAnt* _Newnode)
 	{
-		agjj((std.ListAos*)list, _Newnode);
+		DeallocateBlock40((std.ListAos*)list, _Newnode);
 	}
 
 	/// <summary>
@@ -951,8 +951,8 @@ internal partial class Module1
 
 	internal unsafe static void ConstructTracePointRange(std.BufferBax* allocator, TPoint* _Ptr, TPoint* source)
 	{
-		// Copy construction into _Ptr is forwarded to ahqm. The allocator is not used.
-		ahqm(_Ptr, source);
+		// Copy construction into _Ptr is forwarded to CopyConstructTPoint. The allocator is not used.
+		CopyConstructTPoint(_Ptr, source);
 	}
 
 	internal unsafe static std.NodeAuc* ReturnAucArg(std.NodeAuc* _Arg)
@@ -1319,7 +1319,7 @@ internal partial class Module1
 
 	internal unsafe static void ConstructTracePointRangeAlt(std.BufferBax* allocator, TPoint* _Ptr, TPoint* source)
 	{
-		ahqm(_Ptr, source);
+		CopyConstructTPoint(_Ptr, source);
 	}
 
 	internal unsafe static std.ContainerBase* ReturnWgArg(std.ContainerBase* _Arg)

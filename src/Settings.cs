@@ -1,6 +1,6 @@
 // The program's settings and model records: a setting starts in its record's zeroed state (the
 // base part first, then the rest) and a copy copies the record. The MFC arrays UtData and UuData
-// free their storage as alcw does; the other records own nothing that a destructor would release.
+// free their storage as DestroyUvData does; the other records own nothing that a destructor would release.
 internal unsafe partial class Module1
 {
     /// <summary>Zeroes the record from byte <paramref name="from"/> to its end.</summary>

@@ -99,7 +99,7 @@ internal unsafe partial class Module1
     }
 
     // List nodes: anl and NodeBdr hold 8 bytes (24-byte nodes), NodeBej and NodeBeo 16 (32).
-    internal static std.anl* agzy(std.amb* list, std.anl* next, std.anl* prev) => (std.anl*)BuyListNode(24, next, prev);
+    internal static std.anl* BuyNode(std.amb* list, std.anl* next, std.anl* prev) => (std.anl*)BuyListNode(24, next, prev);
 
     internal static std.NodeBdr* anhk(std.ListBai* list, std.NodeBdr* next, std.NodeBdr* prev) => (std.NodeBdr*)BuyListNode(24, next, prev);
 
@@ -128,11 +128,11 @@ internal unsafe partial class Module1
     internal static std.NodeBbo* aoed(std.ListBbq* tree, Node** _Val) => (std.NodeBbo*)BuyPointerTreeNode(tree, *_Val);
 
     // Node freers.
-    internal static void agjj(std.ListAos* allocator, std.NodeAnt* node) => DeallocateBlock(node, 40);
+    internal static void DeallocateBlock40(std.ListAos* allocator, std.NodeAnt* node) => DeallocateBlock(node, 40);
 
-    internal static void agjg(std.aor* allocator, std.anq* node) => DeallocateBlock(node, 40);
+    internal static void DeallocateBlock40(std.aor* allocator, std.anq* node) => DeallocateBlock(node, 40);
 
-    internal static void agjn(std.aox* allocator, std.amq* node) => DeallocateBlock(node, 48);
+    internal static void DeallocateBlock48(std.aox* allocator, std.amq* node) => DeallocateBlock(node, 48);
 
     internal static void DeallocateBlock56(std.ListBet* allocator, std.NodeBbg* node) => DeallocateBlock(node, 56);
 
@@ -172,7 +172,7 @@ internal unsafe partial class Module1
 
     internal static std.IteratorAtw* UninitializedCopyPointersAtw(std.IteratorAtw* _First, std.IteratorAtw* _Last, std.IteratorAtw* _Dest, std.ViewBdq* _Al) => (std.IteratorAtw*)CopyRange(_First, _Last, _Dest);
 
-    internal static SL_SHANSEPfactors* ahcq(SL_SHANSEPfactors* _First, SL_SHANSEPfactors* _Last, SL_SHANSEPfactors* _Dest, std.wt* _Al, std._General_ptr_iterator_tag _Tag, std._Unused_parameter _Unused) => (SL_SHANSEPfactors*)CopyRange(_First, _Last, _Dest);
+    internal static SL_SHANSEPfactors* UninitializedMoveShansepFactors(SL_SHANSEPfactors* _First, SL_SHANSEPfactors* _Last, SL_SHANSEPfactors* _Dest, std.wt* _Al, std._General_ptr_iterator_tag _Tag, std._Unused_parameter _Unused) => (SL_SHANSEPfactors*)CopyRange(_First, _Last, _Dest);
 
     internal static ClipperLib.IntPoint* ahgw(ClipperLib.IntPoint* _First, ClipperLib.IntPoint* _Last, ClipperLib.IntPoint* _Dest, std.PolyNodeVectorMeta2* _Al, std._General_ptr_iterator_tag _Tag, std._Unused_parameter _Unused) => (ClipperLib.IntPoint*)CopyRange(_First, _Last, _Dest);
 
@@ -183,7 +183,7 @@ internal unsafe partial class Module1
     {
         for (; _First != _Last; _First = (TPoint*)((byte*)_First + 792), _Dest = (TPoint*)((byte*)_Dest + 792))
         {
-            ahqm(_Dest, _First);
+            CopyConstructTPoint(_Dest, _First);
         }
         return _Dest;
     }
@@ -218,9 +218,9 @@ internal unsafe partial class Module1
 
     internal static void aiwi(std.BufferAxm* vector, std.BufferAxm* source) => CopyVector(vector, source);
 
-    internal static void ayvl(std.PointerTarget* vector, std.PointerTarget* source) => VectorMove(vector, source);
+    internal static void MoveConstructIntVector(std.PointerTarget* vector, std.PointerTarget* source) => VectorMove(vector, source);
 
-    internal static void ayyn(std.DoubleCursor* vector, std.DoubleCursor* source) => VectorMove(vector, source);
+    internal static void MoveConstructDoubleVector(std.DoubleCursor* vector, std.DoubleCursor* source) => VectorMove(vector, source);
 
     // Iterator default constructors: a null node pointer.
     internal static std.bgn* aobj(std.bgn* iterator) => ZeroBgn(iterator);
