@@ -24,9 +24,6 @@ internal unsafe partial class Module1
         return ((*(ulong*)((byte*)polyLine + 8) >> id) & 1ul) != 0;
     }
 
-    /// <summary>Exact equality of x and y.</summary>
-    internal static bool IsDPointEqual(DPoint* a, DPoint* b) => ahlb(a, b);
-
     /// <summary>Moves each channel of the COLORREF that fraction of the way to white (truncated).</summary>
     internal static uint FadeColorValue(uint color, double fraction)
     {

@@ -26,7 +26,7 @@ internal unsafe partial class Module1
 
     /// <summary>Exact equality of x and y.</summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool ahlb(DPoint* _Left, DPoint* _Right)
+    internal static bool IsDPointEqual(DPoint* _Left, DPoint* _Right)
     {
         return ((double*)_Left)[0] == ((double*)_Right)[0] && ((double*)_Left)[1] == ((double*)_Right)[1];
     }

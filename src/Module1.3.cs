@@ -158,7 +158,7 @@ internal partial class Module1
 
     /// <summary>
     /// The byte count saturates as in GetMaxBytes24. Requests of 4096 bytes or more go through
-    /// adgl, smaller ones through new, and a count of zero returns null without allocating.
+    /// AllocateAligned, smaller ones through new, and a count of zero returns null without allocating.
     /// </summary>
     internal static unsafe std.anl* AllocateNodes(std.aoo* allocator, ulong count)
     {
@@ -170,7 +170,7 @@ internal partial class Module1
         void* memory;
         if (byteCount >= 4096ul)
         {
-            memory = adgl(byteCount);
+            memory = AllocateAligned(byteCount);
         }
         else if (byteCount != 0ul)
         {
@@ -288,7 +288,7 @@ internal partial class Module1
     {
         std._Unused_parameter unused = default(std._Unused_parameter);
         std._General_ptr_iterator_tag tag = default(std._General_ptr_iterator_tag);
-        return ahgw(first, last, dest, allocator, tag, unused);
+        return CopyPointsWithTag(first, last, dest, allocator, tag, unused);
     }
 
     internal static unsafe SL_GenAnisoStrength* PassThroughGenAnisoStrength(SL_GenAnisoStrength* ptr)
@@ -407,7 +407,7 @@ internal partial class Module1
 
     internal static unsafe std.aln* ResetAlnNode(std.aln* node)
     {
-        ahfd((std.aow*)node);
+        ZeroAow((std.aow*)node);
         return node;
     }
 
@@ -418,7 +418,7 @@ internal partial class Module1
 
     internal static unsafe std.aih* ResetAihNode(std.aih* node)
     {
-        ahfd((std.aow*)node);
+        ZeroAow((std.aow*)node);
         return node;
     }
 
@@ -555,7 +555,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyWf(std.anw* allocator, DoubleCursor* ptr)
     {
-        acsh(ptr);
+        DestroyDoubleVector(ptr);
     }
 
     internal static unsafe std.anl** PassThroughAnlPtrPtr(std.anl** arg)
@@ -569,7 +569,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* DestroyWfAndFree(DoubleCursor* cursor, uint flags)
     {
-        acsh(cursor);
+        DestroyDoubleVector(cursor);
         if ((flags & 1u) != 0u)
         {
             delete(cursor, 24ul);
@@ -579,7 +579,7 @@ internal partial class Module1
 
     internal static unsafe std.anr* ResetAnrNode(std.anr* node)
     {
-        ahih((std.ano*)node);
+        ZeroBgn((std.bgn*)node);
         return node;
     }
 
@@ -634,7 +634,7 @@ internal partial class Module1
 
     internal static unsafe std.anu* ResetAnuNode(std.anu* node)
     {
-        ahii((std.aph*)node);
+        ZeroBgn((std.bgn*)node);
         return node;
     }
 
@@ -658,7 +658,7 @@ internal partial class Module1
 
     internal static unsafe std.aif* ResetAifNode(std.aif* node)
     {
-        ahih((std.ano*)node);
+        ZeroBgn((std.bgn*)node);
         return node;
     }
 
@@ -685,7 +685,7 @@ internal partial class Module1
 
     internal static unsafe ViewAig* ResetAigNode(ViewAig* node)
     {
-        ahii((std.aph*)node);
+        ZeroBgn((std.bgn*)node);
         return node;
     }
 
@@ -1112,7 +1112,7 @@ internal partial class Module1
 
     internal static unsafe void ClearWj(WjHandle* handle)
     {
-        acse((PointerTarget*)handle);
+        DestroyIntVector((PointerTarget*)handle);
     }
 
     internal static unsafe CRuntimeClass* GetRuntimeClass()
@@ -1156,7 +1156,7 @@ internal partial class Module1
 
     internal static unsafe void ClearFastElement(fastelement* element)
     {
-        acse((PointerTarget*)element);
+        DestroyIntVector((PointerTarget*)element);
     }
 
     internal static unsafe void ResetBCMesh(BCMesh* mesh)
@@ -1215,7 +1215,7 @@ internal partial class Module1
 
     internal static unsafe void ReleasePolygonRegion(polygonRegion* region)
     {
-        acsk((ContainerBase*)region);
+        DestroyPointVector((ContainerBase*)region);
     }
 
     /// <summary>

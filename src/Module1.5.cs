@@ -1041,10 +1041,10 @@ internal unsafe partial class Module1
         // larger count yields ulong.MaxValue, so the multiplication never wraps into a small,
         // wrong size.
         ulong _Ix = _Count <= 768614336404564650 ? _Count * 24 : ulong.MaxValue;
-        // Requests of 4096 bytes (0x1000) or more go through adgl, and smaller non-zero requests
+        // Requests of 4096 bytes (0x1000) or more go through AllocateAligned, and smaller non-zero requests
         // go through new. A count of zero allocates nothing and returns null, so callers must
         // accept a null array for an empty request.
-        void* _Ptr_user = _Ix >= 0x1000 ? adgl(_Ix) : _Ix != 0 ? @new(_Ix) : null;
+        void* _Ptr_user = _Ix >= 0x1000 ? AllocateAligned(_Ix) : _Ix != 0 ? @new(_Ix) : null;
         return (std.NodeBdr*)_Ptr_user;
     }
 
@@ -1060,8 +1060,8 @@ internal unsafe partial class Module1
         // instead of wrapping.
         ulong _Ix = _Count <= 576460752303423487 ? _Count * 32 : ulong.MaxValue;
         // This uses the same three-way split as the 24-byte allocator. At 4096 bytes or more the
-        // request goes to adgl, below that to new, and zero gives null.
-        void* _Ptr_user = _Ix >= 0x1000 ? adgl(_Ix) : _Ix != 0 ? @new(_Ix) : null;
+        // request goes to AllocateAligned, below that to new, and zero gives null.
+        void* _Ptr_user = _Ix >= 0x1000 ? AllocateAligned(_Ix) : _Ix != 0 ? @new(_Ix) : null;
         return (std.NodeBej*)_Ptr_user;
     }
 
@@ -1071,8 +1071,8 @@ internal unsafe partial class Module1
         // element size and the same overflow limit.
         ulong _Ix = _Count <= 576460752303423487 ? _Count * 32 : ulong.MaxValue;
         // Zero elements give null rather than a zero-length block, and 128 or more elements (4096
-        // bytes) take the adgl path.
-        void* _Ptr_user = _Ix >= 0x1000 ? adgl(_Ix) : _Ix != 0 ? @new(_Ix) : null;
+        // bytes) take the AllocateAligned path.
+        void* _Ptr_user = _Ix >= 0x1000 ? AllocateAligned(_Ix) : _Ix != 0 ? @new(_Ix) : null;
         return (std.NodeBeo*)_Ptr_user;
     }
 
@@ -1199,9 +1199,9 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool EqualDPoints(std.tj* _This, DPoint* _Left, DPoint* _Right)
     {
-        // The comparison is delegated to ahlb, so DPoint equality follows whatever rule ahlb
+        // The comparison is delegated to IsDPointEqual, so DPoint equality follows whatever rule IsDPointEqual
         // applies.
-        return ahlb(_Left, _Right);
+        return IsDPointEqual(_Left, _Right);
     }
 
     internal static void DestroyAtfRange(std.ValueIterator* _First, std.ValueIterator* _Last, std.CopyTag _Tag)
@@ -1279,14 +1279,14 @@ internal unsafe partial class Module1
 
     internal static void ReleasePolygonRegion(std.ListBbk* __unnamed000, polygonRegion* _Ptr)
     {
-        // The region pointer is released through the ContainerBase path in acsk. The allocator
+        // The region pointer is released through the ContainerBase path in DestroyPointVector. The allocator
         // argument is not used.
-        acsk((std.ContainerBase*)_Ptr);
+        DestroyPointVector((std.ContainerBase*)_Ptr);
     }
 
     internal static void ReleaseWgPointer(std.ContainerAllocator* __unnamed000, std.ContainerBase* _Ptr)
     {
-        acsk(_Ptr);
+        DestroyPointVector(_Ptr);
     }
 
     internal static std.atn* IdentityAtnPointer(std.atn* _Arg)

@@ -400,7 +400,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void* DeletePolygonRegion(polygonRegion* region, uint flags)
 	{
-		acsk((std.ContainerBase*)region);
+		DestroyPointVector((std.ContainerBase*)region);
 		// Only bit 0 is tested. Other flag bits are ignored.
 		if ((flags & 1U) != 0U)
 		{
@@ -413,7 +413,7 @@ internal partial class Module1
 	{
 		// The teardown runs before any release, so the object's members are never touched after
 		// delete.
-		acsk(container);
+		DestroyPointVector(container);
 		if ((flags & 1U) != 0U)
 		{
 			// The size passed must match the 24-byte object size used by the Wg distance and

@@ -112,8 +112,6 @@ internal unsafe partial class Module1
 
     internal static void* AllocateLargeBlock(ulong byteCount) => AllocateAligned(byteCount);
 
-    internal static void* adgl(ulong byteCount) => AllocateAligned(byteCount);
-
     /// <summary>The standard allocator's allocate: the aligned path from 4096 bytes, else new.</summary>
     internal static void* AllocateBlock(ulong byteCount)
     {

@@ -174,8 +174,6 @@ internal unsafe partial class Module1
 
     internal static SL_SHANSEPfactors* UninitializedMoveShansepFactors(SL_SHANSEPfactors* _First, SL_SHANSEPfactors* _Last, SL_SHANSEPfactors* _Dest, std.wt* _Al, std._General_ptr_iterator_tag _Tag, std._Unused_parameter _Unused) => (SL_SHANSEPfactors*)CopyRange(_First, _Last, _Dest);
 
-    internal static ClipperLib.IntPoint* ahgw(ClipperLib.IntPoint* _First, ClipperLib.IntPoint* _Last, ClipperLib.IntPoint* _Dest, std.PolyNodeVectorMeta2* _Al, std._General_ptr_iterator_tag _Tag, std._Unused_parameter _Unused) => (ClipperLib.IntPoint*)CopyRange(_First, _Last, _Dest);
-
     internal static ac.__l2.tied_bc_helper* anov(ac.__l2.tied_bc_helper* _First, ac.__l2.tied_bc_helper* _Last, ac.__l2.tied_bc_helper* _Dest, std.ViewAzo* _Al, std._General_ptr_iterator_tag _Tag, std._Unused_parameter _Unused) => (ac.__l2.tied_bc_helper*)CopyRange(_First, _Last, _Dest);
 
     /// <summary>Copies TPoints one by one through their copy constructor.</summary>
@@ -204,11 +202,6 @@ internal unsafe partial class Module1
 
     // Vector destructors, copy and move constructors (vector<DPoint>, vector<int>, vector<double>,
     // vector of 8-byte elements).
-    internal static void acsk(std.ContainerBase* vector) => VectorTidy(vector, 1);
-
-    internal static void acse(std.PointerTarget* vector) => VectorTidy(vector, 1);
-
-    internal static void acsh(std.DoubleCursor* vector) => VectorTidy(vector, 1);
 
     internal static void ajqq(std.BufferAxm* vector) => VectorTidy(vector, 1);
 
@@ -227,11 +220,6 @@ internal unsafe partial class Module1
 
     internal static std.bgo* aobk(std.bgo* iterator) => ZeroBgo(iterator);
 
-    internal static std.aow* ahfd(std.aow* iterator) => ZeroAow(iterator);
-
-    internal static std.ano* ahih(std.ano* iterator) => (std.ano*)ZeroBgn((std.bgn*)iterator);
-
-    internal static std.aph* ahii(std.aph* iterator) => (std.aph*)ZeroBgn((std.bgn*)iterator);
 
     internal static std.ViewBgi* anuu(std.ViewBgi* iterator) => (std.ViewBgi*)ZeroBgn((std.bgn*)iterator);
 

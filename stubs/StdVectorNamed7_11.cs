@@ -30,7 +30,7 @@ internal unsafe partial class Module1
 
     internal static ClipperLib.IntPoint* CopyPointsWithTag(ClipperLib.IntPoint* first, ClipperLib.IntPoint* last, ClipperLib.IntPoint* dest, std.PolyNodeVectorMeta2* al, std._General_ptr_iterator_tag tag, std._Unused_parameter unused)
     {
-        return ahgw(first, last, dest, al, tag, unused);
+        return (ClipperLib.IntPoint*)CopyRange(first, last, dest);
     }
 
     internal static void PushBackSegment(std.SegmentVector* self, segment* value)
