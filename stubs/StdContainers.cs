@@ -99,7 +99,7 @@ internal unsafe partial class Module1
     }
 
     // List nodes: anl and NodeBdr hold 8 bytes (24-byte nodes), NodeBej and NodeBeo 16 (32).
-    internal static std.anl* agzy(std.amb* list, std.anl* next, std.anl* prev) => (std.anl*)BuyListNode(24, next, prev);
+    internal static std.anl* BuyNode(std.amb* list, std.anl* next, std.anl* prev) => (std.anl*)BuyListNode(24, next, prev);
 
     internal static std.NodeBdr* BuyNode(std.ListBai* list, std.NodeBdr* next, std.NodeBdr* prev) => (std.NodeBdr*)BuyListNode(24, next, prev);
 
@@ -128,11 +128,11 @@ internal unsafe partial class Module1
     internal static std.NodeBbo* BuyNode(std.ListBbq* tree, Node** _Val) => (std.NodeBbo*)BuyPointerTreeNode(tree, *_Val);
 
     // Node freers.
-    internal static void agjj(std.ListAos* allocator, std.NodeAnt* node) => DeallocateBlock(node, 40);
+    internal static void DeallocateBlock40(std.ListAos* allocator, std.NodeAnt* node) => DeallocateBlock(node, 40);
 
-    internal static void agjg(std.aor* allocator, std.anq* node) => DeallocateBlock(node, 40);
+    internal static void DeallocateBlock40(std.aor* allocator, std.anq* node) => DeallocateBlock(node, 40);
 
-    internal static void agjn(std.aox* allocator, std.amq* node) => DeallocateBlock(node, 48);
+    internal static void DeallocateBlock48(std.aox* allocator, std.amq* node) => DeallocateBlock(node, 48);
 
     internal static void DeallocateBlock56(std.ListBet* allocator, std.NodeBbg* node) => DeallocateBlock(node, 56);
 
@@ -172,9 +172,7 @@ internal unsafe partial class Module1
 
     internal static std.IteratorAtw* UninitializedCopyPointersAtw(std.IteratorAtw* _First, std.IteratorAtw* _Last, std.IteratorAtw* _Dest, std.ViewBdq* _Al) => (std.IteratorAtw*)CopyRange(_First, _Last, _Dest);
 
-    internal static SL_SHANSEPfactors* ahcq(SL_SHANSEPfactors* _First, SL_SHANSEPfactors* _Last, SL_SHANSEPfactors* _Dest, std.wt* _Al, std._General_ptr_iterator_tag _Tag, std._Unused_parameter _Unused) => (SL_SHANSEPfactors*)CopyRange(_First, _Last, _Dest);
-
-    internal static ClipperLib.IntPoint* ahgw(ClipperLib.IntPoint* _First, ClipperLib.IntPoint* _Last, ClipperLib.IntPoint* _Dest, std.PolyNodeVectorMeta2* _Al, std._General_ptr_iterator_tag _Tag, std._Unused_parameter _Unused) => (ClipperLib.IntPoint*)CopyRange(_First, _Last, _Dest);
+    internal static SL_SHANSEPfactors* UninitializedMoveShansepFactors(SL_SHANSEPfactors* _First, SL_SHANSEPfactors* _Last, SL_SHANSEPfactors* _Dest, std.wt* _Al, std._General_ptr_iterator_tag _Tag, std._Unused_parameter _Unused) => (SL_SHANSEPfactors*)CopyRange(_First, _Last, _Dest);
 
     internal static ac.__l2.tied_bc_helper* UninitializedCopyTiedBcHelpers(ac.__l2.tied_bc_helper* _First, ac.__l2.tied_bc_helper* _Last, ac.__l2.tied_bc_helper* _Dest, std.ViewAzo* _Al, std._General_ptr_iterator_tag _Tag, std._Unused_parameter _Unused) => (ac.__l2.tied_bc_helper*)CopyRange(_First, _Last, _Dest);
 
@@ -183,7 +181,7 @@ internal unsafe partial class Module1
     {
         for (; _First != _Last; _First = (TPoint*)((byte*)_First + 792), _Dest = (TPoint*)((byte*)_Dest + 792))
         {
-            ahqm(_Dest, _First);
+            CopyConstructTPoint(_Dest, _First);
         }
         return _Dest;
     }
@@ -204,12 +202,6 @@ internal unsafe partial class Module1
 
     // Vector destructors, copy and move constructors (vector<DPoint>, vector<int>, vector<double>,
     // vector of 8-byte elements).
-    internal static void acsk(std.ContainerBase* vector) => VectorTidy(vector, 1);
-
-    internal static void acse(std.PointerTarget* vector) => VectorTidy(vector, 1);
-
-    internal static void acsh(std.DoubleCursor* vector) => VectorTidy(vector, 1);
-
     internal static void DestroyApvVector(std.BufferAxm* vector) => VectorTidy(vector, 1);
 
     internal static void CopyPointVector(std.ContainerBase* vector, std.ContainerBase* source) => CopyVector(vector, source);
@@ -218,17 +210,11 @@ internal unsafe partial class Module1
 
     internal static void CopyApvVector(std.BufferAxm* vector, std.BufferAxm* source) => CopyVector(vector, source);
 
-    internal static void ayvl(std.PointerTarget* vector, std.PointerTarget* source) => VectorMove(vector, source);
+    internal static void MoveConstructIntVector(std.PointerTarget* vector, std.PointerTarget* source) => VectorMove(vector, source);
 
-    internal static void ayyn(std.DoubleCursor* vector, std.DoubleCursor* source) => VectorMove(vector, source);
+    internal static void MoveConstructDoubleVector(std.DoubleCursor* vector, std.DoubleCursor* source) => VectorMove(vector, source);
 
     // Iterator default constructors: a null node pointer.
-    internal static std.aow* ahfd(std.aow* iterator) => ZeroAow(iterator);
-
-    internal static std.ano* ahih(std.ano* iterator) => (std.ano*)ZeroBgn((std.bgn*)iterator);
-
-    internal static std.aph* ahii(std.aph* iterator) => (std.aph*)ZeroBgn((std.bgn*)iterator);
-
     internal static std.ViewBgi* ZeroBgi(std.ViewBgi* iterator) => (std.ViewBgi*)ZeroBgn((std.bgn*)iterator);
 
     internal static std.bcw* ZeroBcw(std.bcw* iterator) => (std.bcw*)ZeroBgn((std.bgn*)iterator);
