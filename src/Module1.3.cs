@@ -54,7 +54,7 @@ internal partial class Module1
         return 288230376151711743ul >= count ? byteCount : ulong.MaxValue;
     }
 
-    internal static unsafe SL_SHANSEPfactors* MoveShansepFactors(SL_SHANSEPfactors* first, SL_SHANSEPfactors* last, SL_SHANSEPfactors* dest, std.wt* allocator)
+    internal static unsafe SL_SHANSEPfactors* MoveShansepFactors(SL_SHANSEPfactors* first, SL_SHANSEPfactors* last, SL_SHANSEPfactors* dest, std.FactorAllocator* allocator)
     {
         std._Unused_parameter unused = default(std._Unused_parameter);
         std._General_ptr_iterator_tag tag = default(std._General_ptr_iterator_tag);
@@ -117,7 +117,7 @@ internal partial class Module1
         return iterator;
     }
 
-    internal static unsafe std.anl* CreateNodeHead(std.amb* list)
+    internal static unsafe std.IntListNode* CreateNodeHead(std.amb* list)
     {
         return agzy(list, null, null);
     }
@@ -160,7 +160,7 @@ internal partial class Module1
     /// The byte count saturates as in GetMaxBytes24. Requests of 4096 bytes or more go through
     /// adgl, smaller ones through new, and a count of zero returns null without allocating.
     /// </summary>
-    internal static unsafe std.anl* AllocateNodes(std.aoo* allocator, ulong count)
+    internal static unsafe std.IntListNode* AllocateNodes(std.IntListNodeAllocator* allocator, ulong count)
     {
         ulong byteCount = count * 24ul;
         if (768614336404564650ul < count)
@@ -180,7 +180,7 @@ internal partial class Module1
         {
             memory = null;
         }
-        return (std.anl*)memory;
+        return (std.IntListNode*)memory;
     }
 
     internal static unsafe float* AsFloatPtr(std.akn* value)
@@ -226,13 +226,13 @@ internal partial class Module1
         return arg;
     }
 
-    internal static unsafe std.aqy* AssignAqyValue(std.aqy* tuple, ElementBase* value)
+    internal static unsafe std.ElementPointerTuple* AssignAqyValue(std.ElementPointerTuple* tuple, ElementBase* value)
     {
         *(ElementBase**)tuple = value;
         return tuple;
     }
 
-    internal static unsafe std.un* PassThroughUn(std.un* value)
+    internal static unsafe std.EmptyTuple* PassThroughUn(std.EmptyTuple* value)
     {
         return value;
     }
@@ -396,7 +396,7 @@ internal partial class Module1
         *it = value;
     }
 
-    internal static unsafe void CopyAnlPointer(std.aoo* allocator, std.anl** ptr, std.anl** value)
+    internal static unsafe void CopyAnlPointer(std.IntListNodeAllocator* allocator, std.IntListNode** ptr, std.IntListNode** value)
     {
         *ptr = *value;
     }
@@ -467,7 +467,7 @@ internal partial class Module1
         return arg;
     }
 
-    internal static unsafe std.aqy* InitAqyFromValue(std.aqy* tuple, ElementBase* thisArg)
+    internal static unsafe std.ElementPointerTuple* InitAqyFromValue(std.ElementPointerTuple* tuple, ElementBase* thisArg)
     {
         *(ElementBase**)tuple = thisArg;
         return tuple;
@@ -478,12 +478,12 @@ internal partial class Module1
         return arg;
     }
 
-    internal static unsafe std.aqy* PassThroughAqy(std.aqy* arg)
+    internal static unsafe std.ElementPointerTuple* PassThroughAqy(std.ElementPointerTuple* arg)
     {
         return arg;
     }
 
-    internal static unsafe std.un* PassThroughUnArg(std.un* arg)
+    internal static unsafe std.EmptyTuple* PassThroughUnArg(std.EmptyTuple* arg)
     {
         return arg;
     }
@@ -518,12 +518,12 @@ internal partial class Module1
         *where += offset;
     }
 
-    internal static unsafe void DestroySearchFocus(std.yv* allocator, SL_SEARCHFOCUS* ptr)
+    internal static unsafe void DestroySearchFocus(std.SearchFocusAllocator* allocator, SL_SEARCHFOCUS* ptr)
     {
         aedu(ptr);
     }
 
-    internal static unsafe std.aoo* PassThroughAooWithXr(std.aoo* allocator, std.xr* other)
+    internal static unsafe std.IntListNodeAllocator* PassThroughAooWithXr(std.IntListNodeAllocator* allocator, PassXr* other)
     {
         return allocator;
     }
@@ -553,12 +553,12 @@ internal partial class Module1
         return tag;
     }
 
-    internal static unsafe void DestroyWf(std.anw* allocator, DoubleCursor* ptr)
+    internal static unsafe void DestroyWf(std.DoubleVectorAllocator* allocator, DoubleCursor* ptr)
     {
         acsh(ptr);
     }
 
-    internal static unsafe std.anl** PassThroughAnlPtrPtr(std.anl** arg)
+    internal static unsafe std.IntListNode** PassThroughAnlPtrPtr(std.IntListNode** arg)
     {
         return arg;
     }
@@ -598,9 +598,9 @@ internal partial class Module1
         agjg((std.aor*)list, newNode);
     }
 
-    internal static unsafe std.amj* AsAmj(std.ami* value)
+    internal static unsafe std.IntLessComparer* AsAmj(std.ami* value)
     {
-        return (std.amj*)value;
+        return (std.IntLessComparer*)value;
     }
 
     internal static unsafe void InsertAntNode(std.ami* list, NodeAnt* node)
@@ -638,7 +638,7 @@ internal partial class Module1
         return node;
     }
 
-    internal static unsafe bool CompareIntLess(std.amj* comparer, int* left, int* right)
+    internal static unsafe bool CompareIntLess(std.IntLessComparer* comparer, int* left, int* right)
     {
         return *left < *right;
     }
@@ -678,9 +678,9 @@ internal partial class Module1
         return (std.aox*)value;
     }
 
-    internal static unsafe std.amj* AsAmjFromAoy(std.aoy* value)
+    internal static unsafe std.IntLessComparer* AsAmjFromAoy(std.aoy* value)
     {
-        return (std.amj*)value;
+        return (std.IntLessComparer*)value;
     }
 
     internal static unsafe ViewAig* ResetAigNode(ViewAig* node)
@@ -689,14 +689,14 @@ internal partial class Module1
         return node;
     }
 
-    internal static unsafe ulong GetAooMaxSize(std.aoo* allocator)
+    internal static unsafe ulong GetAooMaxSize(std.IntListNodeAllocator* allocator)
     {
         return 768614336404564650ul;
     }
 
-    internal static unsafe std.aoo* AsAoo(std.amb* value)
+    internal static unsafe std.IntListNodeAllocator* AsAoo(std.amb* value)
     {
-        return (std.aoo*)value;
+        return (std.IntListNodeAllocator*)value;
     }
 
     internal static unsafe std.aox* AsAoxFromAoe(std.aoe* value)
@@ -704,9 +704,9 @@ internal partial class Module1
         return (std.aox*)value;
     }
 
-    internal static unsafe std.aoo* AsAooFromAon(std.aon* value)
+    internal static unsafe std.IntListNodeAllocator* AsAooFromAon(std.aon* value)
     {
-        return (std.aoo*)value;
+        return (std.IntListNodeAllocator*)value;
     }
 
     internal static unsafe std.amq* PassThroughAmqNode(std.alm* list, std.amq* node, std.amp* value)
@@ -724,7 +724,7 @@ internal partial class Module1
         return arg;
     }
 
-    internal static unsafe std.aqy* InitAqyExactArgs(std.aqy* tuple, std._Exact_args_t tag, ElementBase* thisArg)
+    internal static unsafe std.ElementPointerTuple* InitAqyExactArgs(std.ElementPointerTuple* tuple, std._Exact_args_t tag, ElementBase* thisArg)
     {
         *(ElementBase**)tuple = thisArg;
         return tuple;
@@ -750,7 +750,7 @@ internal partial class Module1
         return arg;
     }
 
-    internal static unsafe void MoveJointValue(std.ww* allocator, SL_GenAnisoJoint* ptr, SL_GenAnisoJoint* value)
+    internal static unsafe void MoveJointValue(AllocatorArg* allocator, SL_GenAnisoJoint* ptr, SL_GenAnisoJoint* value)
     {
         ayyi(ptr, value);
     }
@@ -770,7 +770,7 @@ internal partial class Module1
         return arg;
     }
 
-    internal static unsafe void MoveVuValue(std.za* allocator, PointerTarget* ptr, PointerTarget* value)
+    internal static unsafe void MoveVuValue(std.IntVectorAllocator* allocator, PointerTarget* ptr, PointerTarget* value)
     {
         ayvl(ptr, value);
     }
@@ -785,7 +785,7 @@ internal partial class Module1
         return arg;
     }
 
-    internal static unsafe void MoveWfValue(std.anw* allocator, DoubleCursor* ptr, DoubleCursor* value)
+    internal static unsafe void MoveWfValue(std.DoubleVectorAllocator* allocator, DoubleCursor* ptr, DoubleCursor* value)
     {
         ayyn(ptr, value);
     }
@@ -795,7 +795,7 @@ internal partial class Module1
         return arg;
     }
 
-    internal static unsafe void MoveSearchFocusValue(std.yv* allocator, SL_SEARCHFOCUS* ptr, SL_SEARCHFOCUS* value)
+    internal static unsafe void MoveSearchFocusValue(std.SearchFocusAllocator* allocator, SL_SEARCHFOCUS* ptr, SL_SEARCHFOCUS* value)
     {
         aedu(ptr, value);
     }
@@ -897,7 +897,7 @@ internal partial class Module1
         return arg;
     }
 
-    internal static unsafe std.un* PassThroughUnExact(std.un* value, std._Exact_args_t tag)
+    internal static unsafe std.EmptyTuple* PassThroughUnExact(std.EmptyTuple* value, std._Exact_args_t tag)
     {
         return value;
     }
@@ -913,12 +913,12 @@ internal partial class Module1
         return arg;
     }
 
-    internal static unsafe void CopyIntValue(std.aoo* allocator, int* ptr, int* value)
+    internal static unsafe void CopyIntValue(std.IntListNodeAllocator* allocator, int* ptr, int* value)
     {
         *ptr = *value;
     }
 
-    internal static unsafe std.ww* PassThroughWwArg(std.ww* arg)
+    internal static unsafe AllocatorArg* PassThroughWwArg(AllocatorArg* arg)
     {
         return arg;
     }
@@ -933,12 +933,12 @@ internal partial class Module1
         return arg;
     }
 
-    internal static unsafe std.aqy* PassThroughAqyPtr(std.aqy* arg)
+    internal static unsafe std.ElementPointerTuple* PassThroughAqyPtr(std.ElementPointerTuple* arg)
     {
         return arg;
     }
 
-    internal static unsafe ElementBase* GetAqyValue(std.aqy* tuple)
+    internal static unsafe ElementBase* GetAqyValue(std.ElementPointerTuple* tuple)
     {
         return *(ElementBase**)tuple;
     }
@@ -1167,7 +1167,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void ResetAuv(std.auv* value)
+    internal static unsafe void ResetAuv(std.IteratorAuv* value)
     {
     }
 

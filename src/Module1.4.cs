@@ -772,11 +772,11 @@ internal unsafe static partial class Module1
 
 	/// <summary>
 	/// Resets through ZeroBgn, which relies on IteratorAtq having the same one-word
-	/// layout as bgn.
+	/// layout as ViewBgn.
 	/// </summary>
 	internal unsafe static std.IteratorAtq* Reset(std.IteratorAtq* self)
 	{
-		ZeroBgn((std.bgn*)self);
+		ZeroBgn((std.ViewBgn*)self);
 		return self;
 	}
 
@@ -806,7 +806,7 @@ internal unsafe static partial class Module1
 	/// </summary>
 	internal unsafe static std.IteratorAtu* Reset(std.IteratorAtu* self)
 	{
-		ZeroBgo((std.bgo*)self);
+		ZeroBgo((std.ViewBgo*)self);
 		return self;
 	}
 

@@ -83,7 +83,7 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static std.za* IdentityZaPointer(std.za* _Arg)
+    internal static std.IntVectorAllocator* IdentityZaPointer(std.IntVectorAllocator* _Arg)
     {
         return _Arg;
     }
@@ -126,7 +126,7 @@ internal unsafe partial class Module1
         return _Arg;
     }
 
-    internal static void SortQPointRange(QPoint** _First, QPoint** _Last, std.ayw* _Al, std.AllocatorTag _Tag)
+    internal static void SortQPointRange(QPoint** _First, QPoint** _Last, std.QPointPointerAllocator* _Al, std.AllocatorTag _Tag)
     {
     }
 
@@ -204,12 +204,12 @@ internal unsafe partial class Module1
         return _Arg;
     }
 
-    internal static std.atr* IdentityAtrPointer(std.atr* _Arg)
+    internal static std.ComparerAtr* IdentityAtrPointer(std.ComparerAtr* _Arg)
     {
         return _Arg;
     }
 
-    internal static std.bgt* ConstructBgtFromFloat(std.bgt* _This, std._One_then_variadic_args_t __unnamed000, std.atr* _Val1, float* _Val2)
+    internal static std.ViewBgt* ConstructBgtFromFloat(std.ViewBgt* _This, std._One_then_variadic_args_t __unnamed000, std.ComparerAtr* _Val1, float* _Val2)
     {
         *(float*)_This = *_Val2;
         return _This;
@@ -219,7 +219,7 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static void DestroyZaRange(std.za* _First, std.za* _Last, std.CopyTag _Tag)
+    internal static void DestroyZaRange(std.IntVectorAllocator* _First, std.IntVectorAllocator* _Last, std.CopyTag _Tag)
     {
     }
 
@@ -268,7 +268,7 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static unsafe void ConstructBfhFromAyy(std.PointAllocator* __unnamed000, std.ayy** _Ptr)
+    internal static unsafe void ConstructBfhFromAyy(std.PointAllocator* __unnamed000, std.NodeAyy** _Ptr)
     {
     }
 
@@ -370,7 +370,7 @@ internal unsafe partial class Module1
         return _Val;
     }
 
-    internal static void ConstructBfvFromBdr(std.bfv* __unnamed000, std.NodeBdr** _Ptr)
+    internal static void ConstructBfvFromBdr(std.ViewBfv* __unnamed000, std.NodeBdr** _Ptr)
     {
     }
 
@@ -383,7 +383,7 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static void SortQuadRange(Quad** _First, Quad** _Last, std.ayt* _Al, std.AllocatorTag _Tag)
+    internal static void SortQuadRange(Quad** _First, Quad** _Last, std.QuadPointerAllocator* _Al, std.AllocatorTag _Tag)
     {
     }
 
@@ -410,7 +410,7 @@ internal unsafe partial class Module1
         return _Val;
     }
 
-    internal static void ConstructBgdFromBej(std.bgd* __unnamed000, std.NodeBej** _Ptr)
+    internal static void ConstructBgdFromBej(std.ViewBgd* __unnamed000, std.NodeBej** _Ptr)
     {
     }
 
@@ -433,7 +433,7 @@ internal unsafe partial class Module1
         return _Val;
     }
 
-    internal static void ConstructBghFromBeo(std.bgh* __unnamed000, std.NodeBeo** _Ptr)
+    internal static void ConstructBghFromBeo(std.ViewBgh* __unnamed000, std.NodeBeo** _Ptr)
     {
     }
 
@@ -590,7 +590,7 @@ internal unsafe partial class Module1
         return _Arg;
     }
 
-    internal static std.ayy** IdentityAyyPointerPointer(std.ayy** _Arg)
+    internal static std.NodeAyy** IdentityAyyPointerPointer(std.NodeAyy** _Arg)
     {
         return _Arg;
     }
@@ -906,9 +906,9 @@ internal unsafe partial class Module1
         return (std.ans*)_This;
     }
 
-    internal static std.amj* CastToAmj(std.ami* _This)
+    internal static std.IntLessComparer* CastToAmj(std.ami* _This)
     {
-        return (std.amj*)_This;
+        return (std.IntLessComparer*)_This;
     }
 
     internal static std.IteratorAtw* ZeroAtw(std.IteratorAtw* _This)
@@ -1007,7 +1007,7 @@ internal unsafe partial class Module1
         return (PairDouble*)_Val;
     }
 
-    internal static PairInt* OffsetAuePairInt(std.aue* _This)
+    internal static PairInt* OffsetAuePairInt(std.IteratorAue* _This)
     {
         // This skips 16 bytes (0x10) past the address held in the object, to where the PairInt
         // begins.
@@ -1024,17 +1024,17 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static void DestroyXsXr(std.Record24Slot081* _This, std.xr* _Al)
+    internal static void DestroyXsXr(std.Record24Slot081* _This, PassXr* _Al)
     {
     }
 
-    internal static std.IteratorAtw* CopyAueToAtw(std.aue* _Src, std.IteratorAtw* _Dest)
+    internal static std.IteratorAtw* CopyAueToAtw(std.IteratorAue* _Src, std.IteratorAtw* _Dest)
     {
         *(long*)_Dest = *(long*)_Src;
         return _Dest;
     }
 
-    internal static std.NodeBdr* AllocateBdrArray(std.bfv* _This, ulong _Count)
+    internal static std.NodeBdr* AllocateBdrArray(std.ViewBfv* _This, ulong _Count)
     {
         // The limit is the largest count whose byte size still fits in a ulong. For example,
         // 768614336404564650 × 24 = 18446744073709551600, which is 15 below ulong.MaxValue. Any
@@ -1053,7 +1053,7 @@ internal unsafe partial class Module1
         return (float*)_This;
     }
 
-    internal static std.NodeBej* AllocateBejArray(std.bgd* _This, ulong _Count)
+    internal static std.NodeBej* AllocateBejArray(std.ViewBgd* _This, ulong _Count)
     {
         // The limit is the largest count whose 32-byte multiple fits in a ulong:
         // 576460752303423487 × 32 = 18446744073709551584. Larger counts become ulong.MaxValue
@@ -1065,7 +1065,7 @@ internal unsafe partial class Module1
         return (std.NodeBej*)_Ptr_user;
     }
 
-    internal static std.NodeBeo* AllocateBeoArray(std.bgh* _This, ulong _Count)
+    internal static std.NodeBeo* AllocateBeoArray(std.ViewBgh* _This, ulong _Count)
     {
         // This uses the same 32-byte bound as the Bej allocator, so both node kinds share one
         // element size and the same overflow limit.
@@ -1081,7 +1081,7 @@ internal unsafe partial class Module1
         return (float*)_This;
     }
 
-    internal static unsafe float* CastToFloatPointerBgt(std.bgt* _This)
+    internal static unsafe float* CastToFloatPointerBgt(std.ViewBgt* _This)
     {
         return (float*)_This;
     }
@@ -1175,7 +1175,7 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool EqualIntPointers(std.tj* _This, int* _Left, int* _Right)
+    internal static bool EqualIntPointers(std.EqualToComparer* _This, int* _Left, int* _Right)
     {
         // Only the first int of each operand is compared. The byte conversion yields the 1-or-0
         // result that the U1 marshalling expects.
@@ -1197,7 +1197,7 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool EqualDPoints(std.tj* _This, DPoint* _Left, DPoint* _Right)
+    internal static bool EqualDPoints(std.EqualToComparer* _This, DPoint* _Left, DPoint* _Right)
     {
         // The comparison is delegated to ahlb, so DPoint equality follows whatever rule ahlb
         // applies.
@@ -1220,7 +1220,7 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static QEdge** CopyQEdgeRangeToDest(std.awe* _This, QEdge** _First, QEdge** _Last, QEdge** _Dest)
+    internal static QEdge** CopyQEdgeRangeToDest(std.QEdgePointerVector* _This, QEdge** _First, QEdge** _Last, QEdge** _Dest)
     {
         // The container object is reinterpreted as its allocator before being passed on, so its
         // layout must begin with that allocator.
@@ -1261,7 +1261,7 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static std.ContainerBase* CopyWgRangeToDest(std.aws* _This, std.ContainerBase* _First, std.ContainerBase* _Last, std.ContainerBase* _Dest)
+    internal static std.ContainerBase* CopyWgRangeToDest(std.PointVectorList* _This, std.ContainerBase* _First, std.ContainerBase* _Last, std.ContainerBase* _Dest)
     {
         // Like the QEdge copy, this relies on the container starting with a ContainerAllocator.
         return anyz(_First, _Last, _Dest, (std.ContainerAllocator*)_This);

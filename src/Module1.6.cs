@@ -370,17 +370,17 @@ internal partial class Module1
 	/// <summary>
 	/// Copies the stored node address as one 64-bit word. The allocator argument is not used.
 	/// </summary>
-	internal unsafe static void CopyBdrIterator(std.bfv* allocator, std.NodeBdr** _Ptr, std.NodeBdr** source)
+	internal unsafe static void CopyBdrIterator(std.ViewBfv* allocator, std.NodeBdr** _Ptr, std.NodeBdr** source)
 	{
 		*(long*)_Ptr = *(long*)source;
 	}
 
-	internal unsafe static void CopyBejIterator(std.bgd* allocator, std.NodeBej** _Ptr, std.NodeBej** source)
+	internal unsafe static void CopyBejIterator(std.ViewBgd* allocator, std.NodeBej** _Ptr, std.NodeBej** source)
 	{
 		*(long*)_Ptr = *(long*)source;
 	}
 
-	internal unsafe static void CopyBeoIterator(std.bgh* allocator, std.NodeBeo** _Ptr, std.NodeBeo** source)
+	internal unsafe static void CopyBeoIterator(std.ViewBgh* allocator, std.NodeBeo** _Ptr, std.NodeBeo** source)
 	{
 		*(long*)_Ptr = *(long*)source;
 	}
@@ -389,7 +389,7 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static void NoOpSwapXr(std.xr* _Left, std.xr* _Right)
+	internal unsafe static void NoOpSwapXr(PassXr* _Left, PassXr* _Right)
 	{
 	}
 
@@ -553,7 +553,7 @@ internal partial class Module1
 		return view;
 	}
 
-	internal unsafe static ulong MaxByteCountAxv(std.axv* allocator)
+	internal unsafe static ulong MaxByteCountAxv(std.BufferAxv* allocator)
 	{
 		// Returns a fixed byte-count limit. It is independent of the allocator passed in.
 		return 576460752303423487UL;
@@ -573,7 +573,7 @@ internal partial class Module1
 		return view;
 	}
 
-	internal unsafe static ulong MaxByteCountAxy(std.axy* allocator)
+	internal unsafe static ulong MaxByteCountAxy(std.BufferAxy* allocator)
 	{
 		return 576460752303423487UL;
 	}
@@ -599,7 +599,7 @@ internal partial class Module1
 		return 461168601842738790UL;
 	}
 
-	internal unsafe static std.PointAllocator* CastToBfh(std.bcq* source)
+	internal unsafe static std.PointAllocator* CastToBfh(std.ListBcq* source)
 	{
 		return (std.PointAllocator*)source;
 	}
@@ -609,14 +609,14 @@ internal partial class Module1
 		return (std.TriangleAllocator*)source;
 	}
 
-	internal unsafe static ulong MaxByteCountBgd(std.bgd* allocator)
+	internal unsafe static ulong MaxByteCountBgd(std.ViewBgd* allocator)
 	{
 		return 576460752303423487UL;
 	}
 
-	internal unsafe static std.bgd* CastToBgd(std.ListBbc* source)
+	internal unsafe static std.ViewBgd* CastToBgd(std.ListBbc* source)
 	{
-		return (std.bgd*)source;
+		return (std.ViewBgd*)source;
 	}
 
 	internal unsafe static float* CastToFloatPointer(std.ViewAuq* source)
@@ -624,14 +624,14 @@ internal partial class Module1
 		return (float*)source;
 	}
 
-	internal unsafe static ulong MaxByteCountBgh(std.bgh* allocator)
+	internal unsafe static ulong MaxByteCountBgh(std.ViewBgh* allocator)
 	{
 		return 576460752303423487UL;
 	}
 
-	internal unsafe static std.bgh* CastToBgh(std.ListBbe* source)
+	internal unsafe static std.ViewBgh* CastToBgh(std.ListBbe* source)
 	{
-		return (std.bgh*)source;
+		return (std.ViewBgh*)source;
 	}
 
 	internal unsafe static float* CastToFloatPointerAup(std.ViewAup* source)
@@ -649,14 +649,14 @@ internal partial class Module1
 		return (std.EdgeAllocator*)source;
 	}
 
-	internal unsafe static std.bgd* CastToBgdFromBgc(std.bgc* source)
+	internal unsafe static std.ViewBgd* CastToBgdFromBgc(std.ViewBgc* source)
 	{
-		return (std.bgd*)source;
+		return (std.ViewBgd*)source;
 	}
 
-	internal unsafe static std.bgh* CastToBghFromBgg(std.bgg* source)
+	internal unsafe static std.ViewBgh* CastToBghFromBgg(std.ViewBgg* source)
 	{
-		return (std.bgh*)source;
+		return (std.ViewBgh*)source;
 	}
 
 	internal unsafe static void FreeSpatialNode(SpatialIndex* index, SpatialIndex.Node* a_node)
@@ -719,7 +719,7 @@ internal partial class Module1
 		return *(long*)_Last - *(long*)_First >> 2;
 	}
 
-	internal static std.tj ReturnTjArg(std.tj _Val)
+	internal static std.EqualToComparer ReturnTjArg(std.EqualToComparer _Val)
 	{
 		return _Val;
 	}
@@ -788,7 +788,7 @@ internal partial class Module1
 	/// <summary>
 	/// The allocator is viewed as aza, and the point pointer is forwarded to aods.
 	/// </summary>
-	internal unsafe static std.ayy* CreateAyyFromPoint(std.awu* allocator, std._Not_a_node_tag tag, QPoint** _Val)
+	internal unsafe static std.NodeAyy* CreateAyyFromPoint(std.awu* allocator, std._Not_a_node_tag tag, QPoint** _Val)
 	{
 		return aods((std.aza*)allocator, _Val);
 	}
@@ -847,7 +847,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static std.aue* ReturnAueArg(std.aue* _Arg)
+	internal unsafe static std.IteratorAue* ReturnAueArg(std.IteratorAue* _Arg)
 	{
 		return _Arg;
 	}
@@ -929,17 +929,17 @@ internal partial class Module1
 		aiwi(_Ptr, source);
 	}
 
-	internal unsafe static std.bfv* ReturnBfvArg(std.bfv* allocator, std.bal* other)
+	internal unsafe static std.ViewBfv* ReturnBfvArg(std.ViewBfv* allocator, std.bal* other)
 	{
 		return allocator;
 	}
 
-	internal unsafe static std.bgd* ReturnBgdArg(std.bgd* allocator, std.bbd* other)
+	internal unsafe static std.ViewBgd* ReturnBgdArg(std.ViewBgd* allocator, std.bbd* other)
 	{
 		return allocator;
 	}
 
-	internal unsafe static std.bgh* ReturnBghArg(std.bgh* allocator, std.bbf* other)
+	internal unsafe static std.ViewBgh* ReturnBghArg(std.ViewBgh* allocator, std.bbf* other)
 	{
 		return allocator;
 	}
@@ -1004,14 +1004,14 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static void NoOpSwapXrTagged(std.xr* _Left, std.xr* _Right, std.AllocatorTag tag)
+	internal unsafe static void NoOpSwapXrTagged(PassXr* _Left, PassXr* _Right, std.AllocatorTag tag)
 	{
 	}
 
 	internal unsafe static std.IteratorAtq* ResetAtq(std.IteratorAtq* iterator)
 	{
-		// Resets through aobj with the iterator viewed as bgn. The same pointer is returned.
-		aobj((std.bgn*)iterator);
+		// Resets through aobj with the iterator viewed as ViewBgn. The same pointer is returned.
+		aobj((std.ViewBgn*)iterator);
 		return iterator;
 	}
 
@@ -1029,8 +1029,8 @@ internal partial class Module1
 
 	internal unsafe static std.IteratorAtu* ResetAtu(std.IteratorAtu* iterator)
 	{
-		// Resets through aobk with the iterator viewed as bgo.
-		aobk((std.bgo*)iterator);
+		// Resets through aobk with the iterator viewed as ViewBgo.
+		aobk((std.ViewBgo*)iterator);
 		return iterator;
 	}
 
@@ -1073,19 +1073,19 @@ internal partial class Module1
 		return 329406144173384850UL;
 	}
 
-	internal unsafe static std.bgn* ZeroBgn(std.bgn* node)
+	internal unsafe static std.ViewBgn* ZeroBgn(std.ViewBgn* node)
 	{
 		*(long*)node = 0L;
 		return node;
 	}
 
-	internal unsafe static std.bgo* ZeroBgo(std.bgo* node)
+	internal unsafe static std.ViewBgo* ZeroBgo(std.ViewBgo* node)
 	{
 		*(long*)node = 0L;
 		return node;
 	}
 
-	internal unsafe static ulong MaxSizeAxl(std.axl* allocator)
+	internal unsafe static ulong MaxSizeAxl(std.BufferAxl* allocator)
 	{
 		// The same value is returned by MaxSizeBfv.
 		return 768614336404564650UL;
@@ -1111,14 +1111,14 @@ internal partial class Module1
 		return (std.ListBet*)source;
 	}
 
-	internal unsafe static ulong MaxSizeBfv(std.bfv* allocator)
+	internal unsafe static ulong MaxSizeBfv(std.ViewBfv* allocator)
 	{
 		return 768614336404564650UL;
 	}
 
-	internal unsafe static std.bfv* CastToBfv(std.ListBai* source)
+	internal unsafe static std.ViewBfv* CastToBfv(std.ListBai* source)
 	{
-		return (std.bfv*)source;
+		return (std.ViewBfv*)source;
 	}
 
 	internal unsafe static std.NodeAuc* CopyAufToAuc(std.ViewAuf* source, std.NodeAuc* destination)
@@ -1138,9 +1138,9 @@ internal partial class Module1
 		return (std.ListBet*)source;
 	}
 
-	internal unsafe static std.bfv* CastToBfv2(std.bfu* source)
+	internal unsafe static std.ViewBfv* CastToBfv2(std.ViewBfu* source)
 	{
-		return (std.bfv*)source;
+		return (std.ViewBfv*)source;
 	}
 
 	/// <summary>
@@ -1277,7 +1277,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static void ConstructVuRange(std.za* allocator, std.PointerTarget* _Ptr, std.PointerTarget* source)
+	internal unsafe static void ConstructVuRange(std.IntVectorAllocator* allocator, std.PointerTarget* _Ptr, std.PointerTarget* source)
 	{
 		// Construction into _Ptr from source is forwarded to acoh.
 		acoh(_Ptr, source);
@@ -1343,8 +1343,8 @@ internal partial class Module1
 
 	internal unsafe static std.NodeAwy* ResetAwy(std.NodeAwy* node)
 	{
-		// The node is viewed as bgn and reset through aobj, as in ResetAtq.
-		aobj((std.bgn*)node);
+		// The node is viewed as ViewBgn and reset through aobj, as in ResetAtq.
+		aobj((std.ViewBgn*)node);
 		return node;
 	}
 
@@ -1356,7 +1356,7 @@ internal partial class Module1
 
 	internal unsafe static std.NodeAxb* ResetAxb(std.NodeAxb* node)
 	{
-		aobk((std.bgo*)node);
+		aobk((std.ViewBgo*)node);
 		return node;
 	}
 
@@ -1396,12 +1396,12 @@ internal partial class Module1
 		return (std.ListBet*)source;
 	}
 
-	internal unsafe static std.ListBfo* CastToBfo2(std.bfn* source)
+	internal unsafe static std.ListBfo* CastToBfo2(std.ViewBfn* source)
 	{
 		return (std.ListBfo*)source;
 	}
 
-	internal unsafe static std.ListBfq* CastToBfq2(std.bfp* source)
+	internal unsafe static std.ListBfq* CastToBfq2(std.ViewBfp* source)
 	{
 		return (std.ListBfq*)source;
 	}

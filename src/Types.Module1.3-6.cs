@@ -288,21 +288,21 @@ namespace std
     internal partial struct amg { }
     internal partial struct amh { }
     internal partial struct ami { }
-    internal partial struct amj { }
+    internal partial struct IntLessComparer { }
     internal partial struct amp { }
     internal partial struct amq { }
     internal partial struct ams { }
-    internal partial struct anl { }
+    internal partial struct IntListNode { }
     internal partial struct ano { }
     internal partial struct anq { }
     internal partial struct anr { }
     internal partial struct ans { }
     internal partial struct anu { }
-    internal partial struct anw { }
+    internal partial struct DoubleVectorAllocator { }
     internal partial struct aoe { }
     internal partial struct aoj { }
     internal partial struct aon { }
-    internal partial struct aoo { }
+    internal partial struct IntListNodeAllocator { }
     internal partial struct aop { }
     internal partial struct aoq { }
     internal partial struct aor { }
@@ -312,58 +312,35 @@ namespace std
     internal partial struct aoz { }
     internal partial struct apd { }
     internal partial struct aph { }
-    internal partial struct aqy { }
+    internal partial struct ElementPointerTuple { }
     internal partial struct arf { }
     internal partial struct ast { }
     internal partial struct ate { }
     internal partial struct atn { }
     internal partial struct ato { }
-    internal partial struct atr { }
     internal partial struct att { }
-    internal partial struct aue { }
     internal partial struct auu { }
-    internal partial struct auv { }
-    internal partial struct awe { }
-    internal partial struct aws { }
+    internal partial struct QEdgePointerVector { }
+    internal partial struct PointVectorList { }
     internal partial struct awu { }
     internal partial struct aww { }
-    internal partial struct axl { }
     [StructLayout(LayoutKind.Sequential, Size = 192)] internal partial struct axq { }
-    internal partial struct axv { }
-    internal partial struct axy { }
-    internal partial struct ayt { }
-    internal partial struct ayw { }
-    internal partial struct ayy { }
+    internal partial struct QuadPointerAllocator { }
+    internal partial struct QPointPointerAllocator { }
     internal partial struct aza { }
     internal partial struct azg { }
     internal partial struct bal { }
     internal partial struct bbd { }
     internal partial struct bbf { }
-    internal partial struct bcq { }
     internal partial struct bcw { }
-    internal partial struct bfn { }
-    internal partial struct bfp { }
-    internal partial struct bfu { }
-    internal partial struct bfv { }
-    internal partial struct bgc { }
-    internal partial struct bgd { }
-    internal partial struct bgg { }
-    internal partial struct bgh { }
-    internal partial struct bgn { }
-    internal partial struct bgo { }
-    internal partial struct bgt { }
     internal partial struct piecewise_construct_t { }
-    internal partial struct tj { }
-    internal partial struct un { }
+    internal partial struct EqualToComparer { }
+    internal partial struct EmptyTuple { }
     internal partial struct vm { }
-    internal partial struct wt { }
-    internal partial struct ww { }
     internal partial struct xo { }
-    internal partial struct xr { }
     internal partial struct xu { }
     internal partial struct xv { }
-    internal partial struct yv { }
-    internal partial struct za { }
+    internal partial struct SearchFocusAllocator { }
     internal partial struct zi { }
     internal partial struct zj { }
 }

@@ -98,8 +98,8 @@ internal unsafe partial class Module1
         return next;
     }
 
-    // List nodes: anl and NodeBdr hold 8 bytes (24-byte nodes), NodeBej and NodeBeo 16 (32).
-    internal static std.anl* agzy(std.amb* list, std.anl* next, std.anl* prev) => (std.anl*)BuyListNode(24, next, prev);
+    // List nodes: IntListNode and NodeBdr hold 8 bytes (24-byte nodes), NodeBej and NodeBeo 16 (32).
+    internal static std.IntListNode* agzy(std.amb* list, std.IntListNode* next, std.IntListNode* prev) => (std.IntListNode*)BuyListNode(24, next, prev);
 
     internal static std.NodeBdr* anhk(std.ListBai* list, std.NodeBdr* next, std.NodeBdr* prev) => (std.NodeBdr*)BuyListNode(24, next, prev);
 
@@ -121,7 +121,7 @@ internal unsafe partial class Module1
     // Set nodes of one pointer (40 bytes).
     internal static std.NodeLinkPtr* aodr(std.azg* tree, QTriangle** _Val) => (std.NodeLinkPtr*)BuyPointerTreeNode(tree, *_Val);
 
-    internal static std.ayy* aods(std.aza* tree, QPoint** _Val) => (std.ayy*)BuyPointerTreeNode(tree, *_Val);
+    internal static std.NodeAyy* aods(std.aza* tree, QPoint** _Val) => (std.NodeAyy*)BuyPointerTreeNode(tree, *_Val);
 
     internal static std.NodeBbu* aoec(std.ListBbw* tree, Edge** _Val) => (std.NodeBbu*)BuyPointerTreeNode(tree, *_Val);
 
@@ -172,7 +172,7 @@ internal unsafe partial class Module1
 
     internal static std.IteratorAtw* UninitializedCopyPointersAtw(std.IteratorAtw* _First, std.IteratorAtw* _Last, std.IteratorAtw* _Dest, std.ViewBdq* _Al) => (std.IteratorAtw*)CopyRange(_First, _Last, _Dest);
 
-    internal static SL_SHANSEPfactors* ahcq(SL_SHANSEPfactors* _First, SL_SHANSEPfactors* _Last, SL_SHANSEPfactors* _Dest, std.wt* _Al, std._General_ptr_iterator_tag _Tag, std._Unused_parameter _Unused) => (SL_SHANSEPfactors*)CopyRange(_First, _Last, _Dest);
+    internal static SL_SHANSEPfactors* ahcq(SL_SHANSEPfactors* _First, SL_SHANSEPfactors* _Last, SL_SHANSEPfactors* _Dest, std.FactorAllocator* _Al, std._General_ptr_iterator_tag _Tag, std._Unused_parameter _Unused) => (SL_SHANSEPfactors*)CopyRange(_First, _Last, _Dest);
 
     internal static ClipperLib.IntPoint* ahgw(ClipperLib.IntPoint* _First, ClipperLib.IntPoint* _Last, ClipperLib.IntPoint* _Dest, std.PolyNodeVectorMeta2* _Al, std._General_ptr_iterator_tag _Tag, std._Unused_parameter _Unused) => (ClipperLib.IntPoint*)CopyRange(_First, _Last, _Dest);
 
@@ -223,21 +223,21 @@ internal unsafe partial class Module1
     internal static void ayyn(std.DoubleCursor* vector, std.DoubleCursor* source) => VectorMove(vector, source);
 
     // Iterator default constructors: a null node pointer.
-    internal static std.bgn* aobj(std.bgn* iterator) => ZeroBgn(iterator);
+    internal static std.ViewBgn* aobj(std.ViewBgn* iterator) => ZeroBgn(iterator);
 
-    internal static std.bgo* aobk(std.bgo* iterator) => ZeroBgo(iterator);
+    internal static std.ViewBgo* aobk(std.ViewBgo* iterator) => ZeroBgo(iterator);
 
     internal static std.aow* ahfd(std.aow* iterator) => ZeroAow(iterator);
 
-    internal static std.ano* ahih(std.ano* iterator) => (std.ano*)ZeroBgn((std.bgn*)iterator);
+    internal static std.ano* ahih(std.ano* iterator) => (std.ano*)ZeroBgn((std.ViewBgn*)iterator);
 
-    internal static std.aph* ahii(std.aph* iterator) => (std.aph*)ZeroBgn((std.bgn*)iterator);
+    internal static std.aph* ahii(std.aph* iterator) => (std.aph*)ZeroBgn((std.ViewBgn*)iterator);
 
-    internal static std.ViewBgi* anuu(std.ViewBgi* iterator) => (std.ViewBgi*)ZeroBgn((std.bgn*)iterator);
+    internal static std.ViewBgi* anuu(std.ViewBgi* iterator) => (std.ViewBgi*)ZeroBgn((std.ViewBgn*)iterator);
 
-    internal static std.bcw* anhg(std.bcw* iterator) => (std.bcw*)ZeroBgn((std.bgn*)iterator);
+    internal static std.bcw* anhg(std.bcw* iterator) => (std.bcw*)ZeroBgn((std.ViewBgn*)iterator);
 
-    internal static std.NodeBez* anhw(std.NodeBez* iterator) => (std.NodeBez*)ZeroBgn((std.bgn*)iterator);
+    internal static std.NodeBez* anhw(std.NodeBez* iterator) => (std.NodeBez*)ZeroBgn((std.ViewBgn*)iterator);
 
     /// <summary>std::equal over two int ranges: the same length and the same ints.</summary>
     [return: MarshalAs(UnmanagedType.U1)]
