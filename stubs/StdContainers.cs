@@ -98,8 +98,8 @@ internal unsafe partial class Module1
         return next;
     }
 
-    // List nodes: anl and NodeBdr hold 8 bytes (24-byte nodes), NodeBej and NodeBeo 16 (32).
-    internal static std.anl* BuyNode(std.amb* list, std.anl* next, std.anl* prev) => (std.anl*)BuyListNode(24, next, prev);
+    // List nodes: IntListNode and NodeBdr hold 8 bytes (24-byte nodes), NodeBej and NodeBeo 16 (32).
+    internal static std.IntListNode* BuyNode(std.amb* list, std.IntListNode* next, std.IntListNode* prev) => (std.IntListNode*)BuyListNode(24, next, prev);
 
     internal static std.NodeBdr* BuyNode(std.ListBai* list, std.NodeBdr* next, std.NodeBdr* prev) => (std.NodeBdr*)BuyListNode(24, next, prev);
 
@@ -121,7 +121,7 @@ internal unsafe partial class Module1
     // Set nodes of one pointer (40 bytes).
     internal static std.NodeLinkPtr* BuyNode(std.azg* tree, QTriangle** _Val) => (std.NodeLinkPtr*)BuyPointerTreeNode(tree, *_Val);
 
-    internal static std.ayy* BuyNode(std.aza* tree, QPoint** _Val) => (std.ayy*)BuyPointerTreeNode(tree, *_Val);
+    internal static std.NodeAyy* BuyNode(std.aza* tree, QPoint** _Val) => (std.NodeAyy*)BuyPointerTreeNode(tree, *_Val);
 
     internal static std.NodeBbu* BuyNode(std.ListBbw* tree, Edge** _Val) => (std.NodeBbu*)BuyPointerTreeNode(tree, *_Val);
 
@@ -172,7 +172,7 @@ internal unsafe partial class Module1
 
     internal static std.IteratorAtw* UninitializedCopyPointersAtw(std.IteratorAtw* _First, std.IteratorAtw* _Last, std.IteratorAtw* _Dest, std.ViewBdq* _Al) => (std.IteratorAtw*)CopyRange(_First, _Last, _Dest);
 
-    internal static SL_SHANSEPfactors* UninitializedMoveShansepFactors(SL_SHANSEPfactors* _First, SL_SHANSEPfactors* _Last, SL_SHANSEPfactors* _Dest, std.wt* _Al, std._General_ptr_iterator_tag _Tag, std._Unused_parameter _Unused) => (SL_SHANSEPfactors*)CopyRange(_First, _Last, _Dest);
+    internal static SL_SHANSEPfactors* UninitializedMoveShansepFactors(SL_SHANSEPfactors* _First, SL_SHANSEPfactors* _Last, SL_SHANSEPfactors* _Dest, std.FactorAllocator* _Al, std._General_ptr_iterator_tag _Tag, std._Unused_parameter _Unused) => (SL_SHANSEPfactors*)CopyRange(_First, _Last, _Dest);
 
     internal static ac.__l2.tied_bc_helper* UninitializedCopyTiedBcHelpers(ac.__l2.tied_bc_helper* _First, ac.__l2.tied_bc_helper* _Last, ac.__l2.tied_bc_helper* _Dest, std.ViewAzo* _Al, std._General_ptr_iterator_tag _Tag, std._Unused_parameter _Unused) => (ac.__l2.tied_bc_helper*)CopyRange(_First, _Last, _Dest);
 
@@ -215,11 +215,11 @@ internal unsafe partial class Module1
     internal static void MoveConstructDoubleVector(std.DoubleCursor* vector, std.DoubleCursor* source) => VectorMove(vector, source);
 
     // Iterator default constructors: a null node pointer.
-    internal static std.ViewBgi* ZeroBgi(std.ViewBgi* iterator) => (std.ViewBgi*)ZeroBgn((std.bgn*)iterator);
+    internal static std.ViewBgi* ZeroBgi(std.ViewBgi* iterator) => (std.ViewBgi*)ZeroBgn((std.ViewBgn*)iterator);
 
-    internal static std.bcw* ZeroBcw(std.bcw* iterator) => (std.bcw*)ZeroBgn((std.bgn*)iterator);
+    internal static std.bcw* ZeroBcw(std.bcw* iterator) => (std.bcw*)ZeroBgn((std.ViewBgn*)iterator);
 
-    internal static std.NodeBez* ZeroBez(std.NodeBez* iterator) => (std.NodeBez*)ZeroBgn((std.bgn*)iterator);
+    internal static std.NodeBez* ZeroBez(std.NodeBez* iterator) => (std.NodeBez*)ZeroBgn((std.ViewBgn*)iterator);
 
     /// <summary>std::equal over two int ranges: the same length and the same ints.</summary>
     [return: MarshalAs(UnmanagedType.U1)]
