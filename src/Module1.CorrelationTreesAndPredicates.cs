@@ -1062,7 +1062,7 @@ internal partial class Module1
 	internal static unsafe double ComputeEpsilon(double* x1, double* y1, double* x2, double* y2)
 	{
 		double eps = 1E-09;
-		double candidate = *(double*)x1 * 1E-09;
+		double candidate = *x1 * 1E-09;
 		if (candidate < 0.0)
 		{
 			double negated = -candidate;
@@ -1072,7 +1072,7 @@ internal partial class Module1
 		{
 			eps = candidate;
 		}
-		candidate = *(double*)x2 * 1E-09;
+		candidate = *x2 * 1E-09;
 		if (candidate < 0.0)
 		{
 			double negated = -candidate;
@@ -1082,7 +1082,7 @@ internal partial class Module1
 		{
 			eps = candidate;
 		}
-		candidate = *(double*)y1 * 1E-09;
+		candidate = *y1 * 1E-09;
 		if (candidate < 0.0)
 		{
 			double negated = -candidate;
@@ -1092,7 +1092,7 @@ internal partial class Module1
 		{
 			eps = candidate;
 		}
-		candidate = *(double*)y2 * 1E-09;
+		candidate = *y2 * 1E-09;
 		if (candidate < 0.0)
 		{
 			double negated = -candidate;
@@ -1112,7 +1112,7 @@ internal partial class Module1
 		if (eps < 0.0)
 		{
 			eps = 1E-09;
-			double candidate = *(double*)x1 * 1E-09;
+			double candidate = *x1 * 1E-09;
 			if (candidate < 0.0)
 			{
 				double negated = -candidate;
@@ -1122,7 +1122,7 @@ internal partial class Module1
 			{
 				eps = candidate;
 			}
-			candidate = *(double*)x2 * 1E-09;
+			candidate = *x2 * 1E-09;
 			if (candidate < 0.0)
 			{
 				double negated = -candidate;
@@ -1132,7 +1132,7 @@ internal partial class Module1
 			{
 				eps = candidate;
 			}
-			candidate = *(double*)y1 * 1E-09;
+			candidate = *y1 * 1E-09;
 			if (candidate < 0.0)
 			{
 				double negated = -candidate;
@@ -1142,7 +1142,7 @@ internal partial class Module1
 			{
 				eps = candidate;
 			}
-			candidate = *(double*)y2 * 1E-09;
+			candidate = *y2 * 1E-09;
 			if (candidate < 0.0)
 			{
 				double negated = -candidate;
@@ -1153,7 +1153,7 @@ internal partial class Module1
 				eps = candidate;
 			}
 		}
-		double deltaX = *(double*)x1 - *(double*)x2;
+		double deltaX = *x1 - *x2;
 		double absDeltaX;
 		if (deltaX < 0.0)
 		{
@@ -1166,7 +1166,7 @@ internal partial class Module1
 		}
 		if (absDeltaX < eps)
 		{
-			double deltaY = *(double*)y1 - *(double*)y2;
+			double deltaY = *y1 - *y2;
 			double absDeltaY;
 			if (deltaY < 0.0)
 			{
@@ -1192,7 +1192,7 @@ internal partial class Module1
 		if (eps < 0.0)
 		{
 			eps = 1E-09;
-			double candidate = *(double*)x1 * 1E-09;
+			double candidate = *x1 * 1E-09;
 			if (candidate < 0.0)
 			{
 				double negated = -candidate;
@@ -1202,7 +1202,7 @@ internal partial class Module1
 			{
 				eps = candidate;
 			}
-			candidate = *(double*)x2 * 1E-09;
+			candidate = *x2 * 1E-09;
 			if (candidate < 0.0)
 			{
 				double negated = -candidate;
@@ -1212,7 +1212,7 @@ internal partial class Module1
 			{
 				eps = candidate;
 			}
-			candidate = *(double*)y1 * 1E-09;
+			candidate = *y1 * 1E-09;
 			if (candidate < 0.0)
 			{
 				double negated = -candidate;
@@ -1222,7 +1222,7 @@ internal partial class Module1
 			{
 				eps = candidate;
 			}
-			candidate = *(double*)y2 * 1E-09;
+			candidate = *y2 * 1E-09;
 			if (candidate < 0.0)
 			{
 				double negated = -candidate;
@@ -1232,7 +1232,7 @@ internal partial class Module1
 			{
 				eps = candidate;
 			}
-			candidate = *(double*)z1 * 1E-09;
+			candidate = *z1 * 1E-09;
 			if (candidate < 0.0)
 			{
 				double negated = -candidate;
@@ -1242,7 +1242,7 @@ internal partial class Module1
 			{
 				eps = candidate;
 			}
-			candidate = *(double*)z2 * 1E-09;
+			candidate = *z2 * 1E-09;
 			if (candidate < 0.0)
 			{
 				double negated = -candidate;
@@ -1253,7 +1253,7 @@ internal partial class Module1
 				eps = candidate;
 			}
 		}
-		double delta = *(double*)x1 - *(double*)x2;
+		double delta = *x1 - *x2;
 		double absDeltaX;
 		if (delta < 0.0)
 		{
@@ -1266,7 +1266,7 @@ internal partial class Module1
 		}
 		if (absDeltaX < eps)
 		{
-			delta = *(double*)y1 - *(double*)y2;
+			delta = *y1 - *y2;
 			double absDeltaY;
 			if (delta < 0.0)
 			{
@@ -1279,7 +1279,7 @@ internal partial class Module1
 			}
 			if (absDeltaY < eps)
 			{
-				delta = *(double*)z1 - *(double*)z2;
+				delta = *z1 - *z2;
 				double absDeltaZ;
 				if (delta < 0.0)
 				{
@@ -1355,9 +1355,9 @@ internal partial class Module1
 		// t is the cross product of (p2 - p1) with v, divided by the cross product of u and v. For
 		// example, p1=(0,0), u=(1,0), p2=(2,-1), v=(0,1) gives t=2, so the intersection is (2,0).
 		double t = ((x2 - x1) * vy - (y2 - y1) * vx) / cross;
-		*(double*)x = t * ux + x1;
-		*(double*)y = t * uy + y1;
-		*(double*)tt = t;
+		*x = t * ux + x1;
+		*y = t * uy + y1;
+		*tt = t;
 		return 1;
 	}
 }

@@ -501,7 +501,7 @@ internal partial class Module1
             // atoi returns 0 both for "0" and for text that is not a number. A zero result is
             // therefore accepted only when the text starts with '0' or '-'. For example, "0" gives
             // true with 0, "abc" gives false and *val is untouched, and "-5" gives -5.
-            if (num != 0 || (sbyte)(*m) == 48 || (sbyte)(*m) == 45)
+            if (num != 0 || *m == 48 || *m == 45)
             {
                 *val = num;
                 return true;
@@ -516,7 +516,7 @@ internal partial class Module1
         {
             long num = _atoi64(m);
             // This uses the same zero test as TryReadIntValue, with the value parsed as 64 bits.
-            if (num != 0 || (sbyte)(*m) == 48 || (sbyte)(*m) == 45)
+            if (num != 0 || *m == 48 || *m == 45)
             {
                 *val = num;
                 return true;
@@ -533,10 +533,10 @@ internal partial class Module1
             // leading '-' is rejected below. A zero result is accepted only when the text starts
             // with '0'.
             uint num = strtoul(m, null, 10);
-            sbyte n = (sbyte)(*m);
+            sbyte n = *m;
             if ((n != 45) && ((num != 0u) || (n == 48)))
             {
-                *(int*)val = (int)(uint)num;
+                *(int*)val = (int)num;
                 return true;
             }
         }
@@ -550,7 +550,7 @@ internal partial class Module1
             // This follows the same rule as TryReadUIntValue with 64-bit parsing: a leading '-' is
             // rejected, and zero must come from a leading '0'.
             ulong num = _strtoui64(m, null, 10);
-            sbyte n = (sbyte)(*m);
+            sbyte n = *m;
             if ((n != 45) && ((num != 0ul) || (n == 48)))
             {
                 *(long*)val = (long)num;
@@ -567,7 +567,7 @@ internal partial class Module1
             // StrToIntA also yields 0 for text that is not a number, so the same leading '0' or
             // '-' check decides whether a zero result is real.
             int num = StrToIntA(m);
-            if (num != 0 || (sbyte)(*m) == 48 || (sbyte)(*m) == 45)
+            if (num != 0 || *m == 48 || *m == 45)
             {
                 *val = num;
                 return true;

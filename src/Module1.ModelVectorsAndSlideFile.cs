@@ -181,9 +181,9 @@ internal partial class Module1
   /// </summary>
   internal static unsafe void SwapScenarioPointers(MultiDocScenario** _Left, MultiDocScenario** _Right)
   {
-    MultiDocScenario* temp = (*(MultiDocScenario**)(_Left));
-    (*(MultiDocScenario**)(_Left)) = (*(MultiDocScenario**)(_Right));
-    (*(MultiDocScenario**)(_Right)) = temp;
+    MultiDocScenario* temp = *_Left;
+    *_Left = *_Right;
+    *_Right = temp;
   }
 
 
@@ -192,9 +192,9 @@ internal partial class Module1
   /// </summary>
   internal static unsafe void SwapModelPointers(MultiDocModel** _Left, MultiDocModel** _Right)
   {
-    MultiDocModel* temp = (*(MultiDocModel**)(_Left));
-    (*(MultiDocModel**)(_Left)) = (*(MultiDocModel**)(_Right));
-    (*(MultiDocModel**)(_Right)) = temp;
+    MultiDocModel* temp = *_Left;
+    *_Left = *_Right;
+    *_Right = temp;
   }
 
 
@@ -240,7 +240,7 @@ internal partial class Module1
 
   internal static unsafe void AssignScenarioPointer(std.ScenarioAllocator* allocator, MultiDocScenario** _Ptr, MultiDocScenario** value)
   {
-    (*(MultiDocScenario**)(_Ptr)) = (*(MultiDocScenario**)(value));
+    *_Ptr = *value;
   }
 
 
@@ -319,7 +319,7 @@ internal partial class Module1
   {
     // The multiplication can wrap for huge counts. The check below replaces the wrapped value
     // before it is used.
-    ulong byteCount = (ulong)(_Count * 8);
+    ulong byteCount = _Count * 8;
     // 2305843009213693951 is ulong.MaxValue / 8, the largest count whose byte size still fits in
     // 64 bits. Above it, the size saturates to ulong.MaxValue so the allocation fails instead of
     // returning a block that is too small.
@@ -383,7 +383,7 @@ internal partial class Module1
   /// </summary>
   internal static unsafe MultiDocScenario** AllocateScenarioArray(std.ScenarioAllocator* allocator, ulong _Count)
   {
-    ulong byteCount = (ulong)(_Count * 8);
+    ulong byteCount = _Count * 8;
     if (2305843009213693951ul < _Count)
     {
       byteCount = 18446744073709551615ul;
@@ -443,7 +443,7 @@ internal partial class Module1
   /// </summary>
   internal static unsafe ATL.ElementBase* AllocateElementArray(std.ElementAllocator* allocator, ulong _Count)
   {
-    ulong byteCount = (ulong)(_Count * 8);
+    ulong byteCount = _Count * 8;
     if (2305843009213693951ul < _Count)
     {
       byteCount = 18446744073709551615ul;
@@ -595,7 +595,7 @@ internal partial class Module1
   /// </summary>
   internal static unsafe long CountScenarioRange(MultiDocScenario*** _First, MultiDocScenario*** _Last)
   {
-    return ((long)(((*(long*)_Last)) - ((*(long*)_First))) >> 3);
+    return (*(long*)_Last - *(long*)_First) >> 3;
   }
 
 
@@ -604,7 +604,7 @@ internal partial class Module1
   /// </summary>
   internal static unsafe long CountElementRange(ATL.ElementBase** _First, ATL.ElementBase** _Last)
   {
-    return ((long)(((*(long*)_Last)) - ((*(long*)_First))) >> 3);
+    return (*(long*)_Last - *(long*)_First) >> 3;
   }
 
 
@@ -613,7 +613,7 @@ internal partial class Module1
   /// </summary>
   internal static unsafe long CountModelRange(MultiDocModel*** _First, MultiDocModel*** _Last)
   {
-    return ((long)(((*(long*)_Last)) - ((*(long*)_First))) >> 3);
+    return (*(long*)_Last - *(long*)_First) >> 3;
   }
 
 
@@ -631,7 +631,7 @@ internal partial class Module1
 
   internal static unsafe long CountScenarioRangeTagged(MultiDocScenario*** _First, MultiDocScenario*** _Last, std.random_access_iterator_tag tag)
   {
-    return ((long)(((*(long*)_Last)) - ((*(long*)_First))) >> 3);
+    return (*(long*)_Last - *(long*)_First) >> 3;
   }
 
 
@@ -643,7 +643,7 @@ internal partial class Module1
 
   internal static unsafe void AssignScenarioIterator(MultiDocScenario*** _It, MultiDocScenario** _UIt)
   {
-    (*(MultiDocScenario***)(_It)) = _UIt;
+    *_It = _UIt;
   }
 
 
@@ -655,7 +655,7 @@ internal partial class Module1
 
   internal static unsafe long CountElementRangeTagged(ATL.ElementBase** _First, ATL.ElementBase** _Last, std.random_access_iterator_tag tag)
   {
-    return ((long)(((*(long*)_Last)) - ((*(long*)_First))) >> 3);
+    return (*(long*)_Last - *(long*)_First) >> 3;
   }
 
 
@@ -667,7 +667,7 @@ internal partial class Module1
 
   internal static unsafe void AssignElementIterator(ATL.ElementBase** _It, ATL.ElementBase* _UIt)
   {
-    (*(ATL.ElementBase**)(_It)) = _UIt;
+    *_It = _UIt;
   }
 
 
@@ -679,7 +679,7 @@ internal partial class Module1
 
   internal static unsafe long CountModelRangeTagged(MultiDocModel*** _First, MultiDocModel*** _Last, std.random_access_iterator_tag tag)
   {
-    return ((long)(((*(long*)_Last)) - ((*(long*)_First))) >> 3);
+    return (*(long*)_Last - *(long*)_First) >> 3;
   }
 
 
@@ -691,7 +691,7 @@ internal partial class Module1
 
   internal static unsafe void AssignModelIterator(MultiDocModel*** _It, MultiDocModel** _UIt)
   {
-    (*(MultiDocModel***)(_It)) = _UIt;
+    *_It = _UIt;
   }
 
 

@@ -508,7 +508,7 @@ internal partial class Module1
             bool flag2 = _Destination == null;
             if (flag2)
             {
-                *(int*)_errno() = 22;
+                *_errno() = 22;
                 _invalid_parameter_noinfo();
                 result = 22;
             }
@@ -517,7 +517,7 @@ internal partial class Module1
                 bool flag3 = _Source == null;
                 if (flag3)
                 {
-                    *(int*)_errno() = 22;
+                    *_errno() = 22;
                     _invalid_parameter_noinfo();
                     result = 22;
                 }
@@ -528,7 +528,7 @@ internal partial class Module1
                     bool flag4 = _DestinationSize < _SourceSize;
                     if (flag4)
                     {
-                        *(int*)_errno() = 34;
+                        *_errno() = 34;
                         _invalid_parameter_noinfo();
                         result = 34;
                     }

@@ -803,12 +803,12 @@ internal partial class Module1
 
     internal static unsafe int AttachHatchBrush(CBrush* brush, int nIndex, uint crColor)
     {
-        return AttachGdiHandle((CGdiObject*)brush, (void*)CreateHatchBrush(nIndex, crColor));
+        return AttachGdiHandle((CGdiObject*)brush, CreateHatchBrush(nIndex, crColor));
     }
 
     internal static unsafe int AttachSolidBrush(CBrush* brush, uint crColor)
     {
-        return AttachGdiHandle((CGdiObject*)brush, (void*)CreateSolidBrush(crColor));
+        return AttachGdiHandle((CGdiObject*)brush, CreateSolidBrush(crColor));
     }
 
     internal static unsafe CPen* GetPenFromHandle(HPEN__* hPen)
@@ -1269,7 +1269,7 @@ internal partial class Module1
 
     internal static unsafe int CreateFontFromLogFont(CFont* font, tagLOGFONTA* lpLogFont)
     {
-        return AttachGdiHandle((CGdiObject*)font, (void*)CreateFontIndirectA(lpLogFont));
+        return AttachGdiHandle((CGdiObject*)font, CreateFontIndirectA(lpLogFont));
     }
 
     internal static unsafe double GetOleDateValue(ATL.COleDateTime* date)

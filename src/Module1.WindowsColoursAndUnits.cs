@@ -91,15 +91,15 @@ internal unsafe partial class Module1
     /// </summary>
     internal static int LoadBitmapResource(CBitmap* a, uint nIDResource)
     {
-        long ptr = (long)(((uint)(nIDResource) & 0xFFFF) & 0xFFFF);
-        return AttachGdiObject((CGdiObject*)a, (void*)LoadBitmapW(AfxFindResourceHandle(ptr, 2L), ptr));
+        long ptr = (long)((nIDResource & 0xFFFF) & 0xFFFF);
+        return AttachGdiObject((CGdiObject*)a, LoadBitmapW(AfxFindResourceHandle(ptr, 2L), ptr));
     }
     
     internal static int LoadToolBarResource(CToolBar* a, uint nIDResource)
     {
         // As with the bitmap loader, the id is reduced to its low 16 bits so that it can act as an
         // integer resource name.
-        return LoadToolBarResource(a, (ulong)((uint)(nIDResource) & 0xFFFF));
+        return LoadToolBarResource(a, (ulong)(nIDResource & 0xFFFF));
     }
     
     internal static void DoEmptyDataExchange(CWnd* a, CDataExchange* pDX)
@@ -108,7 +108,7 @@ internal unsafe partial class Module1
     
     internal static int CreateDialogFromResource(CDialog* a, uint nIDTemplate, CWnd* pParentWnd)
     {
-        return CreateDialogFromResource(a, (ulong)((uint)(nIDTemplate) & 0xFFFF), pParentWnd);
+        return CreateDialogFromResource(a, (ulong)(nIDTemplate & 0xFFFF), pParentWnd);
     }
     
     internal static void OffsetRectangle(CRect* a, int x, int y)
@@ -130,7 +130,7 @@ internal unsafe partial class Module1
     {
         // The multiply order keeps the green weight first. The sum is cast to a byte, so any
         // fraction is dropped.
-        byte luminance = (byte)(((byte)((ushort)(color_to_grayscale) >> 8))*0.59 + ((byte)(color_to_grayscale) * 0.3 + ((byte)((uint)(color_to_grayscale) >> 16)*0.11)));
+        byte luminance = (byte)(((byte)((ushort)(color_to_grayscale) >> 8))*0.59 + ((byte)(color_to_grayscale) * 0.3 + ((byte)(color_to_grayscale >> 16)*0.11)));
         return ((((uint)(luminance) << 8) | ((uint)(luminance) << 0x10)) | luminance);
     }
     
@@ -143,16 +143,16 @@ internal unsafe partial class Module1
     {
         int r1 = (byte)(crFrom);
         int g1 = (byte)((ushort)(crFrom) >> 8);
-        int b1 = (byte)((uint)(crFrom) >> 16);
+        int b1 = (byte)(crFrom >> 16);
         int r2 = (byte)(crTo);
         int g2 = (byte)((ushort)(crTo) >> 8);
-        int b2 = (byte)((uint)(crTo) >> 16);
+        int b2 = (byte)(crTo >> 16);
         // The difference is scaled before it is added back to the start channel, so Percent values
         // outside 0 to 100 overshoot and are then cut to one byte.
         r2 = (byte)((r2-r1)*Percent/100+r1);
         g2 = (byte)((g2-g1)*Percent/100+g1);
         b2 = (byte)((b2-b1)*Percent/100+b1);
-        return (uint)((((uint)((byte)(g2)) << 8) | ((uint)((byte)(b2)) << 0x10)) | ((byte)(r2)));
+        return (((uint)((byte)(g2)) << 8) | ((uint)((byte)(b2)) << 0x10)) | ((byte)(r2));
     }
     
     /// <summary>
@@ -162,8 +162,8 @@ internal unsafe partial class Module1
     internal static uint InvertColor(uint input_color)
     {
         uint adjusted = (((uint)((byte)(255 - (byte)((ushort)(input_color) >> 8)))) << 8);
-        adjusted |= (((uint)((byte)(255 - (byte)((uint)(input_color) >> 16)))) << 16);
-        return (uint)(adjusted | ((byte)(255 - ((byte)(input_color)))));
+        adjusted |= (((uint)((byte)(255 - (byte)(input_color >> 16)))) << 16);
+        return adjusted | ((byte)(255 - ((byte)(input_color))));
     }
     
     /// <summary>
@@ -176,7 +176,7 @@ internal unsafe partial class Module1
     {
         double r = (double)((byte)clr)/255;
         double g = (double)((byte)((ushort)(clr) >> 8))/255;
-        double b = (double)((byte)((uint)(clr) >> 16))/255;
+        double b = (double)((byte)(clr >> 16))/255;
         double M = Math.Max(r, Math.Max(g, b));
         double m = Math.Min(r, Math.Min(g, b));
         // Lightness is the midpoint of the largest and smallest channel.
@@ -227,10 +227,10 @@ internal unsafe partial class Module1
         // //note: the cast for the middle set of parenthesis is critical!
         uint b = ((uint)((byte)from));
         uint g = ((uint)((byte)((ushort)(from) >> 8)));
-        uint r = ((uint)((byte)((uint)(from) >> 16)));
+        uint r = ((uint)((byte)(from >> 16)));
         double steps = num_contours;
         double step = i;
-        return ((uint)(byte)(((uint)(int)(((int)((byte)((ushort)(to) >> 8)) - (int)g) / steps * step) & 0xFFu) + g) << 8) | ((uint)(byte)(((uint)(int)(((int)((byte)((uint)(to) >> 16)) - (int)r) / steps * step) & 0xFFu) + r) << 0x10) | (uint)(byte)(((uint)(int)(((int)((byte)to) - (int)b) / steps * step) & 0xFFu) + b);
+        return ((uint)(byte)(((uint)(int)(((int)((byte)((ushort)(to) >> 8)) - (int)g) / steps * step) & 0xFFu) + g) << 8) | ((uint)(byte)(((uint)(int)(((int)((byte)(to >> 16)) - (int)r) / steps * step) & 0xFFu) + r) << 0x10) | (uint)(byte)(((uint)(int)(((int)((byte)to) - (int)b) / steps * step) & 0xFFu) + b);
     }
     
     internal static uint InterpolateColorLinear(uint from, uint to, int i, int num_contours)
@@ -331,7 +331,7 @@ internal unsafe partial class Module1
         b = (b*255);
         // Each channel is truncated and masked to 8 bits. The byte order is red low, green middle
         // and blue high, to match COLORREF.
-        return (uint)(((((uint)(g)) & 0xFF) << 8) | ((((uint)(b)) & 0xFF) << 0x10) | (((uint)(r)) & 0xFF));
+        return ((((uint)(g)) & 0xFF) << 8) | ((((uint)(b)) & 0xFF) << 0x10) | (((uint)(r)) & 0xFF);
     }
     
     /// <summary>
@@ -486,12 +486,12 @@ internal unsafe partial class Module1
     
     internal static int CreateFontObject(CFont* a, int nHeight, int nWidth, int nEscapement, int nOrientation, int nWeight, byte bItalic, byte bUnderline, byte cStrikeOut, byte nCharSet, byte nOutPrecision, byte nClipPrecision, byte nQuality, byte nPitchAndFamily, sbyte* lpszFacename)
     {
-        return AttachGdiObject((CGdiObject*)a, (void*)CreateFontA(nHeight, nWidth, nEscapement, nOrientation, nWeight, bItalic, bUnderline, cStrikeOut, nCharSet, nOutPrecision, nClipPrecision, nQuality, nPitchAndFamily, lpszFacename));
+        return AttachGdiObject((CGdiObject*)a, CreateFontA(nHeight, nWidth, nEscapement, nOrientation, nWeight, bItalic, bUnderline, cStrikeOut, nCharSet, nOutPrecision, nClipPrecision, nQuality, nPitchAndFamily, lpszFacename));
     }
     
     internal static int CreatePenObject(CPen* a, int nPenStyle, int nWidth, uint crColor)
     {
-        return AttachGdiObject((CGdiObject*)a, (void*)CreatePen(nPenStyle, nWidth, crColor));
+        return AttachGdiObject((CGdiObject*)a, CreatePen(nPenStyle, nWidth, crColor));
     }
     
     /// <summary>
@@ -1116,7 +1116,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static std.Record8Slot124* AdvanceLocalMinimum(std.Record8Slot124* a)
     {
-        *(long*)a = (long)(*(long*)a + 24);
+        *(long*)a = *(long*)a + 24;
         return a;
     }
     
