@@ -41,7 +41,7 @@ internal unsafe partial class Module1
         if (end != null) *end = any ? p : s;
         if (overflow)
         {
-            *_errno() = 34;
+            *_errno() = ResultOutOfRangeError;
             return max;
         }
         return negative ? (0ul - value) & max : value;

@@ -191,7 +191,7 @@ internal unsafe partial class Module1
         byte* added = (byte*)@new(36);
         *(byte**)added = *(byte**)(added + 16) = head;
         *(byte**)(added + 8) = parent;
-        added[24] = 0;
+        added[24] = RedNode;
         added[25] = 0;
         *(long*)(added + 28) = *(long*)keyval;
         LinkNode((std.TreeBase*)set, (std.TreeNode*)parent, order < 0, (std.TreeNode*)added);

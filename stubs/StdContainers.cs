@@ -26,7 +26,7 @@ internal unsafe partial class Module1
     {
         byte* node = (byte*)AllocateBlock(nodeSize);
         ((void**)node)[0] = ((void**)node)[1] = ((void**)node)[2] = node;
-        node[24] = 1;
+        node[24] = BlackNode;
         node[25] = 1;
         return node;
     }
@@ -40,7 +40,7 @@ internal unsafe partial class Module1
         byte* node = (byte*)AllocateBlock(40);
         void* head = *(void**)tree;
         ((void**)node)[0] = ((void**)node)[1] = ((void**)node)[2] = head;
-        node[24] = 0;
+        node[24] = RedNode;
         node[25] = 0;
         *(void**)(node + 32) = value;
         return node;
